@@ -1,0 +1,15 @@
+using System.Data.Odbc;
+using Hydrodigit.Portal;
+
+namespace PCComm.Portal
+{
+    /// <summary>
+    /// Radio gateway kinds. Underlying values follow declaration order, starting at zero.
+    /// </summary>
+    public enum HubTypeEnum
+    {
+        Frc,
+        Lansen,
+        Kayon
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.Controls.Model
+{
+    public enum Tx345ConfigurationType
+    {
+        /// <summary>
+        /// The values are implicit, 0 to 3, so reordering changes any stored number.
+        /// </summary>
+        Universal, Per24Seven, WalkBy, Wodociagi
+    }
+}
