@@ -1,7 +1,5 @@
 using Common;
-using HYD;
 using ProtocolsDatabase;
-using ProtocolsDatabase.Types;
 using QRCoder;
 using System;
 using System.Collections;
@@ -23,17 +21,8 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Heksatron;
-using K;
-using KalicMedal;
-using KalicMedal.Protocol;
-using KALIC_Radio;
-using KPP_MD;
-using LansenWMBus;
 using MySql.Data.MySqlClient;
-using PCComm_v1._0;
 using S22.Imap;
-using Telegram.Bot;
 
 namespace PCComm
 {
@@ -169,6 +158,7 @@ namespace PCComm
                 return;
             }
 
+            int licznikPoczatkuNazwaPliku = 0;
             try
             {
                 if (importReadingsReportControl == null)
@@ -184,7 +174,6 @@ namespace PCComm
                 }
                 Application.DoEvents();
 
-                int licznikPoczatkuNazwaPliku = 0;
                 
 
 
@@ -239,7 +228,7 @@ namespace PCComm
                 {
                     importReadingsReportControl.AddMessage("Błąd pobierania odczytów: " + excep.Message + "\n");
                 }
-                importReadingsReportControl.AddMessage(String.Format("Koniec pobierania odczytów z dnia {0}, pobrano {1} odczytów\n",dzienOdczytow.ToShortDateString(),i));
+                importReadingsReportControl.AddMessage(String.Format("Koniec pobierania odczytów z dnia {0}, pobrano {1} odczytów\n",dzienOdczytow.ToShortDateString(),licznikPoczatkuNazwaPliku));
             }
             finally
             {

@@ -23,34 +23,7 @@ namespace PCComm
 
         public DateTime wybranaDataOdczytuDoZapisuPliku = new DateTime(2000, 1, 1);
 
-        private static int colOdczytyID = 4;
-        public static int colOdczytyNrWodomierza = 6;
-        public static int colOdczytyRadioNR = 7;
-        private static int colOdczytyTyp = 16;
-        public static int colOdczytyUlica = 1;
-        public static int colOdczytyNr = 2;
-        private static int colOdczytyUwagi = 17;
-        private static int colOdczytyLitry_fullValue = 23;
-        private static int colOdczytyCzasOdczytu = 11;
-        private static int colOdczytyAlarmy = 21;
-        private static int colOdczytyWsteczny = 24;
-        private static int colOdczytyCzasWModule = 25;
 
-        private static int colOdczytyStyczen_fullValue = 30;
-        private static int colOdczytyLuty_fullValue = 31;
-        private static int colOdczytyMarzec_fullValue = 32;
-        private static int colOdczytyKwiecien_fullValue = 33;
-        private static int colOdczytyMaj_fullValue = 34;
-        private static int colOdczytyCzerwiec_fullValue = 35;
-        private static int colOdczytyLipiec_fullValue = 36;
-        private static int colOdczytySierpien_fullValue = 37;
-        private static int colOdczytyWrzesien_fullValue = 38;
-        private static int colOdczytyPazdziernik_fullValue = 39;
-        private static int colOdczytyListopad_fullValue = 40;
-        private static int colOdczytyGrudzien_fullValue = 41;
-
-
-        private static int colZaznaczony = 42;
 
         public void zapiszDBF_3_4F(string nazwaPliku)
         {

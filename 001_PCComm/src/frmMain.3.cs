@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using BMeters.Crypto;
-using Hydrolink.Properties;
 using XLSsaver;
 using PCComm.Frc;
 using Common.Models;

@@ -9,11 +9,6 @@ using HydrodigitCombo;
 using Common;
 using ProtocolsDatabase.DBconnection;
 using System.IO;
-using IWMtx5;
-using PlotTable = HydrodigitCombo.DataFormats.PlotTable;
-using PCComm.Consumption;
-using PCComm.Dialogs;
-using PCComm.Import;
 using PCComm.Service;
 
 namespace PCComm
@@ -124,7 +119,7 @@ namespace PCComm
         private void btNowaLista_Click_1(object sender, EventArgs e)
         {
             // In Welnotix mode the list is cleared without being saved.
-            if (chWelnotixMode.Checked)
+            if (chBmetersMode.Checked)
             {
                 if (DialogResult.Yes == MessageBox.Show(ed("langNowaLista"), ed("langUwaga"), MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -368,7 +363,7 @@ namespace PCComm
             // Convert.ToUInt64 rounds a fractional Value and throws on a negative one. A result
             // longer than 8 digits is not truncated by the padding loop. Only the first 8
             // characters are read, so the high digits are kept and the low digits are dropped.
-            ulong wskazanie = Convert.ToUInt64(Consumption.Value);
+            ulong wskazanie = Convert.ToUInt64(nudWskazanie.Value);
 
             // for RFM TX E OMS
             if (chRFMTXE_OMS.Checked)
@@ -428,7 +423,7 @@ namespace PCComm
         private byte[] wskazanieNaBCD_5bajtow()
         {
             byte[] ret = new byte[5];
-            ulong wskazanie = Convert.ToUInt64(Consumption.Value);
+            ulong wskazanie = Convert.ToUInt64(nudWskazanie.Value);
 
             if (rb1litr.Checked) { } // nie dziel
             else if (rb10litrow.Checked)

@@ -15,24 +15,14 @@ using Microsoft.Win32;
 using Hydrodigit;
 using HydrodigitCombo;
 using Common;
-using WindowsFormsApp1;
 using System.Media;
 using System.Windows.Forms.DataVisualization.Charting;
-using DigitalModule;
 using System.Linq;
 using System.Net.Mail;
 using MySql.Data.MySqlClient;
-using OS;
-using ProtocolsControl;
 using System.Runtime.Serialization.Json;
-using Protocols;
 using Common.Controls;
 using Common.Controls.Model;
-using WiP;
-using WMInputBoxes;
-using ProtocolsForms;
-using HydrodigitConst;
-using HydrolinkCore;
 
 namespace PCComm
 {
@@ -771,7 +761,7 @@ namespace PCComm
 
             rejestr.SetValue("Rounding", rounding);
 
-            if (chWelnotixMode.Checked) rejestr.SetValue("BMode", "1");
+            if (chBmetersMode.Checked) rejestr.SetValue("BMode", "1");
             else
                 rejestr.SetValue("BMode", "0");
 

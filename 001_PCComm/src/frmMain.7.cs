@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using System.Drawing.Imaging;
 using System.Security.Cryptography.X509Certificates;
 using System.Drawing.Printing;
-using TaskDialogInterop;
 using ProtocolsDatabase.Model;
 using System.Linq;
 using Common.Controls.Model;
@@ -18,8 +17,6 @@ using ProtocolsDatabase;
 using System.Management;
 using Common;
 using BMeters.Crypto;
-using BMeters.Crypto.Pdf;
-using xlsSaver;
 
 namespace PCComm
 {
@@ -90,9 +87,9 @@ namespace PCComm
             {
                 // In production mode a TX1.1 reading above 1000 l is reset to 0 with a warning
                 // rather than clamped.
-                if (Consumption.Value > 1000)
+                if (nudWskazanie.Value > 1000)
                 {
-                    Consumption.Value = 0;
+                    nudWskazanie.Value = 0;
                     MessageBox.Show("W trybie produkcyjnym maksymalna wartość wskazania dla TX1.1 to 1000l");
                 }
 

@@ -6,37 +6,20 @@ using PCComm.Commons;
 
 using Microsoft.VisualBasic.FileIO;
 
-using PocketPowerLib;
-using Common.Consts;
-using PCComm.Commons.Consts;
-using PCComm.PdaPrinterHandling;
-using PCComm.History;
 using Common;
 using System.Collections.Generic;
-using Common.Db;
 using System.Globalization;
 using System.Linq;
-using PCComm.TestSiteHandling;
 using System.Drawing.Imaging;
-using Common.Models.Filters;
 using Common.Converters;
 using static PCComm.Commons.EncodingRoutines;
 using static PCComm.Utils.TableUtils;
 using static Common.Utils.Utils;
+using static Common.Converters.PocketUtils;
 using Common.Utils;
 using PCComm.Utils;
-using PCComm.Utils.Controls;
-using PCComm.Models;
-using PCComm.Models.Dialogs;
 using BMeters.Crypto;
-using Common.Dialogs;
 using IwmTx5;
-using PdaFileReader = PCComm.PdaFileReader;
-using PCComm.PdaFileReaders.Hunter;
-using PCComm.PdaFileReaders.Professional2;
-using PCComm.PdaFileReaders.Connect;
-using PCComm.PdaFileReaders.IdentX;
-using PCComm.PdaFileReaders.Merkur;
 
 namespace PCComm
 {

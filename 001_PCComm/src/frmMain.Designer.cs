@@ -8,18 +8,15 @@ using System.Threading;
 using System.Resources;
 using System.Data.SqlClient;
 using System.Management;
-using BMeters.Narzedzia;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Runtime.Serialization.Formatters.Binary;
 using BMeters.Crypto;
-using slicense;
 using System.Net.Mail;
 using S22.Imap;
 using System.Drawing.Imaging;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using QRCoder;
-using BMeters.Modules;
 
 
 #endregion

@@ -10,6 +10,11 @@ namespace PCComm
 {
     public partial class frmMain : Form
     {
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
         #region ExportDataToExcel
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using Common.Extensions;
 using Common.Models.Protocols;
-using ProtocolsDatabase.Mailer.Enums;
 using ProtocolsDatabase.Mailer.Models;
 using Npgsql;
 using ProtocolsDatabase.DBconnection;
@@ -463,7 +462,7 @@ namespace ProtocolsDatabase
                                 var bodyStatsWithSummary = bodyStatsFile + Environment.NewLine + confStats.ToString();
                                 sendmailResponse = SendMail.SendMailWithFiles(recipient, payloadFiles, tytulEmaila, bodyEmail, bodyStatsWithSummary, urzadzeniaFilePath);
                             }
-                            if (sendmailResponse.result != EmailResult.Success)
+                            if (sendmailResponse.result != Result.OK)
                             {
                                 errors.Add(sendmailResponse.message);
                             }

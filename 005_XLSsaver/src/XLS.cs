@@ -339,7 +339,7 @@ namespace XLSsaver
                         // The cell type is set to string before the value is assigned, so
                         // numeric-looking values such as codes with leading zeros keep their text
                         // form.
-                        row.CreateCell(j).SetCellType(CellType.STRING);
+                        row.CreateCell(j).SetCellType(CellType.String);
                         row.Cells[j].SetCellValue(daneKomorki[j]);
                     }
 

@@ -1,5 +1,4 @@
 using System.Data.Odbc;
-using Hydrodigit.Portal;
 
 namespace PCComm.Portal
 {

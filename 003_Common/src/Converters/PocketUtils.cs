@@ -12,7 +12,7 @@ namespace Common.Converters
         /// The first matching check wins. The Engelmann check reads up to index 24, so a shorter
         /// packet whose byte 0, 3 and 2 match will throw IndexOutOfRangeException.
         /// </summary>
-        public static Manufacturer GetManufacturer(byte[] pojedynczy_pakiet)
+        public static Manufacturer GetManufacturer(this byte[] pojedynczy_pakiet)
         {
             if (pojedynczy_pakiet[3] == 0x05 && pojedynczy_pakiet[2] == 0xa2)
             {

@@ -16,5 +16,12 @@ namespace Common.Models
         /// Battery has no explicit value, so it takes 10, after Optic.
         /// </summary>
         Battery,
+        Backflow,
+        BackFlow,
+        Magneto,
+        MonthsBackFlow,
+        Temperature,
+        DateAfterCoverRemoval,
+        Reset,
     }
 }

@@ -8,5 +8,8 @@ namespace Common.Models {
 		Engelmann,
 		FlowDisplay,
 		Bmeters,
+		Zenner,
+		Kamstrup,
+		AmberWaterMeter,
     }
 }

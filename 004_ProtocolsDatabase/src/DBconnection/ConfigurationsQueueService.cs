@@ -29,19 +29,19 @@ namespace ProtocolsDatabase.DBconnection
                 LastSendTrial = x.LastSendTrial,
                 Created = x.Created,
                 Group = x.Group,
-                BratazaConfiguration = x.BratazaConfiguration == null ? null : new BratazaConfiguration()
+                HydrolinkConfiguration = x.HydrolinkConfiguration == null ? null : new HydrolinkConfiguration()
                 {
-                    HoursRange = x.BratazaConfiguration.HoursRange,
-                    CreationDate = x.BratazaConfiguration.CreationDate,
-                    CwZw = x.BratazaConfiguration.CwZw,
-                    Days = x.BratazaConfiguration.Days,
-                    Id = x.BratazaConfiguration.Id,
-                    Interval = x.BratazaConfiguration.Interval,
-                    ModuleType = x.BratazaConfiguration.ModuleType,
-                    ProtocolId = x.BratazaConfiguration.ProtocolId,
-                    Q3 = x.BratazaConfiguration.Q3,
-                    RadioNo = x.BratazaConfiguration.RadioNo,
-                    WatermeterNo = x.BratazaConfiguration.WatermeterNo
+                    HoursRange = x.HydrolinkConfiguration.HoursRange,
+                    CreationDate = x.HydrolinkConfiguration.CreationDate,
+                    CwZw = x.HydrolinkConfiguration.CwZw,
+                    Days = x.HydrolinkConfiguration.Days,
+                    Id = x.HydrolinkConfiguration.Id,
+                    Interval = x.HydrolinkConfiguration.Interval,
+                    ModuleType = x.HydrolinkConfiguration.ModuleType,
+                    ProtocolId = x.HydrolinkConfiguration.ProtocolId,
+                    Q3 = x.HydrolinkConfiguration.Q3,
+                    RadioNo = x.HydrolinkConfiguration.RadioNo,
+                    WatermeterNo = x.HydrolinkConfiguration.WatermeterNo
                 },
                 Id = x.Id,
                 protocolId = x.protocolId,
@@ -132,13 +132,13 @@ namespace ProtocolsDatabase.DBconnection
                     var recordRadioNo = record.radioNo;
                     if (string.IsNullOrEmpty(recordRadioNo))
                     {
-                        recordRadioNo = record.BratazaConfiguration?.RadioNo ?? "";
+                        recordRadioNo = record.HydrolinkConfiguration?.RadioNo ?? "";
                     }
 
                     // The item is held back while any older item for the same radio number is
                     // still queued, whatever its state. This keeps each radio's changes applied
                     // oldest first.
-                    var wrongOrder = Queue.Any(x => x.Id < record.Id && (x.radioNo == recordRadioNo || (x.BratazaConfiguration?.RadioNo ?? "") == recordRadioNo));
+                    var wrongOrder = Queue.Any(x => x.Id < record.Id && (x.radioNo == recordRadioNo || (x.HydrolinkConfiguration?.RadioNo ?? "") == recordRadioNo));
                     if (wrongOrder)
                     {
                         Console.WriteLine("record not sent, radioNo has previous unsent records");
@@ -191,7 +191,7 @@ namespace ProtocolsDatabase.DBconnection
             switch (record.Type)
             {
                 case QueueItemTypeEnum.RegisterConfiguredModule:
-                    result = RegisterConfiguredModuleAction(record.BratazaConfiguration, record.protocolId.Value);
+                    result = RegisterConfiguredModuleAction(record.HydrolinkConfiguration, record.protocolId.Value);
                     break;
                 case QueueItemTypeEnum.RemoveConfiguredModule:
                     result = RemoveConfiguredModuleAction(record.radioNo, record.protocolId.Value);
@@ -216,19 +216,19 @@ namespace ProtocolsDatabase.DBconnection
         ////////////////////////////////////////
         /// Register configured module
 
-        public static void RegisterConfiguredModule(BratazaConfiguration configuration, long? protocolId, string groupName)
+        public static void RegisterConfiguredModule(HydrolinkConfiguration configuration, long? protocolId, string groupName)
         {
             var queueItem = new ProtocolsConfigQueueItem()
             {
                 Group = groupName,
                 Type = QueueItemTypeEnum.RegisterConfiguredModule,
-                BratazaConfiguration = configuration,
+                HydrolinkConfiguration = configuration,
                 protocolId = protocolId,
             };
             AddItem(queueItem);
         }
 
-        private static OperationResultCode RegisterConfiguredModuleAction(BratazaConfiguration configuration, long protocolId)
+        private static OperationResultCode RegisterConfiguredModuleAction(HydrolinkConfiguration configuration, long protocolId)
         {
             // The creation date records when the item is sent, not when it was queued.
             configuration.CreationDate = DateTime.Now;

@@ -1,4 +1,4 @@
-using ProtocolsDatabase.DataBase;
+using Common.Models.Protocols;
 using System.Collections.Generic;
 
 namespace ProtocolsDatabase.Model

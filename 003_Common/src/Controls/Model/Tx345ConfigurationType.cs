@@ -5,6 +5,7 @@ namespace Common.Controls.Model
         /// <summary>
         /// The values are implicit, 0 to 3, so reordering changes any stored number.
         /// </summary>
-        Universal, Per24Seven, WalkBy, Wodociagi
+        Universal, Per24Seven, WalkBy, Wodociagi,
+        Slim, DigitalOutput, IwmZigBeeDatalogger, SpecjalnaHarmonogram, Hydrotx3LS, Hydrotx45G, ModemIQRS485
     }
 }

@@ -6,6 +6,8 @@ namespace Common.Models.Protocols
         /// New is 0, so an unset mode reads as New.
         /// </summary>
         New,
-        Edit
+        Edit,
+        edit_new,
+        edit
     }
 }

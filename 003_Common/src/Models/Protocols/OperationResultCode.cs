@@ -9,6 +9,11 @@ namespace Common.Models.Protocols
         DocumentNrAlreadyExistsError,
         Error,
         Undetermined,
-        NoRecord
+        NoRecord,
+        ok,
+        endpoint_inactive_or_out_of_date,
+        protocols_item_id_openned,
+        database_error,
+        DataUpdated
     }
 }

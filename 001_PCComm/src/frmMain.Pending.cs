@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Security;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+
+namespace PCComm
+{
+    // Members of frmMain that the first commit calls but does not hold. Each throws until the issue of
+    // the job it names (../shared/JOBS.md) writes it; this file goes when the last job is done.
+    public partial class frmMain
+    {
+        private void btPortRefresh_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
+        private void cmdClose_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
+        private void cmdOpen_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
+        private void timer2_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
+        private void timerACK_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
+        private void timerBiezaceOdczyty_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
+        private void btBufferSave_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J02"); }
+        private void btBufferLoad_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
+        private void btLoad_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
+        private void btPrzypiszOdczytyZPliku_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
+        private void btHasloUstawNowe_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J05"); }
+        private void btUstawHaslo_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J05"); }
+        private void btUsunHaslo_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J05"); }
+        private void mtbHasloNowe_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J05"); }
+        private void mtbHasloObecne_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J05"); }
+        private void mtbHasloObecne_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J05"); }
+        private void mtbHasloWeryfikacja_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J05"); }
+        private void btWyloguj_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J06"); }
+        private void btOdczytyMailem_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J07"); }
+        private void btPortalSend_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J07"); }
+        private void btWyslijNaSerwer_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J07"); }
+        private void btWczytajPredefiniowane_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J08"); }
+        private void cbPredefiniowanyZestawDanych_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J08"); }
+        private void cbPredefiniowanyZestawDanych_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J08"); }
+        private void cbSpisUlic_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void cbSpisUlic_DropDown(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void cbSpisUlic_DropDownClosed(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void cbSpisUlic_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void cbSpisUlic_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void chFiltrujUlice_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void chUkrywajOdczytane_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void chUtrzymuj_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void gvOdczyty_CellClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void gvOdczyty_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void gvOdczyty_RowEnter(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void panelOdczyt_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void panelOdczyt_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void timerFiltered_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void timerWylaczPodswietlenie_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
+        private void btSzukajNaLiscie_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J10"); }
+        private void bt_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J10"); }
+        private void btUnlockReadings_Click_1(object sender, EventArgs e) { throw new NotImplementedException("pending: J11"); }
+        private void editToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J11"); }
+        private void gvOdczyty_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e) { throw new NotImplementedException("pending: J11"); }
+        private void gvOdczyty_CellContentClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
+        private void gvOdczyty_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
+        private void gvOdczyty_CellEndEdit(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
+        private void timerAutozapisOdczyty_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J12"); }
+        private void timerWylaczKolorPrzyciskuZapisu_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J12"); }
+        private void btPrzelaczSpozaListy_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J13"); }
+        private void btPrzerzucWszystkie_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J13"); }
+        private void chRejestrujSpozaListy_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J13"); }
+        private void btPobierzMaile_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J14"); }
+        private void btPrzerwij_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J14"); }
+        private void btTrybOdczytu_OnLine_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J14"); }
+        private void btTrybOdczytu_WalkBy_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J14"); }
+        private void comboBox1_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J14"); }
+        private void nudZasiegOdczytowOnline_ValueChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J14"); }
+        private void btReadingsMonitorFileSelect_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J15"); }
+        private void btReadingsMonitorStop_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J15"); }
+        private void nudZrzutOdczytowValue_ValueChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J15"); }
+        private void tbReadingsMonitorFile_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J15"); }
+        private void timerRejestracjaOdczytow_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J15"); }
+        private void btAdditionalRadioPort_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void btFIltrowanie_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void btToWindow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void button4_Click_1(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void cbQ3ReadingWindow_MouseWheel(object sender, MouseEventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void cbQ3readingWindow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void cbQ3readingWindow_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void cboPort2_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void mtbNrWodomierzaOKNO_ODCZYTY_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void mtbNrWodomierzaOKNO_ODCZYTY_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void nudLitryOKNO_ODCZYTY_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void nudLitryOKNO_ODCZYTY_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void nudLitryOKNO_ODCZYTY_ValueChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
+        private void btQR_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J17"); }
+        private void btDevEngelmann_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J18"); }
+        private void btDevSim_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J18"); }
+        private void btDevWstrzyknij_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J18"); }
+        private void btInjectReading_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J18"); }
+        private void btOtworzDoDodania_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J19"); }
+        private void btOtworzListe_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J19"); }
+        private void btWczytaj_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J19"); }
+        private void button4_Click_4(object sender, EventArgs e) { throw new NotImplementedException("pending: J19"); }
+        private void btZapiszListe_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J21"); }
+        private void btDodajWodomierz_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J22"); }
+        private void btEdytuj_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J22"); }
+        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J22"); }
+        private void gvLista_CellValueChanged(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J22"); }
+        private void gvLista_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException("pending: J22"); }
+        private void btPrint_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J23"); }
+        private void btRozwin_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J23"); }
+        private void TransmissionDay_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void btFiltrowanieInstalator_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void btLockerConfigurationKeyType_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void btUsunWartoscOdczytuPoProgramowaniu_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbAlarmPrzeplywuWstecznego_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbAlarmWycieku_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbKonfiguracjaKeyType_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbKonfiguracjaKeyType_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbKonfiguracjaKeyType_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbQmaxFw2_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbQmaxFw2_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbQmaxFw2_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbUnitsOfMeasure_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbUnitsOfMeasure_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbZakresDo_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbZakresOd_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cbZakresOd_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void cb_MouseWheel(object sender, MouseEventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void chHistoriaWskazan_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void chKasujHistorie_VisibleChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void chRFMTX1_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void chWewnetrznaData_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void nudWskazanie_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void nudWskazanie_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void nudWskazanie_ValueChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void panSzyfrowanie_VisibleChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void rb1litr_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void rbTXEOMS_Joul_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void rb_TXE_OMS_medium_Heat2_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void rtbStatusProgramowania_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void tabControlProgramowanie_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void tabProgramowanie_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void timerPrzetworzProgramowanie_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void btCW_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
+        private void btIDdown_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
+        private void btIDup_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
+        private void btZW_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
+        private void mtbID_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J25"); }
+        private void mtbNrWodomierza_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J25"); }
+        private void mtbNrWodomierza_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
+        private void mtbNrWodomierza_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
+        private void btPrzywrocDomyslneProgramowanie_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void btSetAsDefaults_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void btWczytajKonfiguracjeZPliku_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void btZachowajUstawieniaProgramowania_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void btZapiszKonfiguracjeDoPliku_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void button4_Click_3(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void cbListaKonfiguracji_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void cbListaKonfiguracji_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void cbListaKonfiguracji_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
+        private void chAdvancedView_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
+        private void chBlokadaNiezgodnychNumerow_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
+        private void chNadpisujPo2Godzinach_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
+        private void numericUpDown1_ValueChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
+        private void rbDlugoscNrWodom8_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
+        private void btDoczytajKluczeZPliku_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
+        private void btReadingsKeyUnlock_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
+        private void btSaveOMSKeys_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
+        private void btWybierzPlikKluczyAES_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
+        private void tbKeyAES_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
+        private void tbKeyAES_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
+        private void tbNfcKey_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
+        private void btWybierzFolderLogow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J32"); }
+        private void btZapiszLog_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J32"); }
+        private void btAutoWidth_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
+        private void btPrzywrocKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
+        private void btResetColumns_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
+        private void btWDol_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
+        private void btZapiszKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
+        private void tbSeparator_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
+        private void btImportujListeDoOdczytow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J35"); }
+        private void timerKontrolujDateAktywacji_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J37"); }
+        private void frmMain_Load(object sender, EventArgs e) { throw new NotImplementedException("pending: J39"); }
+        private void frmMain_Shown(object sender, EventArgs e) { throw new NotImplementedException("pending: J39"); }
+        private void tabProgram_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J39"); }
+        internal void aktualizujJednostki() { throw new NotImplementedException("pending: J24"); }
+        internal string bezpieczneZnaki(string tekst) { throw new NotImplementedException("pending: J12"); }
+        internal string bufor2csv(string linia) { throw new NotImplementedException("pending: J02"); }
+        internal string CalculateMD5Hash(string input) { throw new NotImplementedException("pending: J14"); }
+        internal void CloseConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
+        internal byte conf0_Gen5_parametry_i_kasowanie() { throw new NotImplementedException("pending: J24"); }
+        internal byte conf0_parametry_i_kasowanie() { throw new NotImplementedException("pending: J24"); }
+        internal byte conf1_Gen5_parametryPracy() { throw new NotImplementedException("pending: J24"); }
+        internal byte conf1_parametryPracy() { throw new NotImplementedException("pending: J24"); }
+        internal byte[] conf2_Gen5_miesiace_i_parametryWycieku() { throw new NotImplementedException("pending: J24"); }
+        internal byte[] conf2_miesiaceTransmisji() { throw new NotImplementedException("pending: J24"); }
+        internal byte conf3_zakresGodzinTransmisji() { throw new NotImplementedException("pending: J24"); }
+        internal byte[] conf4_interwalTransmisji() { throw new NotImplementedException("pending: J24"); }
+        internal byte conf5_Gen5_dniTransmisji() { throw new NotImplementedException("pending: J24"); }
+        internal byte conf5_mocNadawania() { throw new NotImplementedException("pending: J24"); }
+        internal byte[] conf6_KluczSzyfrowania_StaregoTypu() { throw new NotImplementedException("pending: J24"); }
+        internal byte conf7_dzienZapisuHistorii() { throw new NotImplementedException("pending: J24"); }
+        internal byte conf8_Qmax() { throw new NotImplementedException("pending: J24"); }
+        internal string czytajKonfiguracjeProgramowania() { throw new NotImplementedException("pending: J26"); }
+        internal void ustawKonfiguracjeProgramowania(string konfiguracja) { throw new NotImplementedException("pending: J26"); }
+        internal string Deszyfruj(string numer) { throw new NotImplementedException("pending: J37"); }
+        internal string DopuszczalnaNazwaKolumny(string nazwa) { throw new NotImplementedException("pending: J12"); }
+        internal string ed(string klucz) { throw new NotImplementedException("pending: J34"); }
+        internal void FiltrujWgUlicy(int wiersz) { throw new NotImplementedException("pending: J09"); }
+        internal byte[] GetBytes(string tekst) { throw new NotImplementedException("pending: J12"); }
+        internal string GetProtocolsConnectionString() { throw new NotImplementedException("pending: J38"); }
+        internal string historiaNaString(byte[] dane, byte magicNumber) { throw new NotImplementedException("pending: J01"); }
+        internal double LinearNormalize(double min, double max, double newMin, double newMax, double value) { throw new NotImplementedException("pending: J01"); }
+        internal void odczytajKolumnyImportuZRejestr(bool wszystkie) { throw new NotImplementedException("pending: J35"); }
+        internal void OdlaczDane() { throw new NotImplementedException("pending: J39"); }
+        internal void PodlaczDane() { throw new NotImplementedException("pending: J39"); }
+        internal bool OpenConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
+        internal void OznaczOdstepCzasu(string element, int wiersz) { throw new NotImplementedException("pending: J01"); }
+        internal void OznaczOMS(int wiersz, bool oms) { throw new NotImplementedException("pending: J01"); }
+        internal void OznaczRozjechanyZegar(int wiersz) { throw new NotImplementedException("pending: J01"); }
+        internal bool prawidlowyNRWodomierza(MaskedTextBox pole) { throw new NotImplementedException("pending: J22"); }
+        internal void ProcessHydrosonicM1(string element, int wiersz, ref List<global::Common.Models.FraudInformation> fraudInformation) { throw new NotImplementedException("pending: J01"); }
+        internal bool ProcessNoConsumption(int wiersz, byte akronim) { throw new NotImplementedException("pending: J01"); }
+        internal void przypiszOdczytyZBufora() { throw new NotImplementedException("pending: J01"); }
+        internal int ReadFromFrc(DateTime dzienOdczytow, List<string> numery, List<string> listaUrzadzen, int licznik, RemoteCertificateValidationCallback scvc, string frcHttpAddress) { throw new NotImplementedException("pending: J14"); }
+        internal void RefreshFIlteringState() { throw new NotImplementedException("pending: J09"); }
+        internal string RevString(string tekst) { throw new NotImplementedException("pending: J12"); }
+        internal string rownajString(string tekst, bool doLewej, int dlugosc) { throw new NotImplementedException("pending: J12"); }
+        internal void SendTestMail() { throw new NotImplementedException("pending: J38"); }
+        internal string ServerHaslo() { throw new NotImplementedException("pending: J14"); }
+        internal string ServerNazwaUsera() { throw new NotImplementedException("pending: J14"); }
+        internal void SetAlarmsCount(int wiersz) { throw new NotImplementedException("pending: J01"); }
+        internal void SetFraudsInformation(int wiersz, List<global::Common.Models.FraudInformation> fraudInformation, bool brakZuzycia) { throw new NotImplementedException("pending: J01"); }
+        internal void SetOpenAlarm(int wiersz, bool magnes, bool brakZuzycia) { throw new NotImplementedException("pending: J01"); }
+        internal void SetAvailableKeysTypes() { throw new NotImplementedException("pending: J24"); }
+        internal void SetInterval(int interwal) { throw new NotImplementedException("pending: J24"); }
+        internal void SetIntervalRange(int min, int max) { throw new NotImplementedException("pending: J24"); }
+        internal void sortujOdczytyWedlugWskazania(int kolumna) { throw new NotImplementedException("pending: J09"); }
+        internal void SprawdzPowtarzalnoscRekordow(bool pokazujKomunikat) { throw new NotImplementedException("pending: J22"); }
+        private rodzajPlikuTXT sprawdzRodzajPliku(string sciezkaPliku) { throw new NotImplementedException("pending: J14"); }
+        internal void Ukryj(int wiersz) { throw new NotImplementedException("pending: J09"); }
+        internal void UstawKolumnyOdczytow() { throw new NotImplementedException("pending: J30"); }
+        internal void ZapiszKonfiguracjeKolumnOdczytowych() { throw new NotImplementedException("pending: J30"); }
+        internal void UstawRBLitry() { throw new NotImplementedException("pending: J24"); }
+        internal char walidacjaZnakuDoID(char znak) { throw new NotImplementedException("pending: J22"); }
+        internal char walidacjaZnakuDoNrWodomierzaNaFormieDodawania(char znak, int pozycja) { throw new NotImplementedException("pending: J22"); }
+        internal global::Common.Models.RecordsImportResult wczytajZbytearray(List<byte[]> odczyty, DateTime czasOdczytu, List<string> numery, List<string> observables) { throw new NotImplementedException("pending: J14"); }
+        internal int wybranyJezyk() { throw new NotImplementedException("pending: J34"); }
+        internal void WyczyscPolaPrzedPrzypisaniem(int wiersz) { throw new NotImplementedException("pending: J01"); }
+        internal void zachowajNrWodomierzaRok() { throw new NotImplementedException("pending: J39"); }
+        internal string ZaokraglWskazanie(double wskazanie, int typ, int kolumna) { throw new NotImplementedException("pending: J01"); }
+        internal void Zapisz_AS(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void Zapisz_Bazan_Tch(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void Zapisz_Hydrolink_XLS(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void Zapisz_S_CZYNSZE(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void Zapisz_System_EKOplus(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void Zapisz_System_GRANIT(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void Zapisz_System_Weles3(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void Zapisz_Unisoft(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void ZapiszFormat_S_CZYN_W(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void ZapiszFormat_Sacer2(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void ZapiszNowaListeZNieodczytanych(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void ZapiszOdczytyTstwmbus(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void ZapiszSACER(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void ZapiszWlasnyFormatOdczytow(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
+        internal void ZapiszListeDoNowegoPliku() { throw new NotImplementedException("pending: J21"); }
+        internal void ZapiszLogOdczytow() { throw new NotImplementedException("pending: J32"); }
+    }
+}
