@@ -1,0 +1,27 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PCComm.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void EveryTabPageOfTheMainWindowIsBuilt()
+        {
+            using (var form = new frmMain())
+            {
+                var pages = form.tabProgram.TabPages.Cast<TabPage>().ToList();
+
+                Assert.Equal(new[] { "tabStart", "tabOdczyt", "tabListy", "tabProgramowanie", "tabKonfiguracja", "tabImport", "tabAnalizy", "tabOProgramie" },
+                    pages.Select(p => p.Name).ToArray());
+                Assert.All(pages, p => Assert.NotEmpty(p.Controls.Cast<Control>()));
+                Assert.All(pages, p => Assert.False(string.IsNullOrEmpty(p.Text)));
+                Assert.True(form.tabImport.Contains(form.gvPodglad));
+                Assert.True(form.tabAnalizy.Contains(form.gvAnaliza));
+                Assert.True(form.tabOProgramie.Contains(form.tbOdblokowanieDev));
+                Assert.True(form.tabKonfiguracjaKolumny.Contains(form.lbVisibleColumns));
+            }
+        }
+    }
+}
