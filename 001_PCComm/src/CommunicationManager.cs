@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO.Ports;
 using Common.Models;
 using PCComm.Commons;
 
@@ -67,9 +68,12 @@ namespace PCComm
         {
         }
 
+        /// <summary>Port of the radio receiver.</summary>
+        public SerialPort comPort = new SerialPort();
+
         public void ClosePort()
         {
-            throw new NotImplementedException("pending: J01");
+            if (comPort.IsOpen) comPort.Close();
         }
 
         public void WriteData(byte[] dane, int ile)
@@ -98,7 +102,8 @@ namespace PCComm
         /// <summary>The 6-byte password of old-type modules in force (written into line 1 of each .15t list).</summary>
         public byte[] hasloDoUzywania()
         {
-            throw new NotImplementedException("pending: J05");
+            // The program keeps no password of its own yet (J05), so the list's password is the one in force.
+            return hasloZListy;
         }
 
         public void WczytajSpisModulow(string plik)

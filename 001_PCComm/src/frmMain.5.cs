@@ -524,7 +524,7 @@ namespace PCComm
             }
         }
 
-        private void aktualizujPakietProgramowania()
+        internal void aktualizujPakietProgramowania()
         {
             if (rb_TXE_OMS_medium_Heat2.Checked) comm.TXE_OMS_Medium = 4;
             else if (rb_TXE_OMS_medium_electric2.Checked) comm.TXE_OMS_Medium = 2;

@@ -697,7 +697,7 @@ namespace PCComm
             }
         }
 
-        private void ZapiszRejestr()
+        internal void ZapiszRejestr()
         {
             Microsoft.Win32.RegistryKey rejestr;
             rejestr = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(kluczRejestru, true);

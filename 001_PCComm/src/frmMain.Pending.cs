@@ -8,6 +8,7 @@ namespace PCComm
 {
     // Members of frmMain that the first commit calls but does not hold. Each throws until the issue of
     // the job it names (../shared/JOBS.md) writes it; this file goes when the last job is done.
+    // The designer-enabled timers return while there is nothing to do, so the program runs meanwhile.
     public partial class frmMain
     {
         private void btPortRefresh_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
@@ -15,7 +16,7 @@ namespace PCComm
         private void cmdOpen_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
         private void timer2_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
         private void timerACK_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
-        private void timerBiezaceOdczyty_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
+        private void timerBiezaceOdczyty_Tick(object sender, EventArgs e) { if (!comm.comPort.IsOpen) return; throw new NotImplementedException("pending: J01"); }
         private void btBufferSave_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J02"); }
         private void btBufferLoad_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
         private void btLoad_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
@@ -57,7 +58,7 @@ namespace PCComm
         private void gvOdczyty_CellContentClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
         private void gvOdczyty_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
         private void gvOdczyty_CellEndEdit(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
-        private void timerAutozapisOdczyty_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J12"); }
+        private void timerAutozapisOdczyty_Tick(object sender, EventArgs e) { if (!chAutozapisOdczytow.Checked) return; throw new NotImplementedException("pending: J12"); }
         private void timerWylaczKolorPrzyciskuZapisu_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J12"); }
         private void btPrzelaczSpozaListy_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J13"); }
         private void btPrzerzucWszystkie_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J13"); }
@@ -129,13 +130,12 @@ namespace PCComm
         private void nudWskazanie_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException("pending: J24"); }
         private void nudWskazanie_ValueChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
         private void panSzyfrowanie_VisibleChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
-        private void rb1litr_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
         private void rbTXEOMS_Joul_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
         private void rb_TXE_OMS_medium_Heat2_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
         private void rtbStatusProgramowania_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
         private void tabControlProgramowanie_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
         private void tabProgramowanie_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
-        private void timerPrzetworzProgramowanie_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
+        private void timerPrzetworzProgramowanie_Tick(object sender, EventArgs e) { if (!comm.trybProgramowania) return; throw new NotImplementedException("pending: J24"); }
         private void btCW_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
         private void btIDdown_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
         private void btIDup_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J25"); }
@@ -153,11 +153,6 @@ namespace PCComm
         private void cbListaKonfiguracji_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
         private void cbListaKonfiguracji_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J26"); }
         private void cbListaKonfiguracji_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
-        private void chAdvancedView_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
-        private void chBlokadaNiezgodnychNumerow_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
-        private void chNadpisujPo2Godzinach_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
-        private void rbDlugoscNrWodom8_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J30"); }
         private void btDoczytajKluczeZPliku_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
         private void btReadingsKeyUnlock_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
         private void btSaveOMSKeys_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
@@ -174,41 +169,18 @@ namespace PCComm
         private void btZapiszKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
         private void tbSeparator_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
         private void btImportujListeDoOdczytow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J35"); }
-        private void timerKontrolujDateAktywacji_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J37"); }
-        private void frmMain_Load(object sender, EventArgs e) { throw new NotImplementedException("pending: J39"); }
-        private void frmMain_Shown(object sender, EventArgs e) { throw new NotImplementedException("pending: J39"); }
-        private void tabProgram_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J39"); }
-        internal void aktualizujJednostki() { throw new NotImplementedException("pending: J24"); }
         internal string bezpieczneZnaki(string tekst) { throw new NotImplementedException("pending: J12"); }
         internal string bufor2csv(string linia) { throw new NotImplementedException("pending: J02"); }
         internal string CalculateMD5Hash(string input) { throw new NotImplementedException("pending: J14"); }
         internal void CloseConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
-        internal byte conf0_Gen5_parametry_i_kasowanie() { throw new NotImplementedException("pending: J24"); }
-        internal byte conf0_parametry_i_kasowanie() { throw new NotImplementedException("pending: J24"); }
-        internal byte conf1_Gen5_parametryPracy() { throw new NotImplementedException("pending: J24"); }
-        internal byte conf1_parametryPracy() { throw new NotImplementedException("pending: J24"); }
-        internal byte[] conf2_Gen5_miesiace_i_parametryWycieku() { throw new NotImplementedException("pending: J24"); }
-        internal byte[] conf2_miesiaceTransmisji() { throw new NotImplementedException("pending: J24"); }
-        internal byte conf3_zakresGodzinTransmisji() { throw new NotImplementedException("pending: J24"); }
-        internal byte[] conf4_interwalTransmisji() { throw new NotImplementedException("pending: J24"); }
-        internal byte conf5_Gen5_dniTransmisji() { throw new NotImplementedException("pending: J24"); }
-        internal byte conf5_mocNadawania() { throw new NotImplementedException("pending: J24"); }
-        internal byte[] conf6_KluczSzyfrowania_StaregoTypu() { throw new NotImplementedException("pending: J24"); }
-        internal byte conf7_dzienZapisuHistorii() { throw new NotImplementedException("pending: J24"); }
-        internal byte conf8_Qmax() { throw new NotImplementedException("pending: J24"); }
         internal string czytajKonfiguracjeProgramowania() { throw new NotImplementedException("pending: J26"); }
         internal void ustawKonfiguracjeProgramowania(string konfiguracja) { throw new NotImplementedException("pending: J26"); }
-        internal string Deszyfruj(string numer) { throw new NotImplementedException("pending: J37"); }
         internal string DopuszczalnaNazwaKolumny(string nazwa) { throw new NotImplementedException("pending: J12"); }
-        internal string ed(string klucz) { throw new NotImplementedException("pending: J34"); }
         internal void FiltrujWgUlicy(int wiersz) { throw new NotImplementedException("pending: J09"); }
         internal byte[] GetBytes(string tekst) { throw new NotImplementedException("pending: J12"); }
-        internal string GetProtocolsConnectionString() { throw new NotImplementedException("pending: J38"); }
         internal string historiaNaString(byte[] dane, byte magicNumber) { throw new NotImplementedException("pending: J01"); }
         internal double LinearNormalize(double min, double max, double newMin, double newMax, double value) { throw new NotImplementedException("pending: J01"); }
         internal void odczytajKolumnyImportuZRejestr(bool wszystkie) { throw new NotImplementedException("pending: J35"); }
-        internal void OdlaczDane() { throw new NotImplementedException("pending: J39"); }
-        internal void PodlaczDane() { throw new NotImplementedException("pending: J39"); }
         internal bool OpenConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
         internal void OznaczOdstepCzasu(string element, int wiersz) { throw new NotImplementedException("pending: J01"); }
         internal void OznaczOMS(int wiersz, bool oms) { throw new NotImplementedException("pending: J01"); }
@@ -221,28 +193,20 @@ namespace PCComm
         internal void RefreshFIlteringState() { throw new NotImplementedException("pending: J09"); }
         internal string RevString(string tekst) { throw new NotImplementedException("pending: J12"); }
         internal string rownajString(string tekst, bool doLewej, int dlugosc) { throw new NotImplementedException("pending: J12"); }
-        internal void SendTestMail() { throw new NotImplementedException("pending: J38"); }
         internal string ServerHaslo() { throw new NotImplementedException("pending: J14"); }
         internal string ServerNazwaUsera() { throw new NotImplementedException("pending: J14"); }
         internal void SetAlarmsCount(int wiersz) { throw new NotImplementedException("pending: J01"); }
         internal void SetFraudsInformation(int wiersz, List<global::Common.Models.FraudInformation> fraudInformation, bool brakZuzycia) { throw new NotImplementedException("pending: J01"); }
         internal void SetOpenAlarm(int wiersz, bool magnes, bool brakZuzycia) { throw new NotImplementedException("pending: J01"); }
         internal void SetAvailableKeysTypes() { throw new NotImplementedException("pending: J24"); }
-        internal void SetInterval(int interwal) { throw new NotImplementedException("pending: J24"); }
-        internal void SetIntervalRange(int min, int max) { throw new NotImplementedException("pending: J24"); }
         internal void sortujOdczytyWedlugWskazania(int kolumna) { throw new NotImplementedException("pending: J09"); }
         internal void SprawdzPowtarzalnoscRekordow(bool pokazujKomunikat) { throw new NotImplementedException("pending: J22"); }
         private rodzajPlikuTXT sprawdzRodzajPliku(string sciezkaPliku) { throw new NotImplementedException("pending: J14"); }
         internal void Ukryj(int wiersz) { throw new NotImplementedException("pending: J09"); }
-        internal void UstawKolumnyOdczytow() { throw new NotImplementedException("pending: J30"); }
-        internal void ZapiszKonfiguracjeKolumnOdczytowych() { throw new NotImplementedException("pending: J30"); }
-        internal void UstawRBLitry() { throw new NotImplementedException("pending: J24"); }
         internal char walidacjaZnakuDoID(char znak) { throw new NotImplementedException("pending: J22"); }
         internal char walidacjaZnakuDoNrWodomierzaNaFormieDodawania(char znak, int pozycja) { throw new NotImplementedException("pending: J22"); }
         internal global::Common.Models.RecordsImportResult wczytajZbytearray(List<byte[]> odczyty, DateTime czasOdczytu, List<string> numery, List<string> observables) { throw new NotImplementedException("pending: J14"); }
-        internal int wybranyJezyk() { throw new NotImplementedException("pending: J34"); }
         internal void WyczyscPolaPrzedPrzypisaniem(int wiersz) { throw new NotImplementedException("pending: J01"); }
-        internal void zachowajNrWodomierzaRok() { throw new NotImplementedException("pending: J39"); }
         internal string ZaokraglWskazanie(double wskazanie, int typ, int kolumna) { throw new NotImplementedException("pending: J01"); }
         internal void Zapisz_AS(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
         internal void Zapisz_Bazan_Tch(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
@@ -259,6 +223,5 @@ namespace PCComm
         internal void ZapiszSACER(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
         internal void ZapiszWlasnyFormatOdczytow(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
         internal void ZapiszListeDoNowegoPliku() { throw new NotImplementedException("pending: J21"); }
-        internal void ZapiszLogOdczytow() { throw new NotImplementedException("pending: J32"); }
     }
 }

@@ -21,7 +21,7 @@ namespace PCComm
         internal int colZarzadzanieImie = 7;
         internal int colZarzadzanieMiasto = 8;
 
-        internal string kluczRejestru;
+        internal string kluczRejestru = @"Software\WelnoTix\Hydrolink";
         internal string plikAktualnejListy = "";
         internal string PlikOdczytow = "";
         internal string plikBufora;

@@ -2,6 +2,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
+// The forms share one Windows Forms thread state under Mono: test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PCComm.Tests
 {
     public class MainWindowTests

@@ -1,4 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Windows.Forms;
 
 namespace PCComm.Service
 {
@@ -25,9 +29,29 @@ namespace PCComm.Service
             this.version = version;
         }
 
+        /// <summary>
+        /// The patch address serves a text file: the newest version in line 1 and the address of its
+        /// installer in line 2. A newer installer is saved into the folder and started when the user agrees.
+        /// </summary>
         public void Update()
         {
-            throw new NotImplementedException("pending: J39");
+            try
+            {
+                if (!legacyOS) ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
+                using (WebClient klient = new WebClient())
+                {
+                    string[] linie = klient.DownloadString(patchAddress).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    Version nowa = new Version(linie[0].Trim());
+                    if (nowa <= version || MessageBox.Show(programName + " " + nowa, ed("langUwaga"), MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+                    string plik = Path.Combine(folder, programName + "_" + nowa + Path.GetExtension(linie[1].Trim()));
+                    klient.DownloadFile(linie[1].Trim(), plik);
+                    Process.Start(plik);
+                }
+            }
+            catch (Exception ex)
+            {
+                Common.Logger.LogError("update: " + ex.Message);
+            }
         }
     }
 }

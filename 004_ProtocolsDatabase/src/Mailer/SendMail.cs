@@ -35,7 +35,7 @@ namespace ProtocolsDatabase.Mailer
         /// </summary>
         public static SendMailResponse SendMailWithFiles(Recipient recipient, List<string> filepaths, string topic, string bodytext, string bodyDevicesText, string devicesFileName, bool emptyMail = false)
         {
-            SmtpClient smtpClient = new SmtpClient("smtp.sender.example", 587);
+            SmtpClient smtpClient = new SmtpClient(System.Configuration.ConfigurationManager.AppSettings["ProtocolsSmtpHost"] ?? "smtp.sender.example", 587);
 
             smtpClient.EnableSsl = true;
             smtpClient.Timeout = 10000;

@@ -1,0 +1,152 @@
+using System;
+
+namespace PCComm
+{
+    /// <summary>
+    /// Configuration bytes of the programming packet (aktualizujPakietProgramowania, frmMain.5.cs).
+    /// </summary>
+    public partial class frmMain
+    {
+        private static int bit(bool zaznaczony, int nr)
+        {
+            return zaznaczony ? 1 << nr : 0;
+        }
+
+        // Unit of the reading as an index: 0 = 1 l, 1 = 10 l, 2 = 100 l, 3 = 1000 l (as INDICE_K_* in IwmTx5 TXParameters).
+        private int indeksJednostki()
+        {
+            if (rb10litrow.Checked) return 1;
+            if (rb100litrow.Checked) return 2;
+            if (rb1000litrow.Checked) return 3;
+            return 0;
+        }
+
+        // Extra data bits as in the info byte of old-module frames (frmMain.8.cs: bit0 battery, bit2 back-flow
+        // value, bit3 internal date, bit4 history); the clearing bits 5-7 follow the order of grKasowanieDanych.
+        internal byte conf0_parametry_i_kasowanie()
+        {
+            return (byte)(bit(chStanBaterii.Checked, 0) | bit(chWartoscWstecznego.Checked, 2) | bit(chWewnetrznaData.Checked, 3) | bit(chHistoriaWskazan.Checked, 4)
+                | bit(chKasujHistorie.Checked, 5) | bit(chKasujAlarmWsteczny.Checked, 6) | bit(chKasujAlarmOptMagPlomb.Checked, 7));
+        }
+
+        // Bits 0, 1 and 7 as in the info byte of Gen5 frames (frmMain.8.cs: battery, back-flow counter, history);
+        // bits 2-5 (internal date, then grKasowanieDanych) are taken from the control order.
+        internal byte conf0_Gen5_parametry_i_kasowanie()
+        {
+            return (byte)(bit(chStanBaterii.Checked, 0) | bit(chWartoscWstecznego.Checked, 1) | bit(chHistoriaWskazan.Checked, 7)
+                | bit(chWewnetrznaData.Checked, 2) | bit(chKasujHistorie.Checked, 3) | bit(chKasujAlarmWsteczny.Checked, 4) | bit(chKasujAlarmOptMagPlomb.Checked, 5));
+        }
+
+        // Layout taken from the control order: hour range, chosen months, no weekend, the three update boxes; unit in bits 6-7.
+        internal byte conf1_parametryPracy()
+        {
+            return (byte)(bit(chZakresGodzin.Checked, 0) | bit(chWybraneMiesiace.Checked, 1) | bit(chNieWysylajWeekend.Checked, 2)
+                | bit(chAktualizacjaDataCzas.Checked, 3) | bit(chAktualizacjaWskazania.Checked, 4) | bit(chAktualizacjaInterwalu.Checked, 5) | indeksJednostki() << 6);
+        }
+
+        // As conf1_parametryPracy, with encryption (chSzyfrowanie) in place of the weekend box (Gen5 sends a day mask).
+        internal byte conf1_Gen5_parametryPracy()
+        {
+            return (byte)(bit(chZakresGodzin.Checked, 0) | bit(chWybraneMiesiace.Checked, 1) | bit(chSzyfrowanie.Checked, 2)
+                | bit(chAktualizacjaDataCzas.Checked, 3) | bit(chAktualizacjaWskazania.Checked, 4) | bit(chAktualizacjaInterwalu.Checked, 5) | indeksJednostki() << 6);
+        }
+
+        // 12-bit month mask, bit 0 = January (as the back-flow month mask decoded in frmMain.8.cs); all months
+        // when no months are chosen (MESI_DI_TRASMISSIONE 0x0FFF in TXParameters). [0] low byte, [1] high byte.
+        private int maskaMiesiecy()
+        {
+            if (!chWybraneMiesiace.Checked) return 0x0FFF;
+            return bit(chStyczen.Checked, 0) | bit(chLuty.Checked, 1) | bit(chMarzec.Checked, 2) | bit(chKwiecien.Checked, 3)
+                | bit(chMaj.Checked, 4) | bit(chCzerwiec.Checked, 5) | bit(chLipiec.Checked, 6) | bit(chSierpien.Checked, 7)
+                | bit(chWrzesien.Checked, 8) | bit(chPazdziernik.Checked, 9) | bit(chListopad.Checked, 10) | bit(chGrudzien.Checked, 11);
+        }
+
+        internal byte[] conf2_miesiaceTransmisji()
+        {
+            int maska = maskaMiesiecy();
+            return new byte[] { (byte)maska, (byte)(maska >> 8) };
+        }
+
+        // Months as in conf2_miesiaceTransmisji; the free bits 12-13 carry the leak alarm and bits 14-15 the
+        // back-flow alarm, each as the index of the chosen item (layout taken from the control order).
+        internal byte[] conf2_Gen5_miesiace_i_parametryWycieku()
+        {
+            int maska = maskaMiesiecy() | cbAlarmWycieku.Items.IndexOf(cbAlarmWycieku.Text) << 12 | cbAlarmPrzeplywuWstecznego.Items.IndexOf(cbAlarmPrzeplywuWstecznego.Text) << 14;
+            return new byte[] { (byte)maska, (byte)(maska >> 8) };
+        }
+
+        // High nibble = start hour / 2, low nibble = end hour / 2 (TXParameters: FASCIA_ORARIA_WALKBY 0x3A = 6-20,
+        // FASCIA_ORARIA_AMR 0x0C = 0-24); no hour range = 0-24.
+        internal byte conf3_zakresGodzinTransmisji()
+        {
+            if (!chZakresGodzin.Checked) return 0x0C;
+            return (byte)(Convert.ToInt16(cbZakresOd.Text) / 2 << 4 | Convert.ToInt16(cbZakresDo.Text) / 2);
+        }
+
+        // Interval in seconds as a 16-bit number, [0] low byte, [1] high byte (the packet sends [1] first).
+        internal byte[] conf4_interwalTransmisji()
+        {
+            int interwal = (int)nudInterwal.Value;
+            return new byte[] { (byte)interwal, (byte)(interwal >> 8) };
+        }
+
+        // Index of the chosen power level (panelMoc); 0 when none is chosen.
+        internal byte conf5_mocNadawania()
+        {
+            return (byte)Math.Max(0, cbTransmisionPower.SelectedIndex);
+        }
+
+        // Day mask with bit n = DayOfWeek n, Sunday = bit 0 (the weekday of dataczasNaBCD; TXParameters:
+        // GIORNI_SETTIMA_NO_WEEKEND 0x3E, GIORNI_SETTIMANA_SI_WEEKEND 0x7F).
+        internal byte conf5_Gen5_dniTransmisji()
+        {
+            return (byte)(bit(chNiedziela.Checked, 0) | bit(chPoniedzialek.Checked, 1) | bit(chWtorek.Checked, 2) | bit(chSroda.Checked, 3)
+                | bit(chCzwartek.Checked, 4) | bit(chPiatek.Checked, 5) | bit(chSobota.Checked, 6));
+        }
+
+        internal byte[] conf6_KluczSzyfrowania_StaregoTypu()
+        {
+            return comm.hasloDoUzywania();
+        }
+
+        internal byte conf7_dzienZapisuHistorii()
+        {
+            return (byte)numericDzienZapisuHistorii.Value;
+        }
+
+        // Index of the Q3 in cbQmaxFw2 (layout taken from the control order).
+        internal byte conf8_Qmax()
+        {
+            return (byte)cbQmaxFw2.Items.IndexOf(cbQmaxFw2.Text);
+        }
+
+        internal void SetIntervalRange(int min, int max)
+        {
+            nudInterwal.Minimum = min;
+            nudInterwal.Maximum = max;
+        }
+
+        internal void SetInterval(int interwal)
+        {
+            nudInterwal.Value = interwal;
+        }
+
+        // TXE modules show all four units: one of them stays chosen.
+        internal void UstawRBLitry()
+        {
+            if (!rb10litrow.Checked && !rb100litrow.Checked && !rb1000litrow.Checked) rb1litr.Checked = true;
+        }
+
+        // The unit chosen is kept with the next module programmed (zaprogramowaneLitry, frmMain.5.cs).
+        internal void aktualizujJednostki()
+        {
+            zaprogramowaneLitry = new[] { rb1litr, rb10litrow, rb100litrow, rb1000litrow }[indeksJednostki()].Text + " ";
+        }
+
+        private void rb1litr_CheckedChanged(object sender, EventArgs e)
+        {
+            ustawOpisLitrow();
+            aktualizujJednostki();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using PCComm;
+using Xunit;
+
+namespace PCComm.Tests
+{
+    public class ProgrammingPacketTests
+    {
+        [Fact]
+        public void PacketCarriesHourRangeAndInterval()
+        {
+            using (var form = new frmMain())
+            {
+                form.comm = new CommunicationManager();
+                form.nudInterwal.Value = 300;
+                form.aktualizujPakietProgramowania();
+                // TX1 (designer default): 0x78, 7 date, 4 reading, conf0, conf1, 2 months, hours, interval
+                byte[] p = form.comm.pakietProgramowania;
+                Assert.Equal(0x49, p[16]); // hours 8-18 (designer default): 8/2 = 4, 18/2 = 9
+                Assert.Equal(new byte[] { 0x01, 0x2C }, new[] { p[17], p[18] }); // 300 s, high byte first
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using Microsoft.Win32;
+using Xunit;
+
+namespace PCComm.Tests
+{
+    public class StartupTests
+    {
+        [Fact]
+        public void StartsBehindTheLicenceCheckInTheStoredLanguageAndTakesTheServiceCode()
+        {
+            using (var form = new frmMain())
+            {
+                using (RegistryKey klucz = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) klucz.SetValue("language", "en");
+                form.Shown -= form.frmMain_Shown;
+                form.Show();
+
+                Assert.Equal("Radio on", form.btOpenPort.Text);
+                Assert.Equal(55, form.odczytyTab.Columns.Count);
+                Assert.Same(form.odczytyTab, form.gvOdczyty.DataSource);
+
+                form.tbOdblokowanieDev.Text = "7312";
+                Assert.True(form.trybSuperAdmin);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AWrongKeyIsRefusedAndAnExpiredLicenceEndsTheProgram()
+        {
+            using (var form = new frmMain())
+            {
+                form.numerID = "ABCD1234567890";
+                Assert.False(form.SprawdzKluczAktywacji("0123456789AB"));
+                Assert.False(form.SprawdzKluczAktywacji("0123456789ABCDEF01"));
+
+                form.aktywacjaRok = 2020;
+                form.aktywacjaMiesiac = 1;
+                form.timerKontrolujDateAktywacji_Tick(null, EventArgs.Empty);
+                Assert.True(form.bezwzglednyKoniecProgramu);
+            }
+        }
+    }
+}
