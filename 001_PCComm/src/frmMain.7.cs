@@ -643,7 +643,7 @@ namespace PCComm
         }
         
         
-        void wczytajKonfiguracjeDoComboboxu(ComboBox kombo)
+        internal void wczytajKonfiguracjeDoComboboxu(ComboBox kombo)
         {
             // This always clears cbListaKonfiguracji even though items are added to kombo. The two
             // are only the same list when the caller passes cbListaKonfiguracji.

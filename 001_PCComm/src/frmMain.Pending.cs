@@ -173,8 +173,6 @@ namespace PCComm
         internal string bufor2csv(string linia) { throw new NotImplementedException("pending: J02"); }
         internal string CalculateMD5Hash(string input) { throw new NotImplementedException("pending: J14"); }
         internal void CloseConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
-        internal string czytajKonfiguracjeProgramowania() { throw new NotImplementedException("pending: J26"); }
-        internal void ustawKonfiguracjeProgramowania(string konfiguracja) { throw new NotImplementedException("pending: J26"); }
         internal string DopuszczalnaNazwaKolumny(string nazwa) { throw new NotImplementedException("pending: J12"); }
         internal void FiltrujWgUlicy(int wiersz) { throw new NotImplementedException("pending: J09"); }
         internal byte[] GetBytes(string tekst) { throw new NotImplementedException("pending: J12"); }

@@ -67,7 +67,11 @@ namespace PCComm
 
             if (File.Exists(plikBufora)) wczytajZRAW(plikBufora);
 
+            // The built-in defaults are the designer state. Language 0 differs there only in what
+            // OdswiezDostepneElementyKonfiguracjiHydrolinkow shows (chWartoscWstecznego hidden for TX1), not in a setting.
+            konfiguracjaDomyslna = konfiguracjaDomyslnaPL = czytajKonfiguracjeProgramowania();
             wczytajKonfiguracjeZRejestru();
+            wczytajDomyslnaKonfiguracjeZRejestru();
             labPrognoza.Text = liczZywotnosc();
             slimConfigurationTypeSelector1.UniversalCheckedChanged = OdswiezDostepneElementyKonfiguracjiHydrolinkow;
             slimConfigurationTypeSelector1.Per24SevenCheckedChanged = OdswiezDostepneElementyKonfiguracjiHydrolinkow;
