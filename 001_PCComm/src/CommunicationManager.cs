@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using Common.Converters;
 using Common.Models;
 using PCComm.Commons;
 
@@ -71,6 +74,89 @@ namespace PCComm
         /// <summary>Port of the radio receiver.</summary>
         public SerialPort comPort = new SerialPort();
 
+        /// <summary>Time the last bytes came from the receiver (frmMain.timer2_Tick watches it).</summary>
+        public DateTime ostatniOdbior;
+        private Thread watekOdbioru;
+        private List<byte> odebrane = new List<byte>();
+
+        /// <summary>
+        /// Opens the receiver's port with the settings of its type (RadioParameters: RFM-RX2 9600 8N1,
+        /// RFM-RX3 115200 8N1) and starts reading it. Throws when the port cannot be opened.
+        /// </summary>
+        public void OpenPort(string nazwaPortu, RadioTypeEnum typOdbiornika)
+        {
+            ComPortParameters parametry = new RadioParameters().ParametersForRadioDictionary[typOdbiornika];
+            // A reading thread of an earlier opening ends within ReadTimeout once the port is closed.
+            if (watekOdbioru != null) watekOdbioru.Join();
+            comPort.PortName = nazwaPortu;
+            comPort.BaudRate = parametry.BaudRate;
+            comPort.DataBits = parametry.DataBits;
+            comPort.StopBits = parametry.StopBits;
+            comPort.Parity = parametry.Parity;
+            comPort.ReadTimeout = 500;
+            comPort.Open();
+            odebrane.Clear();
+            ostatniOdbior = DateTime.Now;
+            watekOdbioru = new Thread(Odbieraj);
+            watekOdbioru.IsBackground = true;
+            watekOdbioru.Start();
+        }
+
+        /// <summary>
+        /// Reads the port while it is open. The receiver passes on each wM-Bus telegram as it came over
+        /// the air, without CRCs and with nothing around it: the L-field first (the number of bytes that
+        /// follow), then C, M (2, maker), A (6: ID 4 bytes BCD little-endian, version, type), CI, data.
+        /// A frame is therefore the L byte plus L bytes, and it is kept whole (with L) in the buffer,
+        /// as the file imports keep it. A thread reads instead of the DataReceived event, which Mono
+        /// never raises.
+        /// </summary>
+        private void Odbieraj()
+        {
+            byte[] bufor = new byte[256];
+            while (comPort.IsOpen)
+            {
+                int ile;
+                try
+                {
+                    ile = comPort.Read(bufor, 0, bufor.Length);
+                }
+                catch (TimeoutException)
+                {
+                    continue;
+                }
+                catch (Exception)
+                {
+                    break;      // port closed or gone
+                }
+                ostatniOdbior = DateTime.Now;
+                for (int i = 0; i < ile; i++) odebrane.Add(bufor[i]);
+                while (odebrane.Count > 0 && odebrane.Count > odebrane[0])
+                {
+                    byte[] ramka = odebrane.GetRange(0, odebrane[0] + 1).ToArray();
+                    odebrane.RemoveRange(0, ramka.Length);
+                    PrzetworzRamke(ramka);
+                }
+            }
+        }
+
+        private void PrzetworzRamke(byte[] ramka)
+        {
+            // The number (ID) and the type byte are needed for the buffer line.
+            if (ramka.Length < 10) return;
+            // C-field 0x46 (SND_IR): the button of a module was pressed and it listens for its
+            // programming packet (frmMain.5.cs aktualizujPakietProgramowania). The battery-life lock
+            // (ustawieniaPonizej10Lat) blocks programming.
+            if (trybProgramowania && !ustawieniaPonizej10Lat && ramka[1] == 0x46)
+            {
+                // Modules of the old firmware open their receiver later (the delay is assumed).
+                if (lagProgramowania) Thread.Sleep(100);
+                WriteData(pakietProgramowania, pakietProgramowania.Length);
+            }
+            // The buffer is not touched while it is loaded, saved or cleared.
+            while (OdczytZapisBufora || blokadaStosu) Thread.Sleep(10);
+            PrzetworzObcyOdczyt(ramka, ramka.GetManufacturer(), new List<string>());
+        }
+
         public void ClosePort()
         {
             if (comPort.IsOpen) comPort.Close();
@@ -78,25 +164,58 @@ namespace PCComm
 
         public void WriteData(byte[] dane, int ile)
         {
-            throw new NotImplementedException("pending: J01");
+            if (comPort.IsOpen) comPort.Write(dane, 0, ile);
         }
 
         /// <summary>Decrypts the payload of an old-type module frame (hex in, hex out).</summary>
         public string Deszyfruj(string dane)
         {
-            throw new NotImplementedException("pending: J01");
+            // Input: 1 salt byte, then 6 encrypted bytes; output: the 6 bytes as hex. No published cipher
+            // is known for these modules, so this is the plainest reversible scheme: each byte XOR the
+            // password byte (hasloDoUzywania) XOR the salt. XOR is its own inverse, so this also encrypts.
+            byte[] b = global::Common.Converters.PocketUtils.HexToByte(dane);
+            byte[] haslo = hasloDoUzywania();
+            byte[] wynik = new byte[6];
+            for (int i = 0; i < 6; i++) wynik[i] = (byte)(b[i + 1] ^ haslo[i] ^ b[0]);
+            return global::Common.Converters.PocketUtils.ByteToHexWithoutSpace(wynik);
         }
 
         /// <summary>Adds a frame to the buffer; false when it is not taken (e.g. older than the one held).</summary>
+        /// <remarks>
+        /// The line (its readers: frmMain.8.cs przypiszPojedynczyOdczytDoListy, wczytajZRAW, zrzutBufora,
+        /// BufferConverters.RAW_to_C2, which splits it on '|'):
+        /// <code>
+        /// 0-7 number | 11-23 odczytHex (13) | 27-28 type byte b[9] | 32-43 odszyfrowane (12) | 47-65 time yyyy.MM.dd HH:mm:ss | 69- frame hex
+        /// </code>
+        /// e.g. "12345678 | 0013 00000457 | 07 | 001357040000 | 2024.03.15 10:20:00 | 1E44496A...".
+        /// </remarks>
         public bool DodajDoListy(string numer, byte[] pakiet, string odszyfrowane, string odczytHex, DateTime czasOdczytu)
         {
-            throw new NotImplementedException("pending: J01");
+            string czas = czasOdczytu.ToString("yyyy.MM.dd HH:mm:ss");
+            // A frame older than one held for the module is refused (hidden code "stare" lifts this).
+            // The time text sorts as the time does.
+            if (!wylaczMechanizmOchronyNowszychOdczytow && listaOdczytow.Any(l => l.StartsWith(numer + " ") && string.CompareOrdinal(l.Substring(47, 19), czas) > 0))
+                return false;
+
+            string linia = numer + " | " + odczytHex.PadRight(13).Substring(0, 13) + " | " + pakiet[9].ToString("X2") + " | "
+                + odszyfrowane.PadRight(12).Substring(0, 12) + " | " + czas + " | " + PocketUtils.ByteToHexWithoutSpace(pakiet);
+            listaOdczytow.Add(linia);
+            listaBezposrednia.Add(linia);
+            return true;
         }
 
         /// <summary>Adds a frame of another maker to the buffer; returns the observed numbers found in it.</summary>
         public List<string> PrzetworzObcyOdczyt(byte[] pakiet, Manufacturer producent, List<string> obserwowane)
         {
-            throw new NotImplementedException("pending: J01");
+            // The frame goes to the buffer raw; frmMain.8.cs decodes it by maker. The number is the ID,
+            // bytes 4..7 read backwards: 78 56 34 12 gives "12345678". odszyfrowane takes bytes 15..20
+            // as the old-type modules carry their reading there.
+            List<string> znalezione = new List<string>();
+            string hex = PocketUtils.ByteToHexWithoutSpace(pakiet);
+            string numer = hex.Substring(14, 2) + hex.Substring(12, 2) + hex.Substring(10, 2) + hex.Substring(8, 2);
+            if (obserwowane.Contains(numer)) znalezione.Add(numer);
+            DodajDoListy(numer, pakiet, hex.Length >= 42 ? hex.Substring(30, 12) : "", "", DateTime.Now);
+            return znalezione;
         }
 
         /// <summary>The 6-byte password of old-type modules in force (written into line 1 of each .15t list).</summary>

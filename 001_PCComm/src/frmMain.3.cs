@@ -565,7 +565,7 @@ namespace PCComm
         /// Odczyt surowej tablicy byte bez wygladzania i ostatecznego odszyfrowania
         /// </summary>
         /// <param name="plik">Zmienna okreslajaca plik z którego odczytywane sa dane</param>
-        private void wczytajZRAW(string plik)
+        internal void wczytajZRAW(string plik)
         {
             // The list is cleared first, so loading a RAW file replaces earlier readings instead
             // of adding to them.

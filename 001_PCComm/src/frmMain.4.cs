@@ -294,7 +294,7 @@ namespace PCComm {
         /////////////////////////////////////////////////////////////////////////
         //ZAPIS BUFORA ODBIORU//////////////////////////////////////////////////
         
-        private void ZapiszBuforRAW(string SciezkaPliku)
+        internal void ZapiszBuforRAW(string SciezkaPliku)
         {
             StringBuilder build = new StringBuilder("");
             bool zapisano = false;

@@ -11,13 +11,6 @@ namespace PCComm
     // The designer-enabled timers return while there is nothing to do, so the program runs meanwhile.
     public partial class frmMain
     {
-        private void btPortRefresh_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
-        private void cmdClose_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
-        private void cmdOpen_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
-        private void timer2_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
-        private void timerACK_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J01"); }
-        private void timerBiezaceOdczyty_Tick(object sender, EventArgs e) { if (!comm.comPort.IsOpen) return; throw new NotImplementedException("pending: J01"); }
-        private void btBufferSave_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J02"); }
         private void btBufferLoad_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
         private void btLoad_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
         private void btPrzypiszOdczytyZPliku_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
@@ -77,7 +70,6 @@ namespace PCComm
         private void btAdditionalRadioPort_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
         private void btFIltrowanie_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
         private void btToWindow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
-        private void button4_Click_1(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
         private void cbQ3ReadingWindow_MouseWheel(object sender, MouseEventArgs e) { throw new NotImplementedException("pending: J16"); }
         private void cbQ3readingWindow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
         private void cbQ3readingWindow_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J16"); }
@@ -174,38 +166,23 @@ namespace PCComm
         internal string CalculateMD5Hash(string input) { throw new NotImplementedException("pending: J14"); }
         internal void CloseConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
         internal string DopuszczalnaNazwaKolumny(string nazwa) { throw new NotImplementedException("pending: J12"); }
-        internal void FiltrujWgUlicy(int wiersz) { throw new NotImplementedException("pending: J09"); }
         internal byte[] GetBytes(string tekst) { throw new NotImplementedException("pending: J12"); }
-        internal string historiaNaString(byte[] dane, byte magicNumber) { throw new NotImplementedException("pending: J01"); }
-        internal double LinearNormalize(double min, double max, double newMin, double newMax, double value) { throw new NotImplementedException("pending: J01"); }
         internal void odczytajKolumnyImportuZRejestr(bool wszystkie) { throw new NotImplementedException("pending: J35"); }
         internal bool OpenConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
-        internal void OznaczOdstepCzasu(string element, int wiersz) { throw new NotImplementedException("pending: J01"); }
-        internal void OznaczOMS(int wiersz, bool oms) { throw new NotImplementedException("pending: J01"); }
-        internal void OznaczRozjechanyZegar(int wiersz) { throw new NotImplementedException("pending: J01"); }
         internal bool prawidlowyNRWodomierza(MaskedTextBox pole) { throw new NotImplementedException("pending: J22"); }
-        internal void ProcessHydrosonicM1(string element, int wiersz, ref List<global::Common.Models.FraudInformation> fraudInformation) { throw new NotImplementedException("pending: J01"); }
-        internal bool ProcessNoConsumption(int wiersz, byte akronim) { throw new NotImplementedException("pending: J01"); }
-        internal void przypiszOdczytyZBufora() { throw new NotImplementedException("pending: J01"); }
         internal int ReadFromFrc(DateTime dzienOdczytow, List<string> numery, List<string> listaUrzadzen, int licznik, RemoteCertificateValidationCallback scvc, string frcHttpAddress) { throw new NotImplementedException("pending: J14"); }
         internal void RefreshFIlteringState() { throw new NotImplementedException("pending: J09"); }
         internal string RevString(string tekst) { throw new NotImplementedException("pending: J12"); }
         internal string rownajString(string tekst, bool doLewej, int dlugosc) { throw new NotImplementedException("pending: J12"); }
         internal string ServerHaslo() { throw new NotImplementedException("pending: J14"); }
         internal string ServerNazwaUsera() { throw new NotImplementedException("pending: J14"); }
-        internal void SetAlarmsCount(int wiersz) { throw new NotImplementedException("pending: J01"); }
-        internal void SetFraudsInformation(int wiersz, List<global::Common.Models.FraudInformation> fraudInformation, bool brakZuzycia) { throw new NotImplementedException("pending: J01"); }
-        internal void SetOpenAlarm(int wiersz, bool magnes, bool brakZuzycia) { throw new NotImplementedException("pending: J01"); }
         internal void SetAvailableKeysTypes() { throw new NotImplementedException("pending: J24"); }
         internal void sortujOdczytyWedlugWskazania(int kolumna) { throw new NotImplementedException("pending: J09"); }
         internal void SprawdzPowtarzalnoscRekordow(bool pokazujKomunikat) { throw new NotImplementedException("pending: J22"); }
         private rodzajPlikuTXT sprawdzRodzajPliku(string sciezkaPliku) { throw new NotImplementedException("pending: J14"); }
-        internal void Ukryj(int wiersz) { throw new NotImplementedException("pending: J09"); }
         internal char walidacjaZnakuDoID(char znak) { throw new NotImplementedException("pending: J22"); }
         internal char walidacjaZnakuDoNrWodomierzaNaFormieDodawania(char znak, int pozycja) { throw new NotImplementedException("pending: J22"); }
         internal global::Common.Models.RecordsImportResult wczytajZbytearray(List<byte[]> odczyty, DateTime czasOdczytu, List<string> numery, List<string> observables) { throw new NotImplementedException("pending: J14"); }
-        internal void WyczyscPolaPrzedPrzypisaniem(int wiersz) { throw new NotImplementedException("pending: J01"); }
-        internal string ZaokraglWskazanie(double wskazanie, int typ, int kolumna) { throw new NotImplementedException("pending: J01"); }
         internal void Zapisz_AS(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
         internal void Zapisz_Bazan_Tch(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
         internal void Zapisz_Hydrolink_XLS(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }

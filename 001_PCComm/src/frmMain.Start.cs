@@ -42,6 +42,7 @@ namespace PCComm
             update_patch_en = Ustawienie("UpdatePatchEn", "");
 
             comm = new CommunicationManager();
+            btPortRefresh_Click(null, EventArgs.Empty);
 
             // The 52 columns of gvOdczyty (frmMain.11.cs colOdczyty*), then colUkryty, colZaznaczony
             // and colOdczytyHiddenRev, which the grid does not show.
@@ -64,6 +65,7 @@ namespace PCComm
             }
             comm.wybranyJezyk = wybranoJezyk;
             PrzetlumaczKontrolki();
+            langBladZegara = ed("langBladZegara");
 
             if (File.Exists(plikBufora)) wczytajZRAW(plikBufora);
 

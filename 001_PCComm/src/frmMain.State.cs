@@ -61,7 +61,7 @@ namespace PCComm
         internal bool pokazujTylkoAlarmy;
         internal bool przerwijPobieranieMaili;
         internal bool przeskoczNaZuzycie;
-        internal bool sprawdzaniePortu;
+        internal bool sprawdzaniePortu = true;
         internal bool trwaPobieranieBuforowZSerwera;
         internal bool ukrywanie;
         internal bool wodociagi16s;
