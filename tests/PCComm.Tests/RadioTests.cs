@@ -18,12 +18,13 @@ namespace PCComm.Tests
     /// </summary>
     public class RadioTests
     {
-        // Old-type module frames (maker BMT): two of module 12345678, one of 87654321.
+        // Old-type module frames (maker BMT), plain payload 00 13 + BCD litres: two of module 12345678
+        // (654321 l, then 654322 l), one of 87654321 (1234 l).
         private static readonly string[] Ramki =
         {
-            "1E44B409785634120107780000001357040000000000000000000000000000",
-            "1E44B409214365870107780000002143000000000000000000000000000000",
-            "1E44B409785634120107780000001358040000000000000000000000000000",
+            "1E44B40978563412" + "05077A00000000" + "001321436500" + "00000000000000000000",
+            "1E44B40921436587" + "05077A00000000" + "001334120000" + "00000000000000000000",
+            "1E44B40978563412" + "05077A00000000" + "001322436500" + "00000000000000000000",
         };
 
         private static string Repo([System.Runtime.CompilerServices.CallerFilePath] string plik = "")
@@ -53,6 +54,8 @@ namespace PCComm.Tests
                 File.WriteAllLines(ramki, Ramki);
                 using (var form = Uruchom())
                 {
+                    form.odczytyTab.Rows.Add("1", "WM-0001", "12345678");
+                    form.odczytyTab.Rows.Add("2", "WM-0002", "87654321");
                     form.cboPort.Text = "/tmp/ttyS91";
                     form.cmdOpen_Click(null, EventArgs.Empty);
                     Assert.False(form.btOpenPort.Enabled);
@@ -64,6 +67,11 @@ namespace PCComm.Tests
 
                     Assert.Equal(Ramki, form.comm.listaOdczytow.Select(l => l.Substring(69)));
                     Assert.Equal(new[] { "12345678", "87654321", "12345678" }, form.comm.listaOdczytow.Select(l => l.Substring(0, 8)));
+                    for (int i = 0; i < 15; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    // timerBiezaceOdczyty has put them into the grid rows of their modules
+                    Assert.Equal("Odczytów w buforze: 3", form.labLicznikOdczytow.Text);
+                    Assert.Equal(654.322.ToString(), form.odczytyTab.Rows[0][12]);
+                    Assert.Equal(1.234.ToString(), form.odczytyTab.Rows[1][12]);
 
                     form.cmdClose_Click(null, EventArgs.Empty);
                     Assert.False(form.comm.comPort.IsOpen);
