@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Common.Models;
@@ -209,8 +210,34 @@ namespace PCComm
 
         private void UkryjWiersz(int wiersz)
         {
+            if (gvOdczyty.DataSource != odczytyTab) return; // bufor2csv decodes into a table of its own
             if (gvOdczyty.CurrentRow != null && gvOdczyty.CurrentRow.Index == wiersz) gvOdczyty.CurrentCell = null;
             gvOdczyty.Rows[wiersz].Visible = false;
+        }
+
+        /// <summary>
+        /// A buffer line as a CSV row in the column order of the ZapiszBuforCSV headers: the line is decoded
+        /// into a row of a copy of odczytyTab, the way przypiszOdczytyZBufora fills the grid.
+        /// </summary>
+        internal string bufor2csv(string linia)
+        {
+            DataTable tabela = odczytyTab;
+            odczytyTab = tabela.Clone();
+            try
+            {
+                odczytyTab.Rows.Add();
+                odczytyTab.Rows[0][colOdczytyRadioNR] = linia.Substring(0, 8);
+                przypiszPojedynczyOdczytDoListy(linia, 0);
+                List<int> kolumny = new List<int> { colOdczytyRadioNR, colOdczytyM3, colOdczytyCzasOdczytu, colOdczytyQmax, colOdczytyWsteczny, colOdczytyMagnes,
+                    colOdczytyOptyka, colOdczytyPlomba, colOdczytyBateria, colOdczytyAlarmy, colOdczytyNapiecie, colOdczytyFraud,
+                    colOdczytyLitryWsteczne, colOdczytyMiesiaceWsteczne, colOdczytyCzasWModule };
+                for (int miesiac = 0; miesiac < 12; miesiac++) kolumny.Add(colOdczytyStyczen + 2 * miesiac);
+                return string.Join(tbSeparator.Text, kolumny.Select(k => odczytyTab.Rows[0][k].ToString()));
+            }
+            finally
+            {
+                odczytyTab = tabela;
+            }
         }
     }
 }

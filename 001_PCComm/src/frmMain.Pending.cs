@@ -162,7 +162,6 @@ namespace PCComm
         private void tbSeparator_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
         private void btImportujListeDoOdczytow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J35"); }
         internal string bezpieczneZnaki(string tekst) { throw new NotImplementedException("pending: J12"); }
-        internal string bufor2csv(string linia) { throw new NotImplementedException("pending: J02"); }
         internal string CalculateMD5Hash(string input) { throw new NotImplementedException("pending: J14"); }
         internal void CloseConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
         internal string DopuszczalnaNazwaKolumny(string nazwa) { throw new NotImplementedException("pending: J12"); }

@@ -81,16 +81,15 @@ namespace PCComm
 
         private void btBufferSave_Click(object sender, EventArgs e)
         {
-            // Only RAW for now: ZapiszBuforCSV retries until bufor2csv (pending) works, so offering CSV
-            // before it is written would hang the program.
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.DefaultExt = "raw";
-            saveFileDialog1.Filter = "Odczyty (*.raw)|*.raw|All files (*.*)|*.*";
+            saveFileDialog1.Filter = "Odczyty (*.raw)|*.raw|CSV (*.csv)|*.csv|All files (*.*)|*.*";
             saveFileDialog1.AddExtension = true;
             saveFileDialog1.RestoreDirectory = true;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                ZapiszBuforRAW(saveFileDialog1.FileName);
+                if (saveFileDialog1.FilterIndex == 2) ZapiszBuforCSV(saveFileDialog1.FileName);
+                else ZapiszBuforRAW(saveFileDialog1.FileName);
             }
         }
     }

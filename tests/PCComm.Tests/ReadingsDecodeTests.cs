@@ -86,6 +86,10 @@ namespace PCComm.Tests
 
                 Assert.Equal(654.321.ToString(), form.odczytyTab.Rows[0][Litry]);
                 Assert.Equal(654.32.ToString("F2"), form.odczytyTab.Rows[0][M3]);
+
+                // the same line as a row of the buffer's CSV file: radio no., reading, time, ...
+                form.tbSeparator.Text = ";";
+                Assert.StartsWith("12345678;" + 654.32.ToString("F2") + ";2024.03.15 10:31:00;", form.bufor2csv(form.comm.listaOdczytow[0]));
                 form.Close();
             }
         }
