@@ -52,6 +52,7 @@ namespace PCComm
         public byte[] BmetersCryptoHansaB = new byte[32];
         public KeyPolicy keyPolicy;
         public byte[] hasloZListy = new byte[] { 0, 0, 0, 0, 0, 0 };
+        public byte[] hasloProgramu;    // null: no password set in the program (registry "transmissionPassword")
 
         // Programming of Hydrolink modules (frmMain.5.cs aktualizujPakietProgramowania fills at most
         // 29 bytes: 0x78, 7 date/time, 4 or 5 reading, 14 or 15 configuration).
@@ -221,8 +222,8 @@ namespace PCComm
         /// <summary>The 6-byte password of old-type modules in force (written into line 1 of each .15t list).</summary>
         public byte[] hasloDoUzywania()
         {
-            // The program keeps no password of its own yet (J05), so the list's password is the one in force.
-            return hasloZListy;
+            // The program's own password (J05, set in "Ustaw hasło") wins; without it the list's password is in force.
+            return hasloProgramu ?? hasloZListy;
         }
 
         public void WczytajSpisModulow(string plik)

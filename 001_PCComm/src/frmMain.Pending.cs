@@ -11,16 +11,6 @@ namespace PCComm
     // The designer-enabled timers return while there is nothing to do, so the program runs meanwhile.
     public partial class frmMain
     {
-        private void btBufferLoad_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
-        private void btLoad_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
-        private void btPrzypiszOdczytyZPliku_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J03"); }
-        private void btHasloUstawNowe_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J05"); }
-        private void btUstawHaslo_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J05"); }
-        private void btUsunHaslo_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J05"); }
-        private void mtbHasloNowe_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J05"); }
-        private void mtbHasloObecne_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J05"); }
-        private void mtbHasloObecne_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J05"); }
-        private void mtbHasloWeryfikacja_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J05"); }
         private void btWyloguj_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J06"); }
         private void btOdczytyMailem_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J07"); }
         private void btPortalSend_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J07"); }
@@ -28,31 +18,12 @@ namespace PCComm
         private void btWczytajPredefiniowane_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J08"); }
         private void cbPredefiniowanyZestawDanych_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J08"); }
         private void cbPredefiniowanyZestawDanych_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J08"); }
-        private void cbSpisUlic_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void cbSpisUlic_DropDown(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void cbSpisUlic_DropDownClosed(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void cbSpisUlic_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void cbSpisUlic_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void chFiltrujUlice_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void chUkrywajOdczytane_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void chUtrzymuj_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void gvOdczyty_CellClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void gvOdczyty_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void gvOdczyty_RowEnter(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void panelOdczyt_Enter(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void panelOdczyt_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void timerFiltered_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void timerWylaczPodswietlenie_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J09"); }
-        private void btSzukajNaLiscie_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J10"); }
-        private void bt_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J10"); }
         private void btUnlockReadings_Click_1(object sender, EventArgs e) { throw new NotImplementedException("pending: J11"); }
         private void editToolStripMenuItem_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J11"); }
         private void gvOdczyty_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e) { throw new NotImplementedException("pending: J11"); }
         private void gvOdczyty_CellContentClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
         private void gvOdczyty_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
         private void gvOdczyty_CellEndEdit(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J11"); }
-        private void timerAutozapisOdczyty_Tick(object sender, EventArgs e) { if (!chAutozapisOdczytow.Checked) return; throw new NotImplementedException("pending: J12"); }
-        private void timerWylaczKolorPrzyciskuZapisu_Tick(object sender, EventArgs e) { throw new NotImplementedException("pending: J12"); }
         private void btPrzelaczSpozaListy_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J13"); }
         private void btPrzerzucWszystkie_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J13"); }
         private void chRejestrujSpozaListy_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J13"); }
@@ -84,16 +55,6 @@ namespace PCComm
         private void btDevSim_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J18"); }
         private void btDevWstrzyknij_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J18"); }
         private void btInjectReading_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J18"); }
-        private void btOtworzDoDodania_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J19"); }
-        private void btOtworzListe_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J19"); }
-        private void btWczytaj_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J19"); }
-        private void button4_Click_4(object sender, EventArgs e) { throw new NotImplementedException("pending: J19"); }
-        private void btZapiszListe_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J21"); }
-        private void btDodajWodomierz_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J22"); }
-        private void btEdytuj_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J22"); }
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J22"); }
-        private void gvLista_CellValueChanged(object sender, DataGridViewCellEventArgs e) { throw new NotImplementedException("pending: J22"); }
-        private void gvLista_KeyDown(object sender, KeyEventArgs e) { throw new NotImplementedException("pending: J22"); }
         private void btPrint_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J23"); }
         private void btRozwin_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J23"); }
         private void TransmissionDay_CheckedChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J24"); }
@@ -145,15 +106,6 @@ namespace PCComm
         private void cbListaKonfiguracji_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
         private void cbListaKonfiguracji_KeyPress(object sender, KeyPressEventArgs e) { throw new NotImplementedException("pending: J26"); }
         private void cbListaKonfiguracji_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J26"); }
-        private void btDoczytajKluczeZPliku_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
-        private void btReadingsKeyUnlock_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
-        private void btSaveOMSKeys_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
-        private void btWybierzPlikKluczyAES_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
-        private void tbKeyAES_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
-        private void tbKeyAES_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
-        private void tbNfcKey_TextChanged(object sender, EventArgs e) { throw new NotImplementedException("pending: J31"); }
-        private void btWybierzFolderLogow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J32"); }
-        private void btZapiszLog_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J32"); }
         private void btAutoWidth_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
         private void btPrzywrocKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
         private void btResetColumns_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
@@ -161,41 +113,13 @@ namespace PCComm
         private void btZapiszKonfiguracjeSzerokosciKolumn_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
         private void tbSeparator_Leave(object sender, EventArgs e) { throw new NotImplementedException("pending: J33"); }
         private void btImportujListeDoOdczytow_Click(object sender, EventArgs e) { throw new NotImplementedException("pending: J35"); }
-        internal string bezpieczneZnaki(string tekst) { throw new NotImplementedException("pending: J12"); }
         internal string CalculateMD5Hash(string input) { throw new NotImplementedException("pending: J14"); }
         internal void CloseConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
-        internal string DopuszczalnaNazwaKolumny(string nazwa) { throw new NotImplementedException("pending: J12"); }
-        internal byte[] GetBytes(string tekst) { throw new NotImplementedException("pending: J12"); }
         internal void odczytajKolumnyImportuZRejestr(bool wszystkie) { throw new NotImplementedException("pending: J35"); }
         internal bool OpenConnection(MySqlConnection connection) { throw new NotImplementedException("pending: J14"); }
-        internal bool prawidlowyNRWodomierza(MaskedTextBox pole) { throw new NotImplementedException("pending: J22"); }
         internal int ReadFromFrc(DateTime dzienOdczytow, List<string> numery, List<string> listaUrzadzen, int licznik, RemoteCertificateValidationCallback scvc, string frcHttpAddress) { throw new NotImplementedException("pending: J14"); }
-        internal void RefreshFIlteringState() { throw new NotImplementedException("pending: J09"); }
-        internal string RevString(string tekst) { throw new NotImplementedException("pending: J12"); }
-        internal string rownajString(string tekst, bool doLewej, int dlugosc) { throw new NotImplementedException("pending: J12"); }
         internal string ServerHaslo() { throw new NotImplementedException("pending: J14"); }
         internal string ServerNazwaUsera() { throw new NotImplementedException("pending: J14"); }
         internal void SetAvailableKeysTypes() { throw new NotImplementedException("pending: J24"); }
-        internal void sortujOdczytyWedlugWskazania(int kolumna) { throw new NotImplementedException("pending: J09"); }
-        internal void SprawdzPowtarzalnoscRekordow(bool pokazujKomunikat) { throw new NotImplementedException("pending: J22"); }
-        private rodzajPlikuTXT sprawdzRodzajPliku(string sciezkaPliku) { throw new NotImplementedException("pending: J14"); }
-        internal char walidacjaZnakuDoID(char znak) { throw new NotImplementedException("pending: J22"); }
-        internal char walidacjaZnakuDoNrWodomierzaNaFormieDodawania(char znak, int pozycja) { throw new NotImplementedException("pending: J22"); }
-        internal global::Common.Models.RecordsImportResult wczytajZbytearray(List<byte[]> odczyty, DateTime czasOdczytu, List<string> numery, List<string> observables) { throw new NotImplementedException("pending: J14"); }
-        internal void Zapisz_AS(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void Zapisz_Bazan_Tch(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void Zapisz_Hydrolink_XLS(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void Zapisz_S_CZYNSZE(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void Zapisz_System_EKOplus(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void Zapisz_System_GRANIT(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void Zapisz_System_Weles3(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void Zapisz_Unisoft(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void ZapiszFormat_S_CZYN_W(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void ZapiszFormat_Sacer2(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void ZapiszNowaListeZNieodczytanych(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void ZapiszOdczytyTstwmbus(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void ZapiszSACER(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void ZapiszWlasnyFormatOdczytow(string nazwaPliku) { throw new NotImplementedException("pending: J12"); }
-        internal void ZapiszListeDoNowegoPliku() { throw new NotImplementedException("pending: J21"); }
     }
 }

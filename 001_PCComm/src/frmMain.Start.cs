@@ -55,6 +55,8 @@ namespace PCComm
             PodlaczDane();
 
             WczytajRejestr();
+            WczytajHasloProgramu();
+            if (File.Exists(tbPlikKluczyAES.Text)) btDoczytajKluczeZPliku_Click(null, EventArgs.Empty);
             UstawKolumnyOdczytow();
             if (wybranoJezyk < 0)
             {

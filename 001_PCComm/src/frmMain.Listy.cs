@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PCComm
+{
+    // Meter lists (.15t): open, append, save as a new file, and the list copied into the readings (J19, J21).
+    public partial class frmMain
+    {
+        private void btOtworzListe_Click(object sender, EventArgs e)
+        {
+            string plik = wybierzPlikListy();
+            if (plik != null) OtworzListe(plik, false);
+        }
+
+        private void btOtworzDoDodania_Click(object sender, EventArgs e)
+        {
+            string plik = wybierzPlikListy();
+            if (plik != null) OtworzListe(plik, true);
+        }
+
+        /// <summary>Start tab "Wczytaj listę do odczytów".</summary>
+        private void button4_Click_4(object sender, EventArgs e)
+        {
+            btOtworzListe_Click(sender, e);
+        }
+
+        /// <summary>The rows of gvLista become the rows of the readings table (columns 0-8); its readings are dropped.</summary>
+        private void btWczytaj_Click(object sender, EventArgs e)
+        {
+            odczytyTab.Rows.Clear();
+            foreach (DataGridViewRow r in gvLista.Rows)
+                odczytyTab.Rows.Add(r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+        }
+
+        private void btZapiszListe_Click(object sender, EventArgs e)
+        {
+            ZapiszListeDoNowegoPliku();
+        }
+
+        internal void ZapiszListeDoNowegoPliku()
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.Filter = "Hydrolink (*.15t)|*.15t";
+            saveFileDialog1.DefaultExt = "15t";
+            saveFileDialog1.AddExtension = true;
+            saveFileDialog1.RestoreDirectory = true;
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                plikAktualnejListy = saveFileDialog1.FileName; tbPlik.Text = Path.GetFileName(plikAktualnejListy);
+                ZapiszListe();
+            }
+        }
+
+        private string wybierzPlikListy()
+        {
+            OpenFileDialog loadFile = new OpenFileDialog();
+            loadFile.Filter = "Hydrolink (*.15t)|*.15t";
+            loadFile.RestoreDirectory = true;
+            loadFile.Title = ed("langListaDoWczytania");
+            return loadFile.ShowDialog() == DialogResult.OK ? loadFile.FileName : null;
+        }
+
+        /// <summary>
+        /// Reads a .15t list (the layout ZapiszListe writes) into gvLista, or adds its rows to the list
+        /// (dopisz), then fills the readings table from the list and puts the buffered readings on it.
+        /// Only an opened list brings its password, sort lock and file name.
+        /// </summary>
+        internal void OtworzListe(string plik, bool dopisz)
+        {
+            if (!dopisz) { gvLista.Rows.Clear(); skasowaneRekordy = ""; }
+            try
+            {
+                using (StreamReader sr = new StreamReader(plik))
+                {
+                    string haslo = sr.ReadLine();
+                    string naglowek = sr.ReadLine();
+                    if (!dopisz)
+                    {
+                        comm.hasloZListy = Common.Converters.PocketUtils.HexToByte(haslo.Substring(1));
+                        // Warns when the list's password differs from the program's (J05; none set: six zero bytes).
+                        labHasloZListyObecne.Visible = !comm.hasloZListy.SequenceEqual(comm.hasloProgramu ?? new byte[6]);
+                        blokadaSortowania = naglowek.EndsWith(" SortOFF");
+                        plikAktualnejListy = plik; tbPlik.Text = Path.GetFileName(plik);
+                    }
+                    string line;
+                    while ((line = sr.ReadLine()) != null)
+                    {
+                        if (line == "") continue;
+                        string[] odczytanalinia = line.Split(';');
+                        if (odczytanalinia[0].StartsWith("#"))
+                        {
+                            skasowaneRekordy += line + Environment.NewLine;
+                            continue;
+                        }
+                        gvLista.Rows.Add(odczytanalinia.Take(9).ToArray());
+                    }
+                }
+            }
+            catch (Exception eq)
+            {
+                MessageBox.Show(ed("langOperacjaNieudana"), eq.ToString());
+            }
+            bylaZmiana = dopisz;
+            SprawdzPowtarzalnoscRekordow(true);
+            btWczytaj_Click(this, EventArgs.Empty);
+            przypiszOdczytyZBufora();
+        }
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PCComm
+{
+    // Browsing the readings grid: hiding read rows, the street filter, "keep at the top", sorting by reading (J09),
+    // and the search for a meter in the readings and list grids (J10).
+    public partial class frmMain
+    {
+        /// <summary>Shows every row again, then hides those Ukryj and FiltrujWgUlicy leave out.</summary>
+        private void PokazWiersze()
+        {
+            for (int i = 0; i < odczytyTab.Rows.Count; i++)
+            {
+                gvOdczyty.Rows[i].Visible = true;
+                Ukryj(i);
+                FiltrujWgUlicy(i);
+            }
+        }
+
+        /// <summary>Rebinds the grid to a copy of odczytyTab in the given row order (as sortujOdczytyPoNrDomu does with ToTable).</summary>
+        private void UstawKolejnoscOdczytow(IEnumerable<DataRow> wiersze)
+        {
+            DataTable tabela = odczytyTab.Clone();
+            foreach (DataRow wiersz in wiersze) tabela.ImportRow(wiersz);
+            OdlaczDane();
+            odczytyTab = tabela;
+            PodlaczDane();
+            PokazWiersze();
+        }
+
+        private void chUkrywajOdczytane_CheckedChanged(object sender, EventArgs e)
+        {
+            ukrywanie = chUkrywajOdczytane.Checked;
+            PokazWiersze();
+        }
+
+        private void chFiltrujUlice_CheckedChanged(object sender, EventArgs e)
+        {
+            PokazWiersze();
+        }
+
+        // Also runs on TextChanged: a typed street filters as well as a chosen one.
+        private void cbSpisUlic_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (chFiltrujUlice.Checked) PokazWiersze();
+        }
+
+        /// <summary>The street list is built from the grid each time it opens.</summary>
+        private void cbSpisUlic_DropDown(object sender, EventArgs e)
+        {
+            string ulica = cbSpisUlic.Text;
+            cbSpisUlic.Items.Clear();
+            cbSpisUlic.Items.AddRange(odczytyTab.Rows.Cast<DataRow>().Select(r => r[colOdczytyUlica].ToString()).Distinct().OrderBy(u => u).ToArray<object>());
+            cbSpisUlic.Text = ulica;
+        }
+
+        // Nothing to do: the list is built on DropDown and the filter follows SelectedIndexChanged/TextChanged.
+        private void cbSpisUlic_DropDownClosed(object sender, EventArgs e)
+        {
+        }
+
+        private void cbSpisUlic_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>Enter after a typed street switches the filter on.</summary>
+        private void cbSpisUlic_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Return) chFiltrujUlice.Checked = true;
+        }
+
+        /// <summary>
+        /// "utrzymuj u góry": the unread rows (no m3 yet) or, with rbAlarmy, the rows with alarms go to the top;
+        /// OrderBy keeps the order of the rest. Also runs when rbAlarmy/rbNieodczytane change.
+        /// </summary>
+        private void chUtrzymuj_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!chUtrzymuj.Checked) return;
+            UstawKolejnoscOdczytow(odczytyTab.Rows.Cast<DataRow>().OrderBy(r => rbAlarmy.Checked
+                ? new[] { "", "0" }.Contains(r[colOdczytyAlarmy].ToString())
+                : r[colOdczytyM3].ToString() != ""));
+        }
+
+        /// <summary>Sorts by the value of a reading column (m3, monthly, backflow), ascending; rows without a number go last.</summary>
+        internal void sortujOdczytyWedlugWskazania(int kolumna)
+        {
+            UstawKolejnoscOdczytow(odczytyTab.Rows.Cast<DataRow>().OrderBy(r => double.TryParse(r[kolumna].ToString(), out double wartosc) ? wartosc : double.MaxValue));
+        }
+
+        /// <summary>The state of the configuration-mode frame filter (comm.ConfigurationModeFiltering).</summary>
+        internal void RefreshFIlteringState()
+        {
+            labStanFiltra.Text = comm.ConfigurationModeFiltering ? "Filtr włączony" : "Filtr wyłączony";
+        }
+
+        // The number of the current row shows at the top right while the readings panel has the focus.
+        private void gvOdczyty_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            labNrWiersza.Text = (e.RowIndex + 1).ToString();
+        }
+
+        private void panelOdczyt_Enter(object sender, EventArgs e)
+        {
+            labNrWiersza.Visible = true;
+        }
+
+        private void panelOdczyt_Leave(object sender, EventArgs e)
+        {
+            labNrWiersza.Visible = false;
+        }
+
+        // Nothing to do: entering the grid raises RowEnter for its current row.
+        private void gvOdczyty_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void gvOdczyty_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+
+        // No code starts these timers; a tick only stops them (as timerACK).
+        private void timerFiltered_Tick(object sender, EventArgs e)
+        {
+            timerFiltered.Stop();
+        }
+
+        private void timerWylaczPodswietlenie_Tick(object sender, EventArgs e)
+        {
+            timerWylaczPodswietlenie.Stop();
+        }
+
+        private void bt_Click(object sender, EventArgs e)
+        {
+            Szukaj(gvOdczyty, colOdczytyNrWodomierza, colOdczytyRadioNR);
+        }
+
+        private void btSzukajNaLiscie_Click(object sender, EventArgs e)
+        {
+            Szukaj(gvLista, colZarzadzanieNrWodomierza, colZarzadzanieRadioNR);
+        }
+
+        private void Szukaj(DataGridView siatka, int kolumnaWodomierza, int kolumnaRadia)
+        {
+            string numer = PCComm.Commons.Prompt.ShowDialog("Numer wodomierza lub radia:", "Szukaj");
+            if (numer.Length > 0 && !SzukajWodomierza(siatka, numer, kolumnaWodomierza, kolumnaRadia)) MessageBox.Show("Nie znaleziono: " + numer);
+        }
+
+        /// <summary>
+        /// Makes current the next visible row, after the current one and wrapping round, whose meter or radio number
+        /// contains numer, so a repeated search moves on to the next match.
+        /// </summary>
+        internal bool SzukajWodomierza(DataGridView siatka, string numer, int kolumnaWodomierza, int kolumnaRadia)
+        {
+            int start = siatka.CurrentRow == null ? 0 : siatka.CurrentRow.Index + 1;
+            for (int n = 0; n < siatka.Rows.Count; n++)
+            {
+                DataGridViewRow wiersz = siatka.Rows[(start + n) % siatka.Rows.Count];
+                if (!wiersz.Visible || !(Convert.ToString(wiersz.Cells[kolumnaWodomierza].Value).Contains(numer) || Convert.ToString(wiersz.Cells[kolumnaRadia].Value).Contains(numer))) continue;
+                siatka.CurrentCell = wiersz.Cells[siatka.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                return true;
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using Microsoft.Win32;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace PCComm.Tests
+{
+    public class ExportTests
+    {
+        [Fact]
+        public void AutosaveWritesTheChosenColumnsAndTheHydrolinkXlsKeepsNumbers()
+        {
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            using (var form = new frmMain())
+            {
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "pl");
+                form.Shown -= form.frmMain_Shown;
+                form.Show();
+                form.odczytyTab.Rows.Clear();
+                var r = form.odczytyTab.Rows.Add("1", "WM-0001", "11111111");
+                r[11] = "12.35"; r[12] = "12.3456"; r[27] = "3.5"; r[28] = "3.46"; // m3 and January, shown and full
+                form.lbCSVcolumns.Items.Clear();
+                foreach (string pozycja in new[] { "00 ID", "01 Nr", "11 m3", "27 I" }) form.lbCSVcolumns.Items.Add(pozycja);
+                form.nudZapisBiezace.Value = 3; form.nudZapisHistoryczne.Value = 1; form.chZapisUcinaj.Checked = false;
+                form.rbWin.Checked = true; form.tbSeparator.Text = ";";
+                string plik = Path.Combine(form.folderPlikowWelnoTix, "autozapis.csv");
+                File.Delete(plik);
+
+                form.chAutozapisOdczytow.Checked = true;
+                form.timerAutozapisOdczyty_Tick(null, EventArgs.Empty);
+
+                string[] linie = File.ReadAllLines(plik, Encoding.GetEncoding(1250));
+                Assert.Equal(string.Join(";", new[] { 0, 1, 11, 27 }.Select(c => form.gvOdczyty.Columns[c].HeaderText)), linie[0]);
+                Assert.Equal("1;WM-0001;12.346;3.5", linie[1]);
+                Assert.True(form.timerWylaczKolorPrzyciskuZapisu.Enabled);
+
+                string xls = Path.Combine(Path.GetTempPath(), "hydrolink_test.xls");
+                form.Zapisz_Hydrolink_XLS(xls);
+                using (var fs = File.OpenRead(xls))
+                {
+                    var arkusz = new HSSFWorkbook(fs).GetSheetAt(0);
+                    Assert.Equal("WM-0001", arkusz.GetRow(1).GetCell(1).StringCellValue);
+                    Assert.Equal(12.346, arkusz.GetRow(1).GetCell(2).NumericCellValue);
+                }
+                form.Close();
+            }
+            Thread.CurrentThread.CurrentCulture = kultura;
+        }
+    }
+}

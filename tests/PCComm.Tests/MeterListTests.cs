@@ -1,0 +1,60 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace PCComm.Tests
+{
+    public class MeterListTests
+    {
+        [Fact]
+        public void ADeletedMeterIsRestoredToTheList()
+        {
+            string plik = Path.GetTempFileName();
+            using (var form = new frmMain())
+            {
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "pl");
+                form.Shown -= form.frmMain_Shown;
+                form.Show();
+                form.tabProgram.SelectedTab = form.tabListy;
+                form.gvLista.Rows.Add("1", "12345678", "01000001", "ZW", "Polna", "1", "", "", "Łódź");
+                form.gvLista.Rows.Add("2", "12345679", "01000002", "CW", "Polna", "2", "", "", "Łódź");
+                form.plikAktualnejListy = plik;
+                form.chBmetersMode.Checked = false;
+                form.chNiePytaj.Checked = true;
+                form.gvLista.ClearSelection();
+                form.gvLista.Rows[0].Selected = true;
+
+                form.btUsunWodomierz.PerformClick();
+                Assert.Equal(1, form.gvLista.Rows.Count);
+                Assert.StartsWith("#1;12345678;01000001;ZW", form.skasowaneRekordy);
+
+                // the restore dialog is modal: a timer ticking inside its loop ticks the row and restores it
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (formOdzyskajDane f in Application.OpenForms.OfType<formOdzyskajDane>().ToList())
+                    {
+                        timer.Stop();
+                        f.lista.SetItemChecked(0, true);
+                        f.btPrzywroc.PerformClick();
+                    }
+                };
+                timer.Start();
+                form.btOdzyskSkasowanych.PerformClick();
+
+                Assert.Equal(new[] { "12345679", "12345678" }, form.gvLista.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[form.colZarzadzanieNrWodomierza].Value).ToArray());
+                Assert.Equal("", form.skasowaneRekordy.Trim());
+                Assert.Equal(new[] { 1 }, form.slownikWodomierzy.Single(n => n.numer == "12345678").indeksy);
+
+                form.rbDlugoscNrWodom9.Checked = true;
+                Assert.False(form.prawidlowyNRWodomierza(new MaskedTextBox { Text = "12345678" }));
+                Assert.True(form.prawidlowyNRWodomierza(new MaskedTextBox { Text = "123456789" }));
+                form.bylaZmiana = false;   // the restored row is unsaved: closing would ask
+                form.Close();
+            }
+            File.Delete(plik);
+        }
+    }
+}
