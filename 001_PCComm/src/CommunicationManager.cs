@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
@@ -147,7 +148,8 @@ namespace PCComm
             // C-field 0x46 (SND_IR): the button of a module was pressed and it listens for its
             // programming packet (frmMain.5.cs aktualizujPakietProgramowania). The battery-life lock
             // (ustawieniaPonizej10Lat) blocks programming.
-            if (trybProgramowania && !ustawieniaPonizej10Lat && ramka[1] == 0x46)
+            if (trybProgramowania && !ustawieniaPonizej10Lat && ramka[1] == 0x46
+                && !ModulZablokowany(PocketUtils.ByteToHexWithoutSpace(new[] { ramka[7], ramka[6], ramka[5], ramka[4] })))
             {
                 // Modules of the old firmware open their receiver later (the delay is assumed).
                 if (lagProgramowania) Thread.Sleep(100);
@@ -226,14 +228,25 @@ namespace PCComm
             return hasloProgramu ?? hasloZListy;
         }
 
+        // The configuration-mode filter (ConfigurationModeFiltering): modules not to be programmed, by number
+        // ("12345678", as in the buffer) or by the leading digits of their series; one per line in their files.
+        public List<string> spisModulow = new List<string>();
+        public List<string> spisSerii = new List<string>();
+
         public void WczytajSpisModulow(string plik)
         {
-            throw new NotImplementedException("pending: J16");
+            spisModulow = File.Exists(plik) ? File.ReadAllLines(plik).Select(l => l.Trim()).Where(l => l != "").ToList() : new List<string>();
         }
 
         public void WczytajSpisSerii(string plik)
         {
-            throw new NotImplementedException("pending: J16");
+            spisSerii = File.Exists(plik) ? File.ReadAllLines(plik).Select(l => l.Trim()).Where(l => l != "").ToList() : new List<string>();
+        }
+
+        /// <summary>True when the filter is on and the module is on the module list or of a listed series.</summary>
+        public bool ModulZablokowany(string numer)
+        {
+            return ConfigurationModeFiltering && (spisModulow.Contains(numer) || spisSerii.Any(s => numer.StartsWith(s)));
         }
     }
 }

@@ -34,7 +34,7 @@ namespace PCComm
 
             List<string> lst_hydrolink_devices = new List<string>();
 
-            string server = "db.meterportal.example";
+            string server = serwerBazyOdczytow;
             string database = "podzielniki_readingsrouter";
             string uid = "podzielniki_readingsrouter";
             string password = "YOUR_DB_PASSWORD";
@@ -253,8 +253,8 @@ namespace PCComm
                     if (subject.Any())
                         importReadingsReportControl.AddMessage($"Wiadomości dla tematu '{subject}':\n");
                 }
-                using (S22.Imap.ImapClient Client = new S22.Imap.ImapClient(cbImapDomain.Text.Contains("welnotix")?"mail.meterportal.example":"imap.mailhost.example", 993, ServerNazwaUsera(), ServerHaslo(),
-                    S22.Imap.AuthMethod.Login, true, scvc))
+                using (S22.Imap.ImapClient Client = new S22.Imap.ImapClient(cbImapDomain.Text.Contains("welnotix")?imapHostWelnotix:imapHost, imapPort, ServerNazwaUsera(), ServerHaslo(),
+                    S22.Imap.AuthMethod.Login, imapSsl, scvc))
                 {
                     List<uint> uids = new List<uint>();
                     if (signature.Length > 0 && subject.Length > 0)

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Common.Controls.Model;
@@ -90,6 +92,67 @@ namespace PCComm
                 i += p.Item1;
             }
             tbNazwaKonfiguracji.Text = konfiguracja.Substring(dlugosc);
+        }
+
+        private void btZachowajUstawieniaProgramowania_Click(object sender, EventArgs e)
+        {
+            spisKonfiguracji.Add(czytajKonfiguracjeProgramowania());
+            zapiszKonfiguracjeDoRejestru();
+            wczytajKonfiguracjeDoComboboxu(cbListaKonfiguracji);
+            cbListaKonfiguracji.SelectedIndex = spisKonfiguracji.Count - 1;
+        }
+
+        private void cbListaKonfiguracji_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cbListaKonfiguracji.SelectedIndex >= 0)
+                ustawKonfiguracjeProgramowania(spisKonfiguracji[cbListaKonfiguracji.SelectedIndex].ToString());
+        }
+
+        private void cbListaKonfiguracji_Click(object sender, EventArgs e)
+        {
+            // Nothing to do: a configuration is applied when it is chosen (SelectedIndexChanged).
+        }
+
+        private void cbListaKonfiguracji_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Only a saved configuration can be chosen, nothing typed (as in the import combos).
+            e.KeyChar = '\0';
+        }
+
+        // "X": deletes the chosen configuration.
+        private void button4_Click_3(object sender, EventArgs e)
+        {
+            if (cbListaKonfiguracji.SelectedIndex < 0) return;
+            spisKonfiguracji.RemoveAt(cbListaKonfiguracji.SelectedIndex);
+            zapiszKonfiguracjeDoRejestru();
+            wczytajKonfiguracjeDoComboboxu(cbListaKonfiguracji);
+        }
+
+        private void btSetAsDefaults_Click(object sender, EventArgs e)
+        {
+            zapiszKonfiguracjeDomyslnaDoRejestru();
+        }
+
+        private void btPrzywrocDomyslneProgramowanie_Click(object sender, EventArgs e)
+        {
+            wczytajDomyslnaKonfiguracjeZRejestru();
+        }
+
+        // The configurations as a text file, one string a line.
+        private void btZapiszKonfiguracjeDoPliku_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog plik = new SaveFileDialog { Filter = "txt|*.txt", DefaultExt = "txt" };
+            if (plik.ShowDialog() == DialogResult.OK)
+                File.WriteAllLines(plik.FileName, spisKonfiguracji.Select(k => k.ToString()));
+        }
+
+        private void btWczytajKonfiguracjeZPliku_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog plik = new OpenFileDialog { Filter = "txt|*.txt" };
+            if (plik.ShowDialog() != DialogResult.OK) return;
+            spisKonfiguracji.AddRange(File.ReadAllLines(plik.FileName).Where(l => l.Length > 0));
+            zapiszKonfiguracjeDoRejestru();
+            wczytajKonfiguracjeDoComboboxu(cbListaKonfiguracji);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace PCComm
 {
@@ -148,5 +149,59 @@ namespace PCComm
             ustawOpisLitrow();
             aktualizujJednostki();
         }
+
+        // Super-admin and production modes offer the additional key too (KeyPolicy.Additional, index 2,
+        // which production TX1.1 forces in OdswiezDostepneElementyKonfiguracjiHydrolinkow).
+        internal void SetAvailableKeysTypes()
+        {
+            if (cbKonfiguracjaKeyType.Items.Count < 3) cbKonfiguracjaKeyType.Items.Add("Dodat. klucz");
+        }
+
+        private void cbKonfiguracjaKeyType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            comm.keyPolicy = (Common.Models.KeyPolicy)cbKonfiguracjaKeyType.SelectedIndex;
+        }
+
+        // The key type is changed only after the padlock is opened (imageList1: 0 locked, 1 unlocked).
+        private void btLockerConfigurationKeyType_Click(object sender, EventArgs e)
+        {
+            cbKonfiguracjaKeyType.Enabled = !cbKonfiguracjaKeyType.Enabled;
+            btLockerConfigurationKeyType.ImageIndex = cbKonfiguracjaKeyType.Enabled ? 1 : 0;
+        }
+
+        // Each showing of the encryption panel starts with the key type locked again.
+        private void panSzyfrowanie_VisibleChanged(object sender, EventArgs e)
+        {
+            cbKonfiguracjaKeyType.Enabled = false;
+            btLockerConfigurationKeyType.ImageIndex = 0;
+        }
+
+        // The list boxes of the programming tab take their values from the list only: typing is refused.
+        private void cbZakresOd_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void cbQmaxFw2_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void cbKonfiguracjaKeyType_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void cbUnitsOfMeasure_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void cbAlarmWycieku_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void cbAlarmPrzeplywuWstecznego_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+
+        // A click opens the list (the text cannot be typed).
+        private void cbQmaxFw2_Click(object sender, EventArgs e) { cbQmaxFw2.DroppedDown = true; }
+        private void cbKonfiguracjaKeyType_Click(object sender, EventArgs e) { cbKonfiguracjaKeyType.DroppedDown = true; }
+        private void cbUnitsOfMeasure_Click(object sender, EventArgs e) { cbUnitsOfMeasure.DroppedDown = true; }
+
+        // The wheel does not change a setting by chance while the tab is scrolled.
+        private void cb_MouseWheel(object sender, MouseEventArgs e)
+        {
+            ((HandledMouseEventArgs)e).Handled = true;
+        }
+
+        private void cbQmaxFw2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            OdswiezPodgladKonfiguracjiDlaRaportow();
+        }
+
+        // The OMS medium and unit are read into the packet by aktualizujPakietProgramowania (timerAktualizujDaneKonfiguracji).
+        private void rb_TXE_OMS_medium_Heat2_CheckedChanged(object sender, EventArgs e) { aktualizujPakietProgramowania(); }
+        private void rbTXEOMS_Joul_CheckedChanged(object sender, EventArgs e) { aktualizujPakietProgramowania(); }
     }
 }

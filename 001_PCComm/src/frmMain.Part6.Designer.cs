@@ -17,6 +17,17 @@ namespace PCComm
 			this.btDoGory.Size = new System.Drawing.Size(33, 42);
 			this.btDoGory.TabIndex = 36;
 			this.btDoGory.UseVisualStyleBackColor = true;
+			this.btDoGory.Click += new System.EventHandler(this.btDoGory_Click);
+			// drag and drop of the CSV columns (J33; lbExportAll/lbCSVcolumns/panelUsuwanieKolumny are set up in Part 5)
+			this.lbExportAll.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbKolumny_MouseDown);
+			this.lbExportAll.DragEnter += new System.Windows.Forms.DragEventHandler(this.panelUsuwanieKolumny_DragEnter);
+			this.lbExportAll.DragDrop += new System.Windows.Forms.DragEventHandler(this.panelUsuwanieKolumny_DragDrop);
+			this.lbCSVcolumns.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbKolumny_MouseDown);
+			this.lbCSVcolumns.DragEnter += new System.Windows.Forms.DragEventHandler(this.lbCSVcolumns_DragEnter);
+			this.lbCSVcolumns.DragDrop += new System.Windows.Forms.DragEventHandler(this.lbCSVcolumns_DragDrop);
+			this.panelUsuwanieKolumny.AllowDrop = true;
+			this.panelUsuwanieKolumny.DragEnter += new System.Windows.Forms.DragEventHandler(this.panelUsuwanieKolumny_DragEnter);
+			this.panelUsuwanieKolumny.DragDrop += new System.Windows.Forms.DragEventHandler(this.panelUsuwanieKolumny_DragDrop);
 			// 
 			// lbVisibleColumns
 			// 
@@ -64,6 +75,7 @@ namespace PCComm
 			this.btWczytajKolumnyDoImportu.TabIndex = 4;
 			this.btWczytajKolumnyDoImportu.Text = "Wczytaj zapamiętany układ kolumn";
 			this.btWczytajKolumnyDoImportu.UseVisualStyleBackColor = true;
+			this.btWczytajKolumnyDoImportu.Click += new System.EventHandler(this.btWczytajKolumnyDoImportu_Click);
 			// 
 			// btZapiszKolumnyDoImportu
 			// 
@@ -73,6 +85,7 @@ namespace PCComm
 			this.btZapiszKolumnyDoImportu.TabIndex = 5;
 			this.btZapiszKolumnyDoImportu.Text = "Zapamiętaj układ kolumn";
 			this.btZapiszKolumnyDoImportu.UseVisualStyleBackColor = true;
+			this.btZapiszKolumnyDoImportu.Click += new System.EventHandler(this.btZapiszKolumnyDoImportu_Click);
 			// 
 			// grImportParametry
 			// 

@@ -11,6 +11,9 @@ namespace PCComm.Commons
     public static class Buffer2Portal
     {
         private static String folderNaMaile = "";
+        // SMTP server of the readings mail (App.config appSettings).
+        internal static string smtpHost = frmMain.Ustawienie("ReadingsSmtpHost", "smtp.eu.mailgun.org");
+        internal static int smtpPort = int.Parse(frmMain.Ustawienie("ReadingsSmtpPort", "587"));
 
 
         public static string SendEmailWithReadings(String adresat, List<byte[]> readings, String temat, string tresc)
@@ -33,10 +36,10 @@ namespace PCComm.Commons
 
             string wynik = "OK";
             SmtpClient client = new SmtpClient();
-            client.Port = 587;
+            client.Port = smtpPort;
             client.UseDefaultCredentials = true;
             client.EnableSsl = false;
-            client.Host = "smtp.eu.mailgun.org";
+            client.Host = smtpHost;
             client.Timeout = 10000;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
             System.Net.ICredentialsByHost credentials = new NetworkCredential("readings-test@meters.example", "<SMTP_PASSWORD>");
