@@ -9,19 +9,11 @@ namespace PCComm.Tests
 {
     public class BufferFilesAndKeysTests
     {
-        private static frmMain Uruchom()
-        {
-            var form = new frmMain();
-            using (RegistryKey klucz = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) klucz.SetValue("language", "pl");
-            form.Shown -= form.frmMain_Shown;
-            form.Show();
-            return form;
-        }
 
         [Fact]
         public void ConcentratorFilesC1C3AndC2FillTheBuffer()
         {
-            using (var form = Uruchom())
+            using (var form = ProgramStart.Uruchom())
             {
                 string c1c3 = Path.GetTempFileName() + ".txt", c2 = Path.GetTempFileName() + ".att";
                 File.WriteAllText(c1c3, "1E44B40911111111" + "05077A00000000" + "001321436500" + "00000000000000000000\r\n");
@@ -39,7 +31,7 @@ namespace PCComm.Tests
         [Fact]
         public void KeysFileAndGlobalKeyReachComm()
         {
-            using (var form = Uruchom())
+            using (var form = ProgramStart.Uruchom())
             {
                 form.tbPlikKluczyAES.Text = Path.GetTempFileName();
                 File.WriteAllLines(form.tbPlikKluczyAES.Text, new[] { "12345678;000102030405060708090A0B0C0D0E0F", "bad line" });
@@ -57,7 +49,7 @@ namespace PCComm.Tests
         [Fact]
         public void ThePasswordSetIsTheOneInForceAndIsReadBackFromTheRegistry()
         {
-            using (var form = Uruchom())
+            using (var form = ProgramStart.Uruchom())
             {
                 form.mtbHasloNowe.Text = form.mtbHasloWeryfikacja.Text = "abc12";
                 form.btHasloUstawNowe_Click(null, EventArgs.Empty);

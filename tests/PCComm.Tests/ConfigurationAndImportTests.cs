@@ -1,26 +1,17 @@
 using System.IO;
 using System.Linq;
 using System.Text;
-using Microsoft.Win32;
 using Xunit;
 
 namespace PCComm.Tests
 {
     public class ConfigurationAndImportTests
     {
-        private static frmMain Uruchom()
-        {
-            var form = new frmMain();
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "pl");
-            form.Shown -= form.frmMain_Shown;
-            form.Show();
-            return form;
-        }
 
         [Fact]
         public void ASavedConfigurationIsListedAndRestoredWhenChosen()
         {
-            using (var form = Uruchom())
+            using (var form = ProgramStart.Uruchom())
             {
                 form.tabProgram.SelectedTab = form.tabProgramowanie;
                 form.chLuty.Checked = false;
@@ -45,7 +36,7 @@ namespace PCComm.Tests
         [Fact]
         public void UpAndDownMoveTheChosenExportColumn()
         {
-            using (var form = Uruchom())
+            using (var form = ProgramStart.Uruchom())
             {
                 form.tabProgram.SelectedTab = form.tabKonfiguracja;
                 form.tcKonfig.SelectedTab = form.tabKonfiguracjaKolumny;
@@ -64,7 +55,7 @@ namespace PCComm.Tests
         {
             string plik = Path.GetTempFileName();
             File.WriteAllText(plik, "radio;wodomierz;ulica\r\n1234;12345678;Polna\r\n5678;87654321;Leśna\r\n", Encoding.GetEncoding(1250));
-            using (var form = Uruchom())
+            using (var form = ProgramStart.Uruchom())
             {
                 form.tabProgram.SelectedTab = form.tabImport;
                 int wiersze = form.gvLista.Rows.Count;

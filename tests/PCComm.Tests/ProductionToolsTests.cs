@@ -2,26 +2,17 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using Microsoft.Win32;
 using Xunit;
 
 namespace PCComm.Tests
 {
     public class ProductionToolsTests
     {
-        private static frmMain Uruchom()
-        {
-            var form = new frmMain();
-            using (RegistryKey klucz = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) klucz.SetValue("language", "pl");
-            form.Shown -= form.frmMain_Shown;
-            form.Show();
-            return form;
-        }
 
         [Fact]
         public void TheModuleListFileDrivesTheProgrammingFilter()
         {
-            using (var form = Uruchom())
+            using (var form = ProgramStart.Uruchom())
             {
                 string plik = Path.GetTempFileName();
                 File.WriteAllText(plik, "12345678\r\n");
@@ -38,7 +29,7 @@ namespace PCComm.Tests
         [Fact]
         public void TheQrLabelsAndTheListPrintOntoAPage()
         {
-            using (var form = Uruchom())
+            using (var form = ProgramStart.Uruchom())
             using (var strona = new Bitmap(850, 1100))
             using (var g = Graphics.FromImage(strona))
             {

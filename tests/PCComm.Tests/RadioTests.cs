@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Common.Converters;
 using Common.Models;
-using Microsoft.Win32;
 using PCComm.Commons;
 using Xunit;
 
@@ -34,10 +33,7 @@ namespace PCComm.Tests
 
         private static frmMain Uruchom()
         {
-            var form = new frmMain();
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "pl");
-            form.Shown -= form.frmMain_Shown;
-            form.Show();
+            var form = ProgramStart.Uruchom("pl");
             form.comm.listaOdczytow.Clear();
             return form;
         }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Microsoft.Win32;
 using Xunit;
 
 namespace PCComm.Tests
@@ -9,10 +8,7 @@ namespace PCComm.Tests
     {
         static frmMain Uruchom()
         {
-            var form = new frmMain();
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "pl");
-            form.Shown -= form.frmMain_Shown;
-            form.Show();
+            var form = ProgramStart.Uruchom("pl");
             form.comm.listaOdczytow.Clear();
             form.odczytyTab.Rows.Clear();
             form.tbOdblokowanieDev.Text = "monitor"; // shows the monitor panel and the readings tab

@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using Common.Converters;
 using Common.Models;
-using Microsoft.Win32;
 using Xunit;
 
 namespace PCComm.Tests
@@ -20,10 +19,7 @@ namespace PCComm.Tests
 
         static frmMain Uruchom()
         {
-            var form = new frmMain();
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "en");
-            form.Shown -= form.frmMain_Shown;
-            form.Show();
+            var form = ProgramStart.Uruchom("en");
             form.comm.listaOdczytow.Clear();
             form.nudWyswietlanieBiezace.Value = 2;
             form.chWyswietlanieUcinaj.Checked = false;
