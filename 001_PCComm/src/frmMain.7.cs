@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using System.Drawing.Imaging;
 using System.Security.Cryptography.X509Certificates;
 using System.Drawing.Printing;
-using ProtocolsDatabase.Model;
 using System.Linq;
 using Common.Controls.Model;
 using ProtocolsDatabase;

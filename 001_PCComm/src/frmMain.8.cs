@@ -13,11 +13,7 @@ using System.Linq;
 using System.Drawing.Imaging;
 using Common.Converters;
 using static PCComm.Commons.EncodingRoutines;
-using static PCComm.Utils.TableUtils;
-using static Common.Utils.Utils;
 using static Common.Converters.PocketUtils;
-using Common.Utils;
-using PCComm.Utils;
 using BMeters.Crypto;
 using IwmTx5;
 

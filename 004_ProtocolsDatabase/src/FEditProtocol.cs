@@ -58,7 +58,7 @@ namespace ProtocolsDatabase
             AcceptButton = btZapisz;
 
             cbWersjaUrzadzenia.SelectedIndexChanged += cbWersjaUrzadzenia_SelectedIndexChanged;
-            cbWersjaUrzadzenia.Items.AddRange(Model.Dictionaries.Devices.Where(x => !only60s || x.sixtySeconds).ToArray());
+            cbWersjaUrzadzenia.Items.AddRange(Dictionaries.Devices.Where(x => !only60s || x.sixtySeconds).ToArray());
 
             if (mode == FormMode.edit)
             {
@@ -98,12 +98,12 @@ namespace ProtocolsDatabase
         private void cbWersjaUrzadzenia_SelectedIndexChanged(object sender, EventArgs e)
         {
             var device = ((Item)cbWersjaUrzadzenia.SelectedItem).Device;
-            List<Item> ankiety = Model.Dictionaries.Ankiety.Where(x => x.Device == device && (!only60s || x.sixtySeconds)).ToList();
+            List<Item> ankiety = Dictionaries.Ankiety.Where(x => x.Device == device && (!only60s || x.sixtySeconds)).ToList();
             cbAnkieta.Items.Clear();
             cbAnkieta.Items.AddRange(ankiety.ToArray());
             cbAnkieta.SelectedItem = ankiety.FirstOrDefault(x => x.sixtySeconds);
             cbQ3.Items.Clear();
-            cbQ3.Items.AddRange(Model.Dictionaries.Q3.Where(x => x.Device == device).ToArray());
+            cbQ3.Items.AddRange(Dictionaries.Q3.Where(x => x.Device == device).ToArray());
         }
 
         private void btZapisz_Click(object sender, EventArgs e)

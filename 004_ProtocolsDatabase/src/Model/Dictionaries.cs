@@ -1,4 +1,4 @@
-using Common.Models.Protocols;
+using ProtocolsDatabase.DataBase;
 using System.Collections.Generic;
 
 namespace ProtocolsDatabase.Model
