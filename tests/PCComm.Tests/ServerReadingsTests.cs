@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using MailKit.Security;
-using Microsoft.Win32;
 using MimeKit;
 using Xunit;
 
@@ -30,11 +29,8 @@ namespace PCComm.Tests
                 imap.Disconnect(true);
             }
 
-            using (var form = new frmMain())
+            using (var form = ProgramStart.Uruchom())
             {
-                using (RegistryKey klucz = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) klucz.SetValue("language", "pl");
-                form.Shown -= form.frmMain_Shown;
-                form.Show();
                 form.serwerBazyOdczytow = form.imapHost = "127.0.0.1";
                 form.imapPort = 1143;
                 form.imapSsl = false;

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Win32;
 using Xunit;
 
 namespace PCComm.Tests
@@ -9,12 +8,8 @@ namespace PCComm.Tests
         [Fact]
         public void StartsBehindTheLicenceCheckInTheStoredLanguageAndTakesTheServiceCode()
         {
-            using (var form = new frmMain())
+            using (var form = ProgramStart.Uruchom("en"))
             {
-                using (RegistryKey klucz = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) klucz.SetValue("language", "en");
-                form.Shown -= form.frmMain_Shown;
-                form.Show();
-
                 Assert.Equal("Radio on", form.btOpenPort.Text);
                 Assert.Equal(55, form.odczytyTab.Columns.Count);
                 Assert.Same(form.odczytyTab, form.gvOdczyty.DataSource);
