@@ -30,6 +30,8 @@ namespace PCComm
         {
             m_parent = frm;
             InitializeComponent(wyborKolumny, wyborUkosnika, wyborDaty);
+            m_parent.PrzetlumaczKontrolki(this);
+            Text = m_parent.ed("langFWybierzMiesiac");
 
             cbMiesiac.SelectedIndex = m_parent.selectedMonth;
             rbWodomierz.Checked = m_parent.wybranaKolumna == 1;
@@ -53,7 +55,7 @@ namespace PCComm
             this.SuspendLayout();
 
             int y = 12;
-            Label labMiesiac = new Label() { Text = "Zapisywany odczyt:", Location = new Point(12, y + 3), AutoSize = true };
+            Label labMiesiac = new Label() { Name = "labMiesiac", Text = "Zapisywany odczyt:", Location = new Point(12, y + 3), AutoSize = true };
             this.cbMiesiac.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbMiesiac.Items.AddRange(new object[] { "Bieżące wskazanie", "Styczeń", "Luty", "Marzec", "Kwiecień", "Maj", "Czerwiec",
                 "Lipiec", "Sierpień", "Wrzesień", "Październik", "Listopad", "Grudzień" });
@@ -64,10 +66,12 @@ namespace PCComm
             this.Controls.Add(this.cbMiesiac);
             y += 32;
 
-            GroupBox grKolumna = new GroupBox() { Text = "Numer w pliku", Location = new Point(12, y), Size = new Size(288, 48), Visible = wyborKolumny };
+            GroupBox grKolumna = new GroupBox() { Name = "grKolumna", Text = "Numer w pliku", Location = new Point(12, y), Size = new Size(288, 48), Visible = wyborKolumny };
+            this.rbWodomierz.Name = "rbWodomierz";
             this.rbWodomierz.Text = "Nr wodomierza";
             this.rbWodomierz.Location = new Point(10, 19);
             this.rbWodomierz.AutoSize = true;
+            this.rbRadio.Name = "rbRadio";
             this.rbRadio.Text = "Nr radia";
             this.rbRadio.Location = new Point(150, 19);
             this.rbRadio.AutoSize = true;
@@ -76,6 +80,7 @@ namespace PCComm
             this.Controls.Add(grKolumna);
             if (wyborKolumny) y += 56;
 
+            this.chUkosnik.Name = "chUkosnik";
             this.chUkosnik.Text = "Zapisuj ukośnik przy nr wodomierza";
             this.chUkosnik.Location = new Point(12, y);
             this.chUkosnik.AutoSize = true;
@@ -83,6 +88,7 @@ namespace PCComm
             this.Controls.Add(this.chUkosnik);
             if (wyborUkosnika) y += 28;
 
+            this.chData.Name = "chData";
             this.chData.Text = "Data odczytu:";
             this.chData.Location = new Point(12, y + 2);
             this.chData.AutoSize = true;
@@ -96,6 +102,7 @@ namespace PCComm
             this.Controls.Add(this.dtpData);
             if (wyborDaty) y += 32;
 
+            this.btZapisz.Name = "btZapisz";
             this.btZapisz.Text = "Zapisz";
             this.btZapisz.Location = new Point(200, y + 4);
             this.btZapisz.Size = new Size(100, 28);

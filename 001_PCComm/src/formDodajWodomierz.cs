@@ -113,6 +113,7 @@ namespace PCComm
                 mtbNrWodomierza.Width = mtbNrWodomierza.Width + 40;
             }
 
+            m_parent.PrzetlumaczKontrolki(this);
             labID.Text = m_parent.ed("langlabID");
             labImie.Text = m_parent.ed("langlabImie");
             labNazwisko.Text = m_parent.ed("langlabNazwisko");
