@@ -201,9 +201,10 @@ namespace PCComm
 
         private void tbNfcKey_TextChanged(object sender, EventArgs e)
         {
-            // Saved as "nfcKey" by ZapiszRejestr; no code reads it yet. Only hex digits are kept.
+            // Saved as "nfcKey" by ZapiszRejestr; the NFC lock of the IWM-TX5 tab uses it. Only hex digits are kept.
             string klucz = new string(tbNfcKey.Text.Where(Uri.IsHexDigit).ToArray());
             if (klucz != tbNfcKey.Text) tbNfcKey.Text = klucz;
+            iwmTx51control.KluczNfc = tbNfcKey.Text;
         }
 
         // J32: logs of the readings buffer (ZapiszLogOdczytow, frmMain.Start.cs).

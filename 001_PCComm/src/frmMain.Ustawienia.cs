@@ -66,6 +66,7 @@ namespace PCComm
 
             tbKeyAES.Text = rejestr.GetValue("globalAESkey", tbKeyAES.Text).ToString();
             tbNfcKey.Text = rejestr.GetValue("nfcKey", tbNfcKey.Text).ToString();
+            iwmTx51control.KluczNfc = tbNfcKey.Text;
             tbPlikKluczyAES.Text = rejestr.GetValue("AESKeysFile", tbPlikKluczyAES.Text).ToString();
 
             nudZasiegOdczytowOnline.Value = Convert.ToDecimal(rejestr.GetValue("serverReadingsRange", nudZasiegOdczytowOnline.Value));
