@@ -127,6 +127,7 @@ namespace PCComm
                     MessageBox.Show("Nieudane logowanie, sprawdź poprawność hasła");
                     return;
                 }
+                labZalogowanyUzytkownik.Text = login;
 
 
                 query = "SELECT signature, subject FROM devices inner join users on users.login = devices.login where devices.login = @login and users.password = @password";

@@ -94,7 +94,7 @@ namespace PCComm
 			btTrybOdczytu_WalkBy.TabIndex = 29;
 			btTrybOdczytu_WalkBy.Text = "Walk-by";
 			btTrybOdczytu_WalkBy.UseVisualStyleBackColor = false;
-			btTrybOdczytu_WalkBy.Visible = false;
+			btTrybOdczytu_WalkBy.Visible = true;
 			btTrybOdczytu_WalkBy.Click += new EventHandler(btTrybOdczytu_WalkBy_Click);
 			btTrybOdczytu_OnLine.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			btTrybOdczytu_OnLine.BackColor = Color.LightGray;
@@ -104,7 +104,7 @@ namespace PCComm
 			btTrybOdczytu_OnLine.TabIndex = 30;
 			btTrybOdczytu_OnLine.Text = "On-line";
 			btTrybOdczytu_OnLine.UseVisualStyleBackColor = false;
-			btTrybOdczytu_OnLine.Visible = false;
+			btTrybOdczytu_OnLine.Visible = true;
 			btTrybOdczytu_OnLine.Click += new EventHandler(btTrybOdczytu_OnLine_Click);
 			timerFiltered.Interval = 2000;
 			timerFiltered.Tick += new EventHandler(timerFiltered_Tick);

@@ -33,8 +33,8 @@ namespace PCComm
                 if (ProtocolsControl != null)
                     ProtocolsControl.RegisterConfiguredModule(new HydrolinkConfiguration
                     {
-                        RadioNo = mtbNumerSeryjny.Text, WatermeterNo = mtbNrWodomierza.Text,
-                        CwZw = btProgramowanieZW.ForeColor == Color.White ? ed("langbtZW") : btProgramowanieCW.ForeColor == Color.White ? ed("langbtCW") : "",
+                        RadioNo = mtbNumerSeryjny.Text, WatermeterNo = (panDodatkoweProgramowanie.Visible && tabProgram.SelectedTab == tabOdczyt) ? mtbNrWodomierzaOKNO_ODCZYTY.Text : mtbNrWodomierza.Text,
+                        CwZw = btProgramowanieZW.ForeColor == Color.White ? "ZW" : btProgramowanieCW.ForeColor == Color.White ? "CW" : "",
                         ModuleType = comm.wybranyTypUrzadzenia.ToString().Replace('_', '.'), Interval = nudInterwal.Value.ToString(),
                         HoursRange = ZakresGodzin(), Days = DniTygodnia(), Q3 = cbQmaxFw2.Text
                     });

@@ -69,6 +69,7 @@ namespace PCComm
             tbPlikKluczyAES.Text = rejestr.GetValue("AESKeysFile", tbPlikKluczyAES.Text).ToString();
 
             nudZasiegOdczytowOnline.Value = Convert.ToDecimal(rejestr.GetValue("serverReadingsRange", nudZasiegOdczytowOnline.Value));
+            monthCalendar1.MaxSelectionCount = (int)nudZasiegOdczytowOnline.Value;
             tbMailUserName.Text = rejestr.GetValue("serverUsername", tbMailUserName.Text).ToString();
             cbImapDomain.Text = rejestr.GetValue("serverImapDomain", cbImapDomain.Text).ToString();
             string haslo = rejestr.GetValue("serverPassword", "").ToString();

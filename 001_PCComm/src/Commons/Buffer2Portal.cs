@@ -37,7 +37,6 @@ namespace PCComm.Commons
             string wynik = "OK";
             SmtpClient client = new SmtpClient();
             client.Port = smtpPort;
-            client.UseDefaultCredentials = true;
             client.EnableSsl = false;
             client.Host = smtpHost;
             client.Timeout = 10000;
