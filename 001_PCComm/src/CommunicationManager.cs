@@ -45,6 +45,8 @@ namespace PCComm
         public bool wylaczMechanizmOchronyNowszychOdczytow;
         public bool nieUzywajMechanizmuZabezpieczeniaPrzedStarymiOdczytami;
         public bool ConfigurationModeFiltering;
+        /// <summary>A second receiver (frmMain.comm2) puts its frames into the buffer of this one and honours its locks.</summary>
+        public CommunicationManager glowny;
 
         // Keys: global AES key, individual sensor keys, the additional 32-byte key, and the 6-byte
         // password of old-type modules read from the list file.
@@ -130,6 +132,7 @@ namespace PCComm
                 {
                     break;      // port closed or gone
                 }
+                if (ile == 0) break;      // the other end is gone: a lost port (timer2_Tick opens it again)
                 ostatniOdbior = DateTime.Now;
                 for (int i = 0; i < ile; i++) odebrane.Add(bufor[i]);
                 while (odebrane.Count > 0 && odebrane.Count > odebrane[0])
@@ -155,9 +158,12 @@ namespace PCComm
                 if (lagProgramowania) Thread.Sleep(100);
                 WriteData(pakietProgramowania, pakietProgramowania.Length);
             }
+            CommunicationManager bufor = glowny ?? this;
             // The buffer is not touched while it is loaded, saved or cleared.
-            while (OdczytZapisBufora || blokadaStosu) Thread.Sleep(10);
-            PrzetworzObcyOdczyt(ramka, ramka.GetManufacturer(), new List<string>());
+            while (bufor.OdczytZapisBufora || bufor.blokadaStosu) Thread.Sleep(10);
+            // A second receiver sends no packet: its module in programming mode is not a programmed one.
+            if (glowny != null && glowny.trybProgramowania && ramka[1] == 0x46) return;
+            bufor.PrzetworzObcyOdczyt(ramka, ramka.GetManufacturer(), new List<string>());
         }
 
         public void ClosePort()
@@ -197,7 +203,7 @@ namespace PCComm
             string czas = czasOdczytu.ToString("yyyy.MM.dd HH:mm:ss");
             // A frame older than one held for the module is refused (hidden code "stare" lifts this).
             // The time text sorts as the time does.
-            if (!wylaczMechanizmOchronyNowszychOdczytow && listaOdczytow.Any(l => l.StartsWith(numer + " ") && string.CompareOrdinal(l.Substring(47, 19), czas) > 0))
+            if (!wylaczMechanizmOchronyNowszychOdczytow && !nieUzywajMechanizmuZabezpieczeniaPrzedStarymiOdczytami && listaOdczytow.Any(l => l.StartsWith(numer + " ") && string.CompareOrdinal(l.Substring(47, 19), czas) > 0))
                 return false;
 
             string linia = numer + " | " + odczytHex.PadRight(13).Substring(0, 13) + " | " + pakiet[9].ToString("X2") + " | "

@@ -478,7 +478,7 @@ namespace PCComm
                         result.Total++;
 
                         Manufacturer theManufacturer = readBytes.GetManufacturer();
-                        if (theManufacturer == Manufacturer.Zenner)
+                        if (theManufacturer == Manufacturer.Bmeters)
                         {
                             // Only Zenner frames with byte 1 equal to 0x44 are decoded here, and
                             // only the byte 8/9 combinations listed. Other Zenner frames are
@@ -701,7 +701,7 @@ namespace PCComm
                         result.Total++;
 
                         Manufacturer theManufacturer = readBytes.GetManufacturer();
-                        if (theManufacturer == Manufacturer.Zenner)
+                        if (theManufacturer == Manufacturer.Bmeters)
                         {
                             if (readBytes[1] == 0x44)
                             {

@@ -92,7 +92,7 @@ namespace PCComm
                     }
                 }
                 // ---- FlowDisplay
-                else if (manufacturer == Manufacturer.Kamstrup)
+                else if (manufacturer == Manufacturer.FlowDisplay)
                 {
                     if (trybSuperAdmin || comm.trybProdukcyjny) odczytyTab.Rows[x][colOdczytyRev] = "FlowDisplay";
                     odczytyTab.Rows[x][colOdczytyHiddenRev] = "FlowDisplay";
@@ -147,7 +147,7 @@ namespace PCComm
                     }
                 }
                 // ---- na razie tylko amber
-                else if (manufacturer == Manufacturer.AmberWaterMeter)
+                else if (manufacturer == Manufacturer.Amber)
                 {
                     if (trybSuperAdmin || comm.trybProdukcyjny) odczytyTab.Rows[x][colOdczytyRev] = "Amber";
                     odczytyTab.Rows[x][colOdczytyHiddenRev] = "Amber";

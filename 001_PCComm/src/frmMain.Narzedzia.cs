@@ -32,8 +32,7 @@ namespace PCComm
                 btAdditionalRadioPort.Text = "OFF";
                 return;
             }
-            comm2.listaOdczytow = comm.listaOdczytow;
-            comm2.listaBezposrednia = comm.listaBezposrednia;
+            comm2.glowny = comm;
             try
             {
                 comm2.OpenPort(cboPort2.Text, cboPort2Type.Text == "RFM-RX3" ? RadioTypeEnum.rfmRx3 : RadioTypeEnum.rfmRx2);

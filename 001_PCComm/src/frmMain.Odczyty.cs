@@ -18,7 +18,6 @@ namespace PCComm
         /// <summary>Once a second: the buffer lines that came since the last tick go into the grid, and the counter is shown.</summary>
         private void timerBiezaceOdczyty_Tick(object sender, EventArgs e)
         {
-            if (!comm.comPort.IsOpen) return;
             // The buffer was cleared (czyscBufor, a file loaded): start again from its first line.
             if (przypisanychZBufora > comm.listaOdczytow.Count) przypisanychZBufora = 0;
             while (przypisanychZBufora < comm.listaOdczytow.Count)

@@ -26,8 +26,16 @@ namespace PCComm
                 string linia = comm.listaOdczytow[sprawdzonychProgramowan++];
                 // Frame hex from 69: L, then the C-field. The battery-life lock stops comm from answering.
                 if (linia.Substring(71, 2) != "46" || comm.ustawieniaPonizej10Lat) continue;
+                // The filter (FILTR) blocks the module: comm sent it nothing, so it is only shown for a while.
+                if (comm.ModulZablokowany(linia.Substring(0, 8)))
+                {
+                    labZablokowanoModul.Text = linia.Substring(0, 8);
+                    labZablokowanoModul.Visible = true;
+                    timerFiltered.Start();
+                    continue;
+                }
 
-                mtbNumerSeryjny.Text = linia.Substring(0, 8);
+                mtbNumerSeryjny.Text = mtbNumerSeryjnyOKNO_ODCZYTY.Text = linia.Substring(0, 8);
                 labZaprogramowanoModul.Visible = true;
                 timerProgramowanie.Enabled = true;
                 if (ProtocolsControl != null)
@@ -80,7 +88,8 @@ namespace PCComm
 
         private void rtbStatusProgramowania_TextChanged(object sender, EventArgs e)
         {
-            // Nothing shows an effect: the status is written whole by btDopiszDoListy_Click.
+            // The production panel of the readings tab shows a copy of the status.
+            rtbKopia.Rtf = rtbStatusProgramowania.Rtf;
         }
 
         private void btUsunWartoscOdczytuPoProgramowaniu_Click(object sender, EventArgs e)

@@ -122,12 +122,14 @@ namespace PCComm
         {
         }
 
-        // No code starts these timers; a tick only stops them (as timerACK).
+        // timerFiltered hides the number of a blocked module (timerPrzetworzProgramowanie_Tick) again.
         private void timerFiltered_Tick(object sender, EventArgs e)
         {
             timerFiltered.Stop();
+            labZablokowanoModul.Visible = false;
         }
 
+        // No code starts this timer; a tick only stops it (as timerACK).
         private void timerWylaczPodswietlenie_Tick(object sender, EventArgs e)
         {
             timerWylaczPodswietlenie.Stop();

@@ -8,8 +8,5 @@ namespace Common.Models {
 		Engelmann,
 		FlowDisplay,
 		Bmeters,
-		Zenner,
-		Kamstrup,
-		AmberWaterMeter,
     }
 }
