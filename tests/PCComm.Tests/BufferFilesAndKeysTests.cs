@@ -24,6 +24,9 @@ namespace PCComm.Tests
 
                 Assert.Contains(form.comm.listaOdczytow, l => l.StartsWith("11111111 | "));
                 Assert.Contains(form.comm.listaOdczytow, l => l.StartsWith("22222222 | ") && l.EndsWith("1E44B40922222222" + "05077A00000000" + "001334120000" + "00000000000000000000"));
+                // The counter follows the buffer with the radio off.
+                for (int i = 0; i < 15; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.Equal("Odczytów w buforze: " + form.comm.listaOdczytow.Count, form.labLicznikOdczytow.Text);
                 form.Close();
             }
         }

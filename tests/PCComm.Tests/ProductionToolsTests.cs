@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace PCComm.Tests
@@ -22,6 +23,16 @@ namespace PCComm.Tests
                 Assert.Equal("Filtr włączony", form.labStanFiltra.Text);
                 Assert.True(form.comm.ModulZablokowany("12345678"));
                 Assert.False(form.comm.ModulZablokowany("12345679"));
+
+                // A blocked module that presses its button in factory mode is not recorded on the list.
+                form.comm.listaOdczytow.Clear();
+                form.plikAktualnejListy = plik + ".15t";
+                form.chFactoryMode.Checked = true;
+                form.mtbNrWodomierza.Text = "87654321";
+                form.comm.trybProgramowania = true;
+                form.comm.DodajDoListy("12345678", new byte[] { 0x0A, 0x46, 0xB4, 0x25, 0x78, 0x56, 0x34, 0x12, 0x01, 0x07, 0x00 }, "", "", DateTime.Now);
+                form.timerPrzetworzProgramowanie_Tick(null, EventArgs.Empty);
+                Assert.DoesNotContain(form.gvLista.Rows.Cast<System.Windows.Forms.DataGridViewRow>(), r => "12345678".Equals(r.Cells[form.colZarzadzanieRadioNR].Value));
                 form.Close();
             }
         }

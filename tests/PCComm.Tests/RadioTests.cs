@@ -116,6 +116,11 @@ namespace PCComm.Tests
                 Assert.Empty(form.comm.listaOdczytow);
                 form.wczytajZRAW(raw);
                 Assert.Equal(linie, form.comm.listaOdczytow);
+
+                // Two frames of 12345678 in a C1 file (the mailbox path): the later one wins, with the time given.
+                form.czyscBufor();
+                form.wczytajZbytearray(new[] { Ramki[0], Ramki[2] }.Select(PocketUtils.HexToByte).ToList(), new DateTime(2024, 3, 15, 10, 20, 0), new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string>());
+                Assert.Equal(new[] { "12345678 | 0013 00654322 | 07 | 001322436500 | 2024.03.15 10:20:00 | " + Ramki[2] }, form.comm.listaOdczytow);
                 form.Close();
             }
             File.Delete(raw);
