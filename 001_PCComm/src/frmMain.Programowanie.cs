@@ -26,6 +26,7 @@ namespace PCComm
                 string linia = comm.listaOdczytow[sprawdzonychProgramowan++];
                 // Frame hex from 69: L, then the C-field. The battery-life lock stops comm from answering.
                 if (linia.Substring(71, 2) != "46" || comm.ustawieniaPonizej10Lat) continue;
+
                 // The filter (FILTR) blocks the module: comm sent it nothing, so it is only shown for a while.
                 if (comm.ModulZablokowany(linia.Substring(0, 8)))
                 {
