@@ -68,27 +68,27 @@ namespace IwmTx5
             chWymusTransmisje = new CheckBox { Name = "chWymusTransmisje", Text = "Wymuś transmisję", Location = new Point(8, 76), Size = new Size(150, 24), Visible = false };
             cbTryb = new ComboBox { Name = "cbTryb", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(270, 76), Size = new Size(150, 24) };
             cbTryb.Items.AddRange(new object[] { "Walk-By", "24/7" });
-            labNoweHaslo = new Label { Text = "Nowe hasło", Location = new Point(8, 310), Size = new Size(110, 24), Visible = false };
+            labNoweHaslo = new Label { Name = "labNoweHaslo", Text = "Nowe hasło", Location = new Point(8, 310), Size = new Size(110, 24), Visible = false };
             tbNoweHaslo = new TextBox { Name = "tbNoweHaslo", MaxLength = 8, Location = new Point(120, 308), Size = new Size(90, 24), Visible = false };
-            labKluczAES = new Label { Text = "Klucz AES", Location = new Point(220, 310), Size = new Size(90, 24), Visible = false };
+            labKluczAES = new Label { Name = "labKluczAES", Text = "Klucz AES", Location = new Point(220, 310), Size = new Size(90, 24), Visible = false };
             tbKluczAES = new TextBox { Name = "tbKluczAES", MaxLength = 32, Location = new Point(310, 308), Size = new Size(300, 24), Visible = false };
             chBlokadaNfc = new CheckBox { Name = "chBlokadaNfc", Text = "Blokada NFC", Location = new Point(8, 336), Size = new Size(180, 24), Visible = false };
             rtbLog = new RichTextBox { Name = "rtbLog", ReadOnly = true, Location = new Point(8, 364), Size = new Size(620, 108) };
 
-            Controls.AddRange(new Control[] { new Label { Text = "Typ urządzenia", Location = new Point(8, 11), Size = new Size(120, 24) }, cbTypUrzadzenia,
-                new Label { Text = "Hasło", Location = new Point(210, 11), Size = new Size(60, 24) }, tbHaslo, btOdczytaj, btZapisz,
-                new Label { Text = "Nr seryjny", Location = new Point(8, 45), Size = new Size(90, 24) }, tbNumerSeryjny,
+            Controls.AddRange(new Control[] { new Label { Name = "labTypUrzadzenia", Text = "Typ urządzenia", Location = new Point(8, 11), Size = new Size(120, 24) }, cbTypUrzadzenia,
+                new Label { Name = "labHaslo", Text = "Hasło", Location = new Point(210, 11), Size = new Size(60, 24) }, tbHaslo, btOdczytaj, btZapisz,
+                new Label { Name = "labNrSeryjny", Text = "Nr seryjny", Location = new Point(8, 45), Size = new Size(90, 24) }, tbNumerSeryjny,
                 new Label { Text = "FW", Location = new Point(195, 45), Size = new Size(35, 24) }, tbWersjaFW,
-                new Label { Text = "Bateria", Location = new Point(305, 45), Size = new Size(70, 24) }, tbBateria,
-                new Label { Text = "Licznik", Location = new Point(445, 45), Size = new Size(65, 24) }, nudLicznik,
-                chWymusTransmisje, new Label { Text = "Tryb wM-Bus", Location = new Point(160, 79), Size = new Size(110, 24) }, cbTryb,
+                new Label { Name = "labBateria", Text = "Bateria", Location = new Point(305, 45), Size = new Size(70, 24) }, tbBateria,
+                new Label { Name = "labLicznik", Text = "Licznik", Location = new Point(445, 45), Size = new Size(65, 24) }, nudLicznik,
+                chWymusTransmisje, new Label { Name = "labTrybWMBus", Text = "Tryb wM-Bus", Location = new Point(160, 79), Size = new Size(110, 24) }, cbTryb,
                 labNoweHaslo, tbNoweHaslo, labKluczAES, tbKluczAES, chBlokadaNfc, rtbLog });
 
             string[] nazwy = { "Medium", "Indeks K", "Próg alarmu wstecznego", "Czas kontroli wycieku", "Okno godzinowe", "Dni tygodnia",
                 "Miesiące transmisji (1)", "Miesiące transmisji (2)", "Stan baterii w ramce", "Historia w ramce", "Szyfrowanie AES",
                 "Dzień historii AMR", "Przepływ wsteczny w ramce", "Obsługa okien godzinowych", "Obsługa miesięcy transmisji" };
             pola = new Control[] { chWymusTransmisje, cbTryb }.Concat(nazwy.Select((n, i) => new TextBox { Name = "tbParametr" + i, MaxLength = 2, Location = new Point(i < 8 ? 240 : 560, 108 + (i % 8) * 24), Size = new Size(40, 24) })).ToArray();
-            Controls.AddRange(nazwy.Select((n, i) => new Label { Text = n, Location = new Point(i < 8 ? 8 : 320, 111 + (i % 8) * 24), Size = new Size(230, 22) }).ToArray());
+            Controls.AddRange(nazwy.Select((n, i) => new Label { Name = "labParametr" + i, Text = n, Location = new Point(i < 8 ? 8 : 320, 111 + (i % 8) * 24), Size = new Size(230, 22) }).ToArray());
             Controls.AddRange(pola.Skip(2).ToArray());
             string[] domyslne = { TXParameters.ACTIVE, TXParameters.MODO_WM_BUS, TXParameters.MEDIUM_AF, TXParameters.INDICE_K_1L, TXParameters.SOGLIA_ALLARME_INVERSO_1L,
                 TXParameters.TEMPO_CONTROLLO_PERDITA, TXParameters.FASCIA_ORARIA_WALKBY, TXParameters.GIORNI_SETTIMA_NO_WEEKEND, TXParameters.MESI_DI_TRASMISSIONE_BYTE_1,
