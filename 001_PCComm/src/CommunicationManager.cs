@@ -224,8 +224,8 @@ namespace PCComm
         /// <summary>The 6-byte password of old-type modules in force (written into line 1 of each .15t list).</summary>
         public byte[] hasloDoUzywania()
         {
-            // The program's own password (J05, set in "Ustaw hasło") wins; without it the list's password is in force.
-            return hasloProgramu ?? hasloZListy;
+            // A list's non-zero password wins, as the Start tab's warning says; otherwise the program's own (J05, "Ustaw hasło").
+            return hasloZListy.Any(b => b != 0) ? hasloZListy : hasloProgramu ?? hasloZListy;
         }
 
         // The configuration-mode filter (ConfigurationModeFiltering): modules not to be programmed, by number

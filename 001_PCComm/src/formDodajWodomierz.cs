@@ -57,7 +57,9 @@ namespace PCComm
         {
             // The mask "00-000000" with ExcludePromptAndLiterals yields up to 8 digits with no
             // dash. An all-zero module number is rejected outright, before the duplicate check.
-            if(mtbNrRadia.Text == "00000000")
+            // Under Mono the Text read here carries the dash and placeholders, so only its digits are compared.
+            string nrRadia = new string(mtbNrRadia.Text.Where(char.IsDigit).ToArray());
+            if(nrRadia == "00000000")
             {
                 mtbNrRadia.BackColor = System.Drawing.Color.Red;
                 labWprowadzonyNumerRadiaJuzJestObecny.Text = m_parent.ed("langNiedozwolonyNumer");
@@ -65,7 +67,7 @@ namespace PCComm
                 btAkcja.Enabled = false;
             }
             else
-            if (mtbNrRadia.Text.Length == 8 && jestNaLiscie(mtbNrRadia.Text, sprawdzanaKolumna.nrRadia))
+            if (nrRadia.Length == 8 && jestNaLiscie(nrRadia, sprawdzanaKolumna.nrRadia))
             {
                 mtbNrRadia.BackColor = System.Drawing.Color.Red;
                 labWprowadzonyNumerRadiaJuzJestObecny.Text = m_parent.ed("langlabWprowadzonyNumerRadiaJuzJestObecny");
@@ -505,7 +507,7 @@ namespace PCComm
                         Close();
                 }
                 else
-                    if (tmp.Substring(0, 1) == "2")
+                    if (tmp.Substring(0, 1) == "2" || tmp.Substring(0, 1) == "G") // "G" is opened in place of "2" (ABB-D-001)
                 {
                     string nrWodomierza = mtbNrWodomierza.Text;
                     if (nrWodomierza.Length <= 2)
@@ -521,7 +523,7 @@ namespace PCComm
                 // Autosave runs only when a list file is known and the option is checked. It runs
                 // before Close, while the mode entry is still on the stack.
                 if (m_parent.plikAktualnejListy.Length > 0 && chZapisujPoKazdejZmianie.Checked) m_parent.btZapisz_Click(sender, e);
-                if (tmp.Substring(0, 1) == "2") // TYP 2
+                if (tmp.Substring(0, 1) == "2" || tmp.Substring(0, 1) == "G") // TYP 2
                     Close();
 
             }

@@ -600,7 +600,7 @@ namespace PCComm
                 templateColumn.HeaderText = "template";
                 templateColumn.Name = "template";
                 templateColumn.Visible = false;
-                templateColumn.Width = 0;
+                templateColumn.Width = templateColumn.MinimumWidth;
                 // The helper column sits at index kWirtualna, the old column count, and is removed
                 // again after sorting.
                 gvLista.Columns.Add(templateColumn);
@@ -648,7 +648,7 @@ namespace PCComm
                 templateColumn.HeaderText = "template";
                 templateColumn.Name = "template";
                 templateColumn.Visible = false;
-                templateColumn.Width = 0;
+                templateColumn.Width = templateColumn.MinimumWidth;
                 gvPodglad.Columns.Add(templateColumn);
 
                 for (int pom = 0; pom < gvPodglad.Rows.Count; pom++)

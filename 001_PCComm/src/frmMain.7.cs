@@ -532,6 +532,13 @@ namespace PCComm
         	if (gvLista.Rows.Count > 0)
             	tabProgram.SelectedTab = tabListy;
         	SprawdzPowtarzalnoscRekordow(true);
+        	if (importDoOdczytow)
+        	{
+        		// Started from "Importuj listę do odczytów": the list goes into the readings as "Wczytaj listę do odczytów" puts it.
+        		importDoOdczytow = false;
+        		btWczytaj_Click(sender, e);
+        		przypiszOdczytyZBufora();
+        	}
         }
         
         void cbKolumnaNrWodomierza_KeyPress(object sender, KeyPressEventArgs e)

@@ -31,7 +31,14 @@ namespace PCComm
         {
             odczytyTab.Rows.Clear();
             foreach (DataGridViewRow r in gvLista.Rows)
-                odczytyTab.Rows.Add(r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+            {
+                object[] w = r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
+                // An ABB-D-001 list is in that set's order (route; place; meter; radio; ID; city; surname; name; flat):
+                // read in that order, the ID, meter and radio reach their columns and the module gets its reading.
+                if (kodPredefiniowany == "ABB-D-001")
+                    w = new[] { w[4], w[2], w[3], w[1], w[0], w[8], w[6], w[7], w[5] };
+                odczytyTab.Rows.Add(w);
+            }
         }
 
         private void btZapiszListe_Click(object sender, EventArgs e)
@@ -69,7 +76,6 @@ namespace PCComm
         /// </summary>
         internal void OtworzListe(string plik, bool dopisz)
         {
-            if (!dopisz) { gvLista.Rows.Clear(); skasowaneRekordy = ""; }
             try
             {
                 using (StreamReader sr = new StreamReader(plik))
@@ -78,10 +84,13 @@ namespace PCComm
                     string naglowek = sr.ReadLine();
                     if (!dopisz)
                     {
-                        comm.hasloZListy = Common.Converters.PocketUtils.HexToByte(haslo.Substring(1));
-                        // Warns when the list's password differs from the program's (J05; none set: six zero bytes).
-                        labHasloZListyObecne.Visible = !comm.hasloZListy.SequenceEqual(comm.hasloProgramu ?? new byte[6]);
+                        // A file that is not a list fails here, before the list in force is cleared.
+                        byte[] hasloListy = Common.Converters.PocketUtils.HexToByte(haslo.Substring(1));
                         blokadaSortowania = naglowek.EndsWith(" SortOFF");
+                        gvLista.Rows.Clear(); skasowaneRekordy = "";
+                        comm.hasloZListy = hasloListy;
+                        // Warns when the list's password differs from the program's (J05; none set: six zero bytes); a non-zero one is used.
+                        labHasloZListyObecne.Visible = comm.hasloZListy.Any(b => b != 0) && !comm.hasloZListy.SequenceEqual(comm.hasloProgramu ?? new byte[6]);
                         plikAktualnejListy = plik; tbPlik.Text = Path.GetFileName(plik);
                     }
                     string line;
@@ -101,6 +110,7 @@ namespace PCComm
             catch (Exception eq)
             {
                 MessageBox.Show(ed("langOperacjaNieudana"), eq.ToString());
+                return;
             }
             bylaZmiana = dopisz;
             SprawdzPowtarzalnoscRekordow(true);

@@ -148,6 +148,8 @@ namespace PCComm
                 string[] numery = { Convert.ToString(gvLista[colZarzadzanieRadioNR, drukowanyWiersz].Value), Convert.ToString(gvLista[colZarzadzanieNrWodomierza, drukowanyWiersz].Value) };
                 for (int n = 0; n < (typQR == QrType.OnlyModules20 ? 1 : 2); n++, x += w / 2)
                 {
+                    // An empty number gets no code.
+                    if (numery[n].Trim().Length == 0) continue;
                     using (Bitmap kod = KodQR(numery[n])) e.Graphics.DrawImage(kod, x, y, h - 2, h - 2);
                     e.Graphics.DrawString(numery[n], Font, Brushes.Black, x + h, y + h / 3);
                 }
