@@ -48,6 +48,16 @@ namespace PCComm.Tests
                 Assert.Equal("", form.skasowaneRekordy.Trim());
                 Assert.Equal(new[] { 1 }, form.slownikWodomierzy.Single(n => n.numer == "12345678").indeksy);
 
+                // the add form refuses a radio number already on the list (the digits are compared, not the mask's dash)
+                form.daneDoPrzekazania.Add("1");
+                using (var dodaj = new formDodajWodomierz(form))
+                {
+                    dodaj.Show();
+                    dodaj.Controls.Find("mtbNrRadia", true)[0].Text = "01000001";
+                    Assert.False(dodaj.Controls.Find("btAkcja", true)[0].Enabled);
+                    dodaj.Close();
+                }
+
                 form.rbDlugoscNrWodom9.Checked = true;
                 Assert.False(form.prawidlowyNRWodomierza(new MaskedTextBox { Text = "12345678" }));
                 Assert.True(form.prawidlowyNRWodomierza(new MaskedTextBox { Text = "123456789" }));
