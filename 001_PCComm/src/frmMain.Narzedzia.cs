@@ -189,6 +189,8 @@ namespace PCComm
         /// <summary>The visible rows and columns of drukowanaTabela, the headers atop each page, widths scaled to the page.</summary>
         internal void DrukujStrone(object sender, PrintPageEventArgs e)
         {
+            // NoClip: libgdiplus prints nothing into a layout rectangle one line high when it clips.
+            StringFormat bezPrzyciecia = new StringFormat(StringFormatFlags.NoClip | StringFormatFlags.NoWrap);
             List<DataGridViewColumn> kolumny = drukowanaTabela.Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).OrderBy(k => k.DisplayIndex).ToList();
             float skala = e.MarginBounds.Width / (float)kolumny.Sum(k => k.Width), h = Font.GetHeight(e.Graphics) + 2, y = e.MarginBounds.Top;
             Action<Func<DataGridViewColumn, string>> wiersz = tekst =>
@@ -196,7 +198,7 @@ namespace PCComm
                 float x = e.MarginBounds.Left;
                 foreach (DataGridViewColumn k in kolumny)
                 {
-                    e.Graphics.DrawString(tekst(k), Font, Brushes.Black, new RectangleF(x, y, k.Width * skala, h));
+                    e.Graphics.DrawString(tekst(k), Font, Brushes.Black, new RectangleF(x, y, k.Width * skala, h), bezPrzyciecia);
                     x += k.Width * skala;
                 }
                 y += h;
