@@ -1256,6 +1256,7 @@ namespace PCComm
             this.hydrodigitComboControl2.Name = "hydrodigitComboControl2";
             this.hydrodigitComboControl2.Size = new System.Drawing.Size(636, 467);
             this.hydrodigitComboControl2.TabIndex = 0;
+            this.hydrodigitComboControl2.DodajDoListy += new System.EventHandler(this.hydrodigitComboControl2_DodajDoListy);
             // 
             // tabControlIwmTx5
             // 

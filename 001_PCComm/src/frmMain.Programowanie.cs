@@ -42,6 +42,15 @@ namespace PCComm
             }
         }
 
+        // A meter configured by the Hydrodigit Combo control goes on the list as a programmed module does, with its CW/ZW choice.
+        private void hydrodigitComboControl2_DodajDoListy(object sender, EventArgs e)
+        {
+            mtbNumerSeryjny.Text = hydrodigitComboControl2.tbNumerSeryjny.Text;
+            btProgramowanieCW.ForeColor = btCW2.ForeColor = hydrodigitComboControl2.btCW.ForeColor;
+            btProgramowanieZW.ForeColor = btZW2.ForeColor = hydrodigitComboControl2.btZW.ForeColor;
+            btDopiszDoListy_Click(sender, e);
+        }
+
         private void tabProgramowanie_Enter(object sender, EventArgs e)
         {
             OdswiezDostepneElementyKonfiguracjiHydrolinkow();
