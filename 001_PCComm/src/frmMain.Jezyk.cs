@@ -498,6 +498,17 @@ namespace PCComm
             { "langlabParametr12", "Przepływ wsteczny w ramce" },
             { "langlabParametr13", "Obsługa okien godzinowych" },
             { "langlabParametr14", "Obsługa miesięcy transmisji" },
+
+            // Hydrodigit Combo tab (HydrodigitComboControl)
+            { "langlabPortGlowicyIR", "Port głowicy IR:" },
+            { "langbtRead", "Odczytaj" },
+            { "langgrWodomierz", "Wodomierz" },
+            { "langlabKodProduktu", "Kod produktu" },
+            { "langgrKonfiguracja", "Konfiguracja" },
+            { "langchLora", "Włącz LoRa" },
+            { "langchAes", "Hasło AES" },
+            { "langchKasujAlarmy", "Kasuj alarmy" },
+            { "langchIgnoruj5l", "Ignoruj przepływ 5 l" },
         };
 
         private static readonly Dictionary<string, string> jezykEN = new Dictionary<string, string>
@@ -956,6 +967,17 @@ namespace PCComm
             { "langlabParametr12", "Backflow in the frame" },
             { "langlabParametr13", "Hour windows in use" },
             { "langlabParametr14", "Transmission months in use" },
+
+            // Hydrodigit Combo tab (HydrodigitComboControl)
+            { "langlabPortGlowicyIR", "IR head port:" },
+            { "langbtRead", "Read" },
+            { "langgrWodomierz", "Water meter" },
+            { "langlabKodProduktu", "Product code" },
+            { "langgrKonfiguracja", "Configuration" },
+            { "langchLora", "LoRa on" },
+            { "langchAes", "AES password" },
+            { "langchKasujAlarmy", "Erase alarms" },
+            { "langchIgnoruj5l", "Ignore 5 l flow" },
         };
     }
 }
