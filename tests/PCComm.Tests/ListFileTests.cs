@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace PCComm.Tests
@@ -12,11 +11,8 @@ namespace PCComm.Tests
         public void ASavedListOpensAgainWithItsMetersReadingRowsAndPassword()
         {
             string plik = Path.GetTempFileName();
-            using (var form = new frmMain())
+            using (var form = ProgramStart.Uruchom())
             {
-                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "pl");
-                form.Shown -= form.frmMain_Shown;
-                form.Show();
                 form.gvLista.Rows.Add("1", "12345678", "01000001", "ZW", "Polna", "1", "Kowalski", "Jan", "Łódź");
                 form.gvLista.Rows.Add("2", "12345679", "01000002", "CW", "Polna", "2", "", "", "Łódź");
                 form.comm.hasloZListy = new byte[] { 1, 2, 3, 0xAB, 0xCD, 0xEF };
