@@ -504,7 +504,7 @@ namespace PCComm
 
                 // The battery column is always written as the fixed value shown. Dots in the time
                 // are turned into dashes so the date part reads "yyyy-MM-dd".
-                sb.Append(";" + dr[colOdczytyWsteczny].ToString().Trim() + ";" + dr[colOdczytyCzasWModule].ToString().Trim().Replace(".", "-") + ";100;" + dr[colOdczytyAlarmy].ToString().Trim() + "\r\n");
+                sb.Append(";" + dr[colOdczytyLitryWsteczne].ToString().Trim() + ";" + dr[colOdczytyCzasWModule].ToString().Trim().Replace(".", "-") + ";100;" + dr[colOdczytyAlarmy].ToString().Trim() + "\r\n");
             }
 
             StreamWriter sw = new StreamWriter(sciezkaPliku, false, Encoding.GetEncoding(1250));

@@ -111,10 +111,8 @@ namespace PCComm {
                     {
                         for (int i = 0; i < gvOdczyty.RowCount; i++)
                         {
-                            if (gvOdczyty.Rows[i].Selected == true)
-                                gvOdczyty[colZaznaczony, i].Value = true;
-                            else
-                                gvOdczyty[colZaznaczony, i].Value = false;
+                            // colZaznaczony is only in odczytyTab: mark the table row behind the grid row
+                            ((DataRowView)gvOdczyty.Rows[i].DataBoundItem).Row[colZaznaczony] = gvOdczyty.Rows[i].Selected;
                         }
                     }
 
