@@ -56,8 +56,10 @@ namespace PCComm
         public byte[] hasloProgramu;    // null: no password set in the program (registry "transmissionPassword")
 
         // Programming of Hydrolink modules (frmMain.5.cs aktualizujPakietProgramowania fills at most
-        // 29 bytes: 0x78, 7 date/time, 4 or 5 reading, 14 or 15 configuration).
-        public byte[] pakietProgramowania = new byte[29];
+        // 30 bytes: 0x78, 7 date/time, 4 or 5 reading, 15 configuration, TXE1.1 OMS medium and unit).
+        public byte[] pakietProgramowania = new byte[30];
+        /// <summary>Bytes of pakietProgramowania built for the chosen type (28; 29 with the 5-byte reading of TX3/TX4; 30 for TXE1.1 OMS).</summary>
+        public int dlugoscPakietuProgramowania = 29;
         public TypUrzadzenia wybranyTypUrzadzenia;
         public bool trybProgramowania;
         public bool trybProdukcyjny;
@@ -153,7 +155,7 @@ namespace PCComm
             {
                 // Modules of the old firmware open their receiver later (the delay is assumed).
                 if (lagProgramowania) Thread.Sleep(100);
-                WriteData(pakietProgramowania, pakietProgramowania.Length);
+                WriteData(pakietProgramowania, dlugoscPakietuProgramowania);
             }
             // The buffer is not touched while it is loaded, saved or cleared.
             while (OdczytZapisBufora || blokadaStosu) Thread.Sleep(10);

@@ -613,6 +613,13 @@ namespace PCComm
 
             comm.pakietProgramowania[i++] = conf7_dzienZapisuHistorii();
             comm.pakietProgramowania[i++] = conf8_Qmax();
+            // The code gives no place for the OMS medium and unit: chosen here, after Qmax, for TXE1.1 OMS only.
+            if (chRFMTXE_OMS.Checked)
+            {
+                comm.pakietProgramowania[i++] = (byte)comm.TXE_OMS_Medium;
+                comm.pakietProgramowania[i++] = conf9_OMS_jednostka();
+            }
+            comm.dlugoscPakietuProgramowania = i;
         }
 
         private void timerWczytajProgramowanie_Tick(object sender, EventArgs e)

@@ -29,6 +29,7 @@ namespace PCComm
         /// empty.
         /// </summary>
         private void ustawLitryWsteczne() {
+            string wybrany = cbAlarmWycieku.Text;
             if (chRFMTX3.Checked || chRFMTX4.Checked)
             {
                 if (cbAlarmWycieku.Items[0].ToString() == "12h")
@@ -49,6 +50,9 @@ namespace PCComm
                     cbAlarmWycieku.Items.Insert(cbAlarmWycieku.Items.Count, "72h");
                 }
             }
+            // Mono keeps the old index with a stale text (or none) after Insert/RemoveAt: the chosen alarm is chosen again, else the first
+            cbAlarmWycieku.SelectedIndex = -1;
+            cbAlarmWycieku.SelectedIndex = Math.Max(0, cbAlarmWycieku.Items.IndexOf(wybrany));
         }
         
         private void OdswiezDostepneElementyKonfiguracjiHydrolinkow(){
@@ -148,6 +152,7 @@ namespace PCComm
                 if (chRFMTXE_OMS.Checked)
                 {
                     gr_TXE_OMS_Medium.Visible = true;
+                    if (cbUnitsOfMeasure.Items.Count == 0) wypelnijJednostkiOMS();
                 }
                 rb1litr.Visible = true;
                 rb10litrow.Visible = true;

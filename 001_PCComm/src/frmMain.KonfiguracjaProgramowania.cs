@@ -33,10 +33,11 @@ namespace PCComm
             return pole(1, () => ch.Checked ? 1 : 0, v => ch.Checked = v == 1);
         }
 
-        // Item index + 1, so 0 is "nothing chosen" (cbTransmisionPower has no items).
+        // Item index + 1, so 0 is "nothing chosen" (cbTransmisionPower has no items). Under Mono setting the index it
+        // already has is a no-op even when the text differs: -1 first makes it a change.
         private static Tuple<int, Func<int>, Action<int>> pole(ComboBox cb, int szerokosc)
         {
-            return pole(szerokosc, () => cb.Items.IndexOf(cb.Text) + 1, v => cb.SelectedIndex = v - 1);
+            return pole(szerokosc, () => cb.Items.IndexOf(cb.Text) + 1, v => { cb.SelectedIndex = -1; cb.SelectedIndex = v - 1; });
         }
 
         // The settings in their order in the string: width, read, set. The module type comes first, because

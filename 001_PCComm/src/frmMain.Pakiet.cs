@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace PCComm
@@ -121,6 +122,31 @@ namespace PCComm
             return (byte)cbQmaxFw2.Items.IndexOf(cbQmaxFw2.Text);
         }
 
+        // TXE1.1 OMS units with the unit byte the TXE OMS frame decoder reads (frmMain.8.cs, akronim 0x12); it has no
+        // code for m3 (no unit text there): 0x13, volume in litres (EN 13757-3 VIF), is taken for it.
+        private static readonly Dictionary<string, byte> kodyJednostekOMS = new Dictionary<string, byte>
+        {
+            { "m3", 0x13 }, { "US gal", 0x3D }, { "kWh", 0x06 }, { "J", 0x08 }, { "kJ", 0x0B }, { "kCal", 0x73 }, { "BTU", 0x3D }
+        };
+
+        // Unit byte of the chosen cbUnitsOfMeasure item; 0 while none is chosen.
+        internal byte conf9_OMS_jednostka()
+        {
+            byte kod;
+            kodyJednostekOMS.TryGetValue(cbUnitsOfMeasure.Text, out kod);
+            return kod;
+        }
+
+        // The units the decoder knows for the chosen medium: electricity kWh, heat J/kJ/kWh/kCal/BTU, water and gas m3/US gal.
+        internal void wypelnijJednostkiOMS()
+        {
+            cbUnitsOfMeasure.Items.Clear();
+            if (rb_TXE_OMS_medium_electric2.Checked) cbUnitsOfMeasure.Items.Add("kWh");
+            else if (rb_TXE_OMS_medium_Heat2.Checked) cbUnitsOfMeasure.Items.AddRange(new object[] { "J", "kJ", "kWh", "kCal", "BTU" });
+            else cbUnitsOfMeasure.Items.AddRange(new object[] { "m3", "US gal" });
+            cbUnitsOfMeasure.SelectedIndex = 0;
+        }
+
         internal void SetIntervalRange(int min, int max)
         {
             nudInterwal.Minimum = min;
@@ -201,7 +227,11 @@ namespace PCComm
         }
 
         // The OMS medium and unit are read into the packet by aktualizujPakietProgramowania (timerAktualizujDaneKonfiguracji).
-        private void rb_TXE_OMS_medium_Heat2_CheckedChanged(object sender, EventArgs e) { aktualizujPakietProgramowania(); }
+        private void rb_TXE_OMS_medium_Heat2_CheckedChanged(object sender, EventArgs e)
+        {
+            wypelnijJednostkiOMS();
+            aktualizujPakietProgramowania();
+        }
         private void rbTXEOMS_Joul_CheckedChanged(object sender, EventArgs e) { aktualizujPakietProgramowania(); }
     }
 }
