@@ -643,18 +643,18 @@ namespace PCComm {
                 panelMoc.Visible = true;
             if (tbOdblokowanieDev.Text.CompareTo("czas")==0)
             {
-                nudInterwal.Minimum = 30;
+                nudInterwal.Minimum = minimalnyInterwal = 30;
                 tabProgram.SelectedTab = tabProgramowanie;
             }
             if(tbOdblokowanieDev.Text.Contains("731260"))
             {
                 labMode.Text = "rights extended + t60";
                 only60sInterval = true;
-                SetIntervalRange(60, 1000);
+                SetIntervalRange(minimalnyInterwal = 60, 1000);
             }
             if (tbOdblokowanieDev.Text.CompareTo("7312czas") == 0)
             {
-                nudInterwal.Minimum = 1;
+                nudInterwal.Minimum = minimalnyInterwal = 1;
                 labWersjaProgramu.Text = labWersjaProgramu.Text + ".";
                 nieBlokujProgramowania = true;
                 labMode.Text = "rights extended, interval extended";

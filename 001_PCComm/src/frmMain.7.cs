@@ -248,9 +248,9 @@ namespace PCComm
                 this.chSzyfrowanie.Checked = true;
             }
 
-            // The interval range is reset to 120..1000 on every refresh. The Slim selector may
+            // The interval range is reset to 120..1000 on every refresh (a lower minimum if a code set one). The Slim selector may
             // then force 120.
-            SetIntervalRange(120,1000);
+            SetIntervalRange(minimalnyInterwal,1000);
 
 			if(this.ProtocolsControl != null || trybSuperAdmin){			
 				if(slimConfigurationTypeSelector1.SelectedType() == Tx345ConfigurationType.Slim)

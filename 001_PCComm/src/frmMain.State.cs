@@ -55,6 +55,8 @@ namespace PCComm
         internal bool legacyOS;
         internal bool nieBlokujProgramowania;
         internal bool only60sInterval;
+        /// <summary>Interval minimum of the refresh (SetIntervalRange); the codes czas, 731260, 7312czas lower it.</summary>
+        internal int minimalnyInterwal = 120;
         internal bool oznaczajRozjechanyZegar;
         internal bool oznaczOdstepCzasu;
         internal bool oznaczOMS;
