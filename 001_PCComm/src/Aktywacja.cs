@@ -208,6 +208,8 @@ namespace PCComm
 				(tbKey1.Text + tbKey2.Text + tbKey3.Text + tbKey4.Text).ToUpper() );
 			m_.programAktywowany = true;
 			LicenseValidator.CreateActivationSetAfterActivation(BMeters.Crypto.Enums.SoftwareType.Hydrolink);
+			// weryfikuj set the year of the key; SprawdzAktywacje sets this flag only after the dialog closes
+			m_.permanentnaAktywacja = m_.aktywacjaRok == 2100;
 			if (m_.permanentnaAktywacja)
 			{
 				RegistryKey klucz = Registry.CurrentUser.OpenSubKey(m_.kluczRejestru, true);
