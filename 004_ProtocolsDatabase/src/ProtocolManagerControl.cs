@@ -533,7 +533,7 @@ namespace ProtocolsDatabase
             // One file per protocol, e.g.
             // "<CommonApplicationData>\WelnoTix\Protocols\42_devices.csv". It is overwritten on
             // every update.
-            fileName = directory() + $"\\{protocolId}_devices.csv";
+            fileName = Path.Combine(directory(), $"{protocolId}_devices.csv");
             var fileContent = new StringBuilder("Id;ProtocolId;CreationDate;RadioNo;WatermeterNo;CwZw;ModuleType;Interval;HoursRange;Days;Q3");
             fileContent.AppendLine();
             foreach (var device in devices)
@@ -569,7 +569,7 @@ namespace ProtocolsDatabase
         }
         private string directory()
         {
-            return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).ToString() + "\\WelnoTix\\Protocols";
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).ToString(), "WelnoTix", "Protocols");
         }
         private void CreateDirectoryForFiles()
         {

@@ -35,9 +35,9 @@ namespace ProtocolsDatabase.Mailer
         /// </summary>
         public static SendMailResponse SendMailWithFiles(Recipient recipient, List<string> filepaths, string topic, string bodytext, string bodyDevicesText, string devicesFileName, bool emptyMail = false)
         {
-            SmtpClient smtpClient = new SmtpClient(System.Configuration.ConfigurationManager.AppSettings["ProtocolsSmtpHost"] ?? "smtp.sender.example", 587);
+            SmtpClient smtpClient = new SmtpClient(System.Configuration.ConfigurationManager.AppSettings["ProtocolsSmtpHost"] ?? "smtp.sender.example", int.Parse(System.Configuration.ConfigurationManager.AppSettings["ProtocolsSmtpPort"] ?? "587"));
 
-            smtpClient.EnableSsl = true;
+            smtpClient.EnableSsl = bool.Parse(System.Configuration.ConfigurationManager.AppSettings["ProtocolsSmtpSsl"] ?? "true");
             smtpClient.Timeout = 10000;
             smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
             smtpClient.Credentials = new NetworkCredential("protocols@sender.example", "SMTP_PASSWORD");
