@@ -29,6 +29,18 @@ namespace PCComm.Tests
 
                 form.btUsunWybranaKonfiguracje.PerformClick();
                 Assert.Equal(nr, form.spisKonfiguracji.Count);
+
+                // leak alarm 48h saved with TX2.1; 48h on TX3 (after "6h" in front), back to TX2.1, the saved one chosen
+                form.chRFMTX2_1.Checked = true;
+                form.cbAlarmWycieku.SelectedIndex = 2;
+                form.btZachowajUstawieniaProgramowania.PerformClick();
+                form.chRFMTX3.Checked = true;
+                form.cbAlarmWycieku.SelectedIndex = 3;
+                form.chRFMTX2_1.Checked = true;
+                form.cbListaKonfiguracji.SelectedIndex = -1;
+                form.cbListaKonfiguracji.SelectedIndex = nr;
+                Assert.Equal("48h", form.cbAlarmWycieku.Text);
+                form.btUsunWybranaKonfiguracje.PerformClick();
                 form.Close();
             }
         }

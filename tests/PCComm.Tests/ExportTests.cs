@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using NPOI.HSSF.UserModel;
 using Xunit;
@@ -48,6 +50,33 @@ namespace PCComm.Tests
                     Assert.Equal("WM-0001", arkusz.GetRow(1).GetCell(1).StringCellValue);
                     Assert.Equal(12.346, arkusz.GetRow(1).GetCell(2).NumericCellValue);
                 }
+
+                // "Tylko zaznaczone": the button's save dialog (Hydrolink csv) gets only the selected grid row
+                form.tabProgram.SelectedTab = form.tabOdczyt;
+                form.odczytyTab.Rows.Add("2", "WM-0002", "22222222");
+                form.gvOdczyty.ClearSelection();
+                form.gvOdczyty.Rows[1].Selected = true;
+                ((CheckBox)form.Controls.Find("chZaznaczone", true)[0]).Checked = true;
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("defaultReadingsFormat2", "1");
+                string zaznaczone = Path.Combine(Path.GetTempPath(), "zaznaczone_test.csv");
+                File.Delete(zaznaczone);
+                Func<Control, IEnumerable<Control>> kontrolki = null;
+                kontrolki = c => c.Controls.Cast<Control>().SelectMany(d => new[] { d }.Concat(kontrolki(d)));
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().Where(o => o != form && o.Visible).ToList())
+                    {
+                        var nazwa = kontrolki(okno).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (nazwa == null) continue;
+                        timer.Stop();
+                        nazwa.Text = zaznaczone;
+                        kontrolki(okno).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    }
+                };
+                timer.Start();
+                form.btZapiszWlasnyFormatOdczytow.PerformClick();
+                Assert.Equal(new[] { linie[0], "2;WM-0002;;" }, File.ReadAllLines(zaznaczone, Encoding.GetEncoding(1250)));
                 form.Close();
             }
             Thread.CurrentThread.CurrentCulture = kultura;
