@@ -28,6 +28,7 @@ namespace PCComm
         /// empty.
         /// </summary>
         private void ustawLitryWsteczne() {
+            string wybrany = cbAlarmWycieku.Text;
             if (chRFMTX3.Checked || chRFMTX4.Checked)
             {
                 if (cbAlarmWycieku.Items[0].ToString() == "12h")
@@ -48,6 +49,9 @@ namespace PCComm
                     cbAlarmWycieku.Items.Insert(cbAlarmWycieku.Items.Count, "72h");
                 }
             }
+            // Mono keeps the old index with a stale text (or none) after Insert/RemoveAt: the chosen alarm is chosen again, else the first
+            cbAlarmWycieku.SelectedIndex = -1;
+            cbAlarmWycieku.SelectedIndex = Math.Max(0, cbAlarmWycieku.Items.IndexOf(wybrany));
         }
         
         private void OdswiezDostepneElementyKonfiguracjiHydrolinkow(){
@@ -147,6 +151,7 @@ namespace PCComm
                 if (chRFMTXE_OMS.Checked)
                 {
                     gr_TXE_OMS_Medium.Visible = true;
+                    if (cbUnitsOfMeasure.Items.Count == 0) wypelnijJednostkiOMS();
                 }
                 rb1litr.Visible = true;
                 rb10litrow.Visible = true;
@@ -242,9 +247,9 @@ namespace PCComm
                 this.chSzyfrowanie.Checked = true;
             }
 
-            // The interval range is reset to 120..1000 on every refresh. The Slim selector may
+            // The interval range is reset to 120..1000 on every refresh (a lower minimum if a code set one). The Slim selector may
             // then force 120.
-            SetIntervalRange(120,1000);
+            SetIntervalRange(minimalnyInterwal,1000);
 
 			if(this.ProtocolsControl != null || trybSuperAdmin){			
 				if(slimConfigurationTypeSelector1.SelectedType() == Tx345ConfigurationType.Slim)
