@@ -19,11 +19,8 @@ namespace PCComm.Tests
         {
             CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-            using (var form = new frmMain())
+            using (var form = ProgramStart.Uruchom())
             {
-                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "pl");
-                form.Shown -= form.frmMain_Shown;
-                form.Show();
                 form.odczytyTab.Rows.Clear();
                 var r = form.odczytyTab.Rows.Add("1", "WM-0001", "11111111");
                 r[11] = "12.35"; r[12] = "12.3456"; r[27] = "3.5"; r[28] = "3.46"; // m3 and January, shown and full
