@@ -203,17 +203,51 @@ namespace PCComm
         }
 
         // The list boxes of the programming tab take their values from the list only: typing is refused.
-        private void cbZakresOd_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
-        private void cbQmaxFw2_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
-        private void cbKonfiguracjaKeyType_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
-        private void cbUnitsOfMeasure_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
-        private void cbAlarmWycieku_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
-        private void cbAlarmPrzeplywuWstecznego_KeyPress(object sender, KeyPressEventArgs e) { e.Handled = true; }
+        private void cbZakresOd_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void cbQmaxFw2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void cbKonfiguracjaKeyType_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void cbUnitsOfMeasure_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void cbAlarmWycieku_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void cbAlarmPrzeplywuWstecznego_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+        }
 
         // A click opens the list (the text cannot be typed).
-        private void cbQmaxFw2_Click(object sender, EventArgs e) { cbQmaxFw2.DroppedDown = true; }
-        private void cbKonfiguracjaKeyType_Click(object sender, EventArgs e) { cbKonfiguracjaKeyType.DroppedDown = true; }
-        private void cbUnitsOfMeasure_Click(object sender, EventArgs e) { cbUnitsOfMeasure.DroppedDown = true; }
+        private void cbQmaxFw2_Click(object sender, EventArgs e)
+        {
+            cbQmaxFw2.DroppedDown = true;
+        }
+
+        private void cbKonfiguracjaKeyType_Click(object sender, EventArgs e)
+        {
+            cbKonfiguracjaKeyType.DroppedDown = true;
+        }
+
+        private void cbUnitsOfMeasure_Click(object sender, EventArgs e)
+        {
+            cbUnitsOfMeasure.DroppedDown = true;
+        }
 
         // The wheel does not change a setting by chance while the tab is scrolled.
         private void cb_MouseWheel(object sender, MouseEventArgs e)
@@ -232,6 +266,10 @@ namespace PCComm
             wypelnijJednostkiOMS();
             aktualizujPakietProgramowania();
         }
-        private void rbTXEOMS_Joul_CheckedChanged(object sender, EventArgs e) { aktualizujPakietProgramowania(); }
+
+        private void rbTXEOMS_Joul_CheckedChanged(object sender, EventArgs e)
+        {
+            aktualizujPakietProgramowania();
+        }
     }
 }

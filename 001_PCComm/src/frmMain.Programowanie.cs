@@ -72,11 +72,30 @@ namespace PCComm
         }
 
         // Settings that change the battery forecast (days, hour range, extra data) recompute it.
-        private void TransmissionDay_CheckedChanged(object sender, EventArgs e) { labPrognoza.Text = liczZywotnosc(); }
-        private void cbZakresOd_TextChanged(object sender, EventArgs e) { labPrognoza.Text = liczZywotnosc(); }
-        private void cbZakresDo_TextChanged(object sender, EventArgs e) { labPrognoza.Text = liczZywotnosc(); }
-        private void chWewnetrznaData_CheckedChanged(object sender, EventArgs e) { labPrognoza.Text = liczZywotnosc(); }
-        private void chHistoriaWskazan_CheckedChanged(object sender, EventArgs e) { labPrognoza.Text = liczZywotnosc(); }
+        private void TransmissionDay_CheckedChanged(object sender, EventArgs e)
+        {
+            labPrognoza.Text = liczZywotnosc();
+        }
+
+        private void cbZakresOd_TextChanged(object sender, EventArgs e)
+        {
+            labPrognoza.Text = liczZywotnosc();
+        }
+
+        private void cbZakresDo_TextChanged(object sender, EventArgs e)
+        {
+            labPrognoza.Text = liczZywotnosc();
+        }
+
+        private void chWewnetrznaData_CheckedChanged(object sender, EventArgs e)
+        {
+            labPrognoza.Text = liczZywotnosc();
+        }
+
+        private void chHistoriaWskazan_CheckedChanged(object sender, EventArgs e)
+        {
+            labPrognoza.Text = liczZywotnosc();
+        }
 
         // The hidden "Filtr" switches the configuration-mode frame filter.
         private void btFiltrowanieInstalator_Click(object sender, EventArgs e)
@@ -139,8 +158,15 @@ namespace PCComm
         }
 
         // +/- step the ID of the next module, keeping its width (leading zeros).
-        private void btIDup_Click(object sender, EventArgs e) { zmienID(1); }
-        private void btIDdown_Click(object sender, EventArgs e) { zmienID(-1); }
+        private void btIDup_Click(object sender, EventArgs e)
+        {
+            zmienID(1);
+        }
+
+        private void btIDdown_Click(object sender, EventArgs e)
+        {
+            zmienID(-1);
+        }
 
         private void zmienID(int o)
         {

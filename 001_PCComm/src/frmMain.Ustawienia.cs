@@ -16,7 +16,10 @@ namespace PCComm
         internal void WczytajRejestr()
         {
             RegistryKey rejestr = Registry.CurrentUser.OpenSubKey(kluczRejestru);
-            void Flaga(CheckBox ch, string nazwa) { ch.Checked = rejestr.GetValue(nazwa, ch.Checked ? "1" : "0").ToString() == "1"; }
+            void Flaga(CheckBox ch, string nazwa)
+            {
+                ch.Checked = rejestr.GetValue(nazwa, ch.Checked ? "1" : "0").ToString() == "1";
+            }
 
             // codes in the order of the Language enum
             RadioButton[] rbJezyki = { rbPolski, rbAngielski, rbWloski, rbFrancuski, rbHiszpanski, rbCzeski, rbRuski, rbFinski, rbWegierski, rbChorwacki };
