@@ -551,6 +551,7 @@ namespace PCComm
 
                 // ToTable makes a new table in the sorted order. OdlaczDane and PodlaczDane wrap
                 // this so the grid is rebound to the new table.
+                dv.RowFilter = ""; // the copy holds every row; PodlaczDane filters the new one
                 odczytyTab = dv.ToTable();
 
                 PodlaczDane();
@@ -576,6 +577,7 @@ namespace PCComm
                     dv.Sort = odczytyTab.Columns[colOdczytyNr].ColumnName + " DESC";
                     dv.Sort = odczytyTab.Columns[colOdczytyUlica].ColumnName + " ASC";
                 }
+                dv.RowFilter = ""; // the copy holds every row; PodlaczDane filters the new one
                 odczytyTab = dv.ToTable();
 
                 PodlaczDane();

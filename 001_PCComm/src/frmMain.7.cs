@@ -606,6 +606,7 @@ namespace PCComm
 			}
 			
 			UstawKolumnyOdczytow();
+			PokazWiersze();
 		}
 
         int liczKonfiguracjeWRejestrze()

@@ -2186,9 +2186,9 @@ namespace PCComm
                         SetOpenAlarm(x, is_magneto, isNoConsumption);
                         SetAlarmsCount(x);
 
-                        // ukrywanie marks only successfully decoded rows as hidden. Ukryj and
-                        // FiltrujWgUlicy below run for encrypted rows too.
-                        if (ukrywanie) odczytyTab.Rows[x][colUkryty] = true;
+                        // ukrywanie marks only successfully decoded rows as hidden (at the next
+                        // timerFiltered tick). OznaczNowyOdczyt below runs for encrypted rows too.
+                        if (ukrywanie) wierszeDoUkrycia.Add(odczytyTab.Rows[x]);
                     }
                     else
                     {
@@ -2197,9 +2197,7 @@ namespace PCComm
                         odczytyTab.Rows[x][colOdczytyM3] = ed("langOdczytyZaszyfrowane");
                     }
 
-                    Ukryj(x);
-
-                    FiltrujWgUlicy(x);
+                    OznaczNowyOdczyt(x);
                 }
             }
             catch

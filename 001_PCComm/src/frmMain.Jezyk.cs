@@ -165,6 +165,10 @@ namespace PCComm
             { "langgvListaPazdziernik", "październik" },
             { "langgvListaListopad", "listopad" },
             { "langgvListaGrudzien", "grudzień" },
+            // frmMain: search for a meter (J10)
+            { "langSzukajNumeru", "Numer wodomierza lub radia:" },
+            { "langSzukajTytul", "Szukaj" },
+            { "langNieZnalezionoNumeru", "Nie znaleziono: " },
         };
 
         private static readonly Dictionary<string, string> jezykEN = new Dictionary<string, string>
@@ -300,6 +304,10 @@ namespace PCComm
             { "langgvListaPazdziernik", "October" },
             { "langgvListaListopad", "November" },
             { "langgvListaGrudzien", "December" },
+            // frmMain: search for a meter (J10)
+            { "langSzukajNumeru", "Meter or radio number:" },
+            { "langSzukajTytul", "Search" },
+            { "langNieZnalezionoNumeru", "Not found: " },
         };
     }
 }

@@ -26,12 +26,21 @@ namespace PCComm
             btOtworzListe_Click(sender, e);
         }
 
-        /// <summary>The rows of gvLista become the rows of the readings table (columns 0-8); its readings are dropped.</summary>
+        /// <summary>
+        /// The rows of gvLista become the rows of the readings table (columns 0-8); its readings are dropped, the manual
+        /// readings and notes typed before come back from bazaNotatek.
+        /// </summary>
         private void btWczytaj_Click(object sender, EventArgs e)
         {
             odczytyTab.Rows.Clear();
             foreach (DataGridViewRow r in gvLista.Rows)
-                odczytyTab.Rows.Add(r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+            {
+                System.Data.DataRow wiersz = odczytyTab.Rows.Add(r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+                Common.Models.RekordNotatka notatka = Notatka(wiersz);
+                if (notatka == null) continue;
+                wiersz[colOdczytyReczny] = notatka.reczny;
+                wiersz[colOdczytyUwagi] = notatka.notatka;
+            }
         }
 
         private void btZapiszListe_Click(object sender, EventArgs e)

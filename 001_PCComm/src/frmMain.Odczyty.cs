@@ -50,7 +50,25 @@ namespace PCComm
                 naLiscie = true;
             }
             if (!naLiscie && chRejestrujSpozaListy.Checked && !gvSpozaListy.Rows.Cast<DataGridViewRow>().Any(r => numer.Equals(r.Cells[0].Value)))
-                gvSpozaListy.Rows.Add(numer, "", element.Substring(47, 19), element.Substring(69));
+                gvSpozaListy.Rows.Add(numer, OdczytRamki(element), element.Substring(47, 19), element.Substring(69));
+        }
+
+        /// <summary>The reading of a buffer line as the grid shows it (m3 column), decoded into a row of a copy of odczytyTab as in bufor2csv.</summary>
+        private string OdczytRamki(string element)
+        {
+            DataTable tabela = odczytyTab;
+            odczytyTab = tabela.Clone();
+            try
+            {
+                odczytyTab.Rows.Add();
+                odczytyTab.Rows[0][colOdczytyRadioNR] = element.Substring(0, 8);
+                przypiszPojedynczyOdczytDoListy(element, 0);
+                return odczytyTab.Rows[0][colOdczytyM3].ToString();
+            }
+            finally
+            {
+                odczytyTab = tabela;
+            }
         }
 
         /// <summary>
@@ -196,23 +214,23 @@ namespace PCComm
             SetAlarmsCount(wiersz);
         }
 
-        // Rows read while "ukrywaj odczytane" is on (colUkryty) leave the grid.
-        internal void Ukryj(int wiersz)
+        // Rows read while "ukrywaj odczytane" is on (colUkryty) leave the grid: a part of the RowFilter of PokazWiersze.
+        internal string Ukryj()
         {
-            if (ukrywanie && (bool)odczytyTab.Rows[wiersz][colUkryty]) UkryjWiersz(wiersz);
+            return ukrywanie ? "ISNULL([" + odczytyTab.Columns[colUkryty].ColumnName + "], false) = false" : "";
         }
 
         // With the street filter on, only the rows of the street chosen in cbSpisUlic stay in the grid.
-        internal void FiltrujWgUlicy(int wiersz)
+        internal string FiltrujWgUlicy()
         {
-            if (chFiltrujUlice.Checked && odczytyTab.Rows[wiersz][colOdczytyUlica].ToString() != cbSpisUlic.Text) UkryjWiersz(wiersz);
+            return chFiltrujUlice.Checked ? "ISNULL([" + odczytyTab.Columns[colOdczytyUlica].ColumnName + "], '') = '" + cbSpisUlic.Text.Replace("'", "''") + "'" : "";
         }
 
-        private void UkryjWiersz(int wiersz)
+        // "Pokaż tylko alarmy": only the rows with an alarm (count in Alarmy, or other alarms) stay in the grid.
+        internal string TylkoAlarmy()
         {
-            if (gvOdczyty.DataSource != odczytyTab) return; // bufor2csv decodes into a table of its own
-            if (gvOdczyty.CurrentRow != null && gvOdczyty.CurrentRow.Index == wiersz) gvOdczyty.CurrentCell = null;
-            gvOdczyty.Rows[wiersz].Visible = false;
+            return pokazujTylkoAlarmy ? "ISNULL([" + odczytyTab.Columns[colOdczytyAlarmy].ColumnName + "], '') NOT IN ('', '0') OR ISNULL(["
+                + odczytyTab.Columns[colOdczytyInneAlarmy].ColumnName + "], '') <> ''" : "";
         }
 
         /// <summary>

@@ -10,15 +10,13 @@ namespace PCComm
     // and the search for a meter in the readings and list grids (J10).
     public partial class frmMain
     {
-        /// <summary>Shows every row again, then hides those Ukryj and FiltrujWgUlicy leave out.</summary>
+        /// <summary>
+        /// The grid shows the rows of odczytyTab's view that pass Ukryj, FiltrujWgUlicy and TylkoAlarmy: the view's
+        /// RowFilter reads each row's own data, in any sort order, and follows the rows as they change.
+        /// </summary>
         private void PokazWiersze()
         {
-            for (int i = 0; i < odczytyTab.Rows.Count; i++)
-            {
-                gvOdczyty.Rows[i].Visible = true;
-                Ukryj(i);
-                FiltrujWgUlicy(i);
-            }
+            odczytyTab.DefaultView.RowFilter = string.Join(" AND ", new[] { Ukryj(), FiltrujWgUlicy(), TylkoAlarmy() }.Where(w => w.Length > 0).Select(w => "(" + w + ")"));
         }
 
         /// <summary>Rebinds the grid to a copy of odczytyTab in the given row order (as sortujOdczytyPoNrDomu does with ToTable).</summary>
@@ -122,15 +120,38 @@ namespace PCComm
         {
         }
 
-        // No code starts these timers; a tick only stops them (as timerACK).
+        /// <summary>Grid rows highlighted for a fresh reading, until timerWylaczPodswietlenie ticks.</summary>
+        private readonly List<DataGridViewRow> podswietloneWiersze = new List<DataGridViewRow>();
+
+        /// <summary>Rows read while "ukrywaj odczytane" is on: they stay in sight, highlighted, until timerFiltered marks them hidden.</summary>
+        private readonly List<DataRow> wierszeDoUkrycia = new List<DataRow>();
+
+        /// <summary>The grid row of a row that got a new reading is highlighted; the timers take the highlight off and hide the read rows.</summary>
+        internal void OznaczNowyOdczyt(int wiersz)
+        {
+            if (gvOdczyty.DataSource != odczytyTab) return; // bufor2csv decodes into a table of its own
+            DataGridViewRow r = gvOdczyty.Rows.Cast<DataGridViewRow>().FirstOrDefault(g => (g.DataBoundItem as DataRowView)?.Row == odczytyTab.Rows[wiersz]);
+            if (r != null)
+            {
+                r.DefaultCellStyle.BackColor = System.Drawing.Color.Yellow;
+                podswietloneWiersze.Add(r);
+            }
+            timerWylaczPodswietlenie.Start();
+            if (wierszeDoUkrycia.Count > 0) timerFiltered.Start();
+        }
+
         private void timerFiltered_Tick(object sender, EventArgs e)
         {
             timerFiltered.Stop();
+            foreach (DataRow w in wierszeDoUkrycia.Where(w => w.Table == odczytyTab && w.RowState != DataRowState.Detached)) w[colUkryty] = true;
+            wierszeDoUkrycia.Clear();
         }
 
         private void timerWylaczPodswietlenie_Tick(object sender, EventArgs e)
         {
             timerWylaczPodswietlenie.Stop();
+            foreach (DataGridViewRow r in podswietloneWiersze) r.DefaultCellStyle.BackColor = System.Drawing.Color.Empty;
+            podswietloneWiersze.Clear();
         }
 
         private void bt_Click(object sender, EventArgs e)
@@ -145,8 +166,8 @@ namespace PCComm
 
         private void Szukaj(DataGridView siatka, int kolumnaWodomierza, int kolumnaRadia)
         {
-            string numer = PCComm.Commons.Prompt.ShowDialog("Numer wodomierza lub radia:", "Szukaj");
-            if (numer.Length > 0 && !SzukajWodomierza(siatka, numer, kolumnaWodomierza, kolumnaRadia)) MessageBox.Show("Nie znaleziono: " + numer);
+            string numer = PCComm.Commons.Prompt.ShowDialog(ed("langSzukajNumeru"), ed("langSzukajTytul"));
+            if (numer.Length > 0 && !SzukajWodomierza(siatka, numer, kolumnaWodomierza, kolumnaRadia)) MessageBox.Show(ed("langNieZnalezionoNumeru") + numer);
         }
 
         /// <summary>

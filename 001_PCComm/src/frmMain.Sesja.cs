@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using Common.Models;
 
 namespace PCComm
 {
@@ -56,10 +57,32 @@ namespace PCComm
             e.Cancel = !odczytyOdblokowane && e.ColumnIndex != colOdczytyReczny && e.ColumnIndex != colOdczytyUwagi;
         }
 
-        /// <summary>The typed value goes into its odczytyTab row at once (radio readings do not clear "Ręczny"/"Uwagi").</summary>
+        /// <summary>
+        /// The typed value goes into its odczytyTab row at once (radio readings do not clear "Ręczny"/"Uwagi"); "Ręczny" and "Uwagi"
+        /// are kept in bazaNotatek too, so btWczytaj_Click puts them back when the rows are built again.
+        /// </summary>
         private void gvOdczyty_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            ((DataRowView)gvOdczyty.Rows[e.RowIndex].DataBoundItem).EndEdit();
+            DataRowView wiersz = (DataRowView)gvOdczyty.Rows[e.RowIndex].DataBoundItem;
+            wiersz.EndEdit();
+            if (e.ColumnIndex != colOdczytyReczny && e.ColumnIndex != colOdczytyUwagi) return;
+            RekordNotatka notatka = Notatka(wiersz.Row);
+            if (notatka == null) bazaNotatek.Add(wiersz[colOdczytyID].ToString(), wiersz[colOdczytyRadioNR].ToString(), wiersz[colOdczytyNrWodomierza].ToString(),
+                wiersz[colOdczytyUlica].ToString(), wiersz[colOdczytyNr].ToString(), wiersz[colOdczytyUwagi].ToString(), wiersz[colOdczytyReczny].ToString());
+            else
+            {
+                notatka.notatka = wiersz[colOdczytyUwagi].ToString();
+                notatka.reczny = wiersz[colOdczytyReczny].ToString();
+            }
+        }
+
+        /// <summary>Manual readings and notes typed into the grid, by ID, radio no., meter no., street and no.</summary>
+        internal BazaNotatek bazaNotatek = new BazaNotatek();
+
+        internal RekordNotatka Notatka(DataRow wiersz)
+        {
+            return bazaNotatek.Get(wiersz[colOdczytyID].ToString(), wiersz[colOdczytyRadioNR].ToString(), wiersz[colOdczytyNrWodomierza].ToString(),
+                wiersz[colOdczytyUlica].ToString(), wiersz[colOdczytyNr].ToString());
         }
 
         private void gvOdczyty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -228,6 +228,7 @@ namespace PCComm
             for (int i = 0; i < gvOdczyty.Columns.Count; i++)
                 gvOdczyty.Columns[i].DataPropertyName = odczytyTab.Columns[i].ColumnName;
             gvOdczyty.DataSource = odczytyTab;
+            PokazWiersze();
         }
 
         internal void OdlaczDane()

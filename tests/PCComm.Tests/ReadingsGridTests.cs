@@ -1,6 +1,6 @@
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace PCComm.Tests
@@ -10,16 +10,17 @@ namespace PCComm.Tests
         [Fact]
         public void HidingReadRowsAndTheStreetFilterLeaveTheExpectedRowsAndTheSearchFindsAMeter()
         {
-            using (var form = new frmMain())
+            using (var form = ProgramStart.Uruchom())
             {
-                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("language", "pl");
-                form.Shown -= form.frmMain_Shown;
-                form.Show();
+                form.tabProgram.SelectedTab = form.tabOdczyt;
                 form.odczytyTab.Rows.Clear();
+                form.gvLista.Rows.Clear();
                 // ID; meter no.; radio no.; type; street
-                form.odczytyTab.Rows.Add("1", "WM-0001", "11111111", "ZW", "Lipowa");
-                form.odczytyTab.Rows.Add("2", "WM-0002", "22222222", "ZW", "Polna");
-                form.odczytyTab.Rows.Add("3", "WM-0003", "33333333", "ZW", "Lipowa");
+                foreach (var wiersz in new[] { new object[] { "1", "WM-0001", "11111111", "ZW", "Lipowa" }, new object[] { "2", "WM-0002", "22222222", "ZW", "Polna" }, new object[] { "3", "WM-0003", "33333333", "ZW", "Lipowa" } })
+                {
+                    form.odczytyTab.Rows.Add(wiersz);
+                    form.gvLista.Rows.Add(wiersz);
+                }
                 form.odczytyTab.Rows[2]["colUkryty"] = true; // read while "ukrywaj odczytane" was on
                 string Widoczne() => string.Join(",", form.gvOdczyty.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[0].Value));
 
@@ -32,8 +33,33 @@ namespace PCComm.Tests
                 Assert.Equal("1,3", Widoczne());
 
                 Assert.True(form.SzukajWodomierza(form.gvOdczyty, "3333", 1, 2));
-                Assert.Equal(2, form.gvOdczyty.CurrentRow.Index);
+                Assert.Equal("3", form.gvOdczyty.CurrentRow.Cells[0].Value);
                 Assert.False(form.SzukajWodomierza(form.gvOdczyty, "WM-0002", 1, 2)); // filtered out
+
+                // After a header sort the current row (3, now the first) is one the new street hides.
+                form.gvOdczyty.Sort(form.gvOdczyty.Columns[1], ListSortDirection.Descending);
+                form.gvOdczyty.CurrentCell = form.gvOdczyty[1, 0];
+                Assert.Equal("3,1", Widoczne());
+                form.cbSpisUlic.Text = "Polna";
+                Assert.Equal("2", Widoczne());
+                form.chFiltrujUlice.Checked = false;
+                Assert.Equal("3,2,1", Widoczne());
+
+                // "Pokaż tylko alarmy": only the row with an alarm count stays, until it is clicked off.
+                form.odczytyTab.Rows[0][14] = "1"; // Alarmy
+                form.btTylkoAlarmy.PerformClick();
+                Assert.Equal("1", Widoczne());
+                form.btTylkoAlarmy.PerformClick();
+                Assert.Equal("3,2,1", Widoczne());
+
+                // A note typed into "Uwagi" of row 2 comes back after "Wczytaj z listy".
+                form.gvOdczyty.CurrentCell = form.gvOdczyty[10, 1];
+                Assert.True(form.gvOdczyty.BeginEdit(true));
+                form.gvOdczyty.EditingControl.Text = "klucz u sąsiada";
+                form.gvOdczyty.EndEdit();
+                form.btWczytaj.PerformClick();
+                Assert.Equal("klucz u sąsiada", form.odczytyTab.Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == "2")[10]);
+                form.bylaZmiana = false; // the rows added to gvLista are unsaved: closing would ask
                 form.Close();
             }
         }
