@@ -36,7 +36,7 @@ namespace PCComm
 
         /// <summary>
         /// The line goes to every grid row whose radio number is its sensor number (chars 0..7). A module that
-        /// is not on the list goes once into gvSpozaListy (radio no., -, reception time, frame), when
+        /// is not on the list goes once into gvSpozaListy (radio no., reading as the grid shows it, reception time, frame), when
         /// "Rejestruj spoza listy" is checked.
         /// </summary>
         private void przypiszOdczytZBufora(string element)
