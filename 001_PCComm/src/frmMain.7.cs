@@ -617,6 +617,7 @@ namespace PCComm
 			}
 			
 			UstawKolumnyOdczytow();
+			PokazWiersze();
 		}
 
         int liczKonfiguracjeWRejestrze()

@@ -2196,6 +2196,8 @@ namespace PCComm
                     Ukryj(x);
 
                     FiltrujWgUlicy(x);
+
+                    OznaczNowyOdczyt(x);
                 }
             }
             catch

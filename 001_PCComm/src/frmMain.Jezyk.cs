@@ -509,6 +509,11 @@ namespace PCComm
             { "langchAes", "Hasło AES" },
             { "langchKasujAlarmy", "Kasuj alarmy" },
             { "langchIgnoruj5l", "Ignoruj przepływ 5 l" },
+
+            // frmMain: search for a meter (J10)
+            { "langSzukajNumeru", "Numer wodomierza lub radia:" },
+            { "langSzukajTytul", "Szukaj" },
+            { "langNieZnalezionoNumeru", "Nie znaleziono: " },
         };
 
         private static readonly Dictionary<string, string> jezykEN = new Dictionary<string, string>
@@ -978,6 +983,11 @@ namespace PCComm
             { "langchAes", "AES password" },
             { "langchKasujAlarmy", "Erase alarms" },
             { "langchIgnoruj5l", "Ignore 5 l flow" },
+
+            // frmMain: search for a meter (J10)
+            { "langSzukajNumeru", "Meter or radio number:" },
+            { "langSzukajTytul", "Search" },
+            { "langNieZnalezionoNumeru", "Not found: " },
         };
     }
 }

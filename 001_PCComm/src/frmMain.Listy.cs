@@ -26,7 +26,10 @@ namespace PCComm
             btOtworzListe_Click(sender, e);
         }
 
-        /// <summary>The rows of gvLista become the rows of the readings table (columns 0-8); its readings are dropped.</summary>
+        /// <summary>
+        /// The rows of gvLista become the rows of the readings table (columns 0-8); its readings are dropped, the manual
+        /// readings and notes typed before come back from bazaNotatek.
+        /// </summary>
         private void btWczytaj_Click(object sender, EventArgs e)
         {
             odczytyTab.Rows.Clear();
@@ -37,7 +40,11 @@ namespace PCComm
                 // read in that order, the ID, meter and radio reach their columns and the module gets its reading.
                 if (kodPredefiniowany == "ABB-D-001")
                     w = new[] { w[4], w[2], w[3], w[1], w[0], w[8], w[6], w[7], w[5] };
-                odczytyTab.Rows.Add(w);
+                System.Data.DataRow wiersz = odczytyTab.Rows.Add(w);
+                Common.Models.RekordNotatka notatka = Notatka(wiersz);
+                if (notatka == null) continue;
+                wiersz[colOdczytyReczny] = notatka.reczny;
+                wiersz[colOdczytyUwagi] = notatka.notatka;
             }
         }
 

@@ -35,7 +35,7 @@ namespace PCComm
 
         /// <summary>
         /// The line goes to every grid row whose radio number is its sensor number (chars 0..7). A module that
-        /// is not on the list goes once into gvSpozaListy (radio no., -, reception time, frame), when
+        /// is not on the list goes once into gvSpozaListy (radio no., reading as the grid shows it, reception time, frame), when
         /// "Rejestruj spoza listy" is checked.
         /// </summary>
         private void przypiszOdczytZBufora(string element)
@@ -49,7 +49,25 @@ namespace PCComm
                 naLiscie = true;
             }
             if (!naLiscie && chRejestrujSpozaListy.Checked && !gvSpozaListy.Rows.Cast<DataGridViewRow>().Any(r => numer.Equals(r.Cells[0].Value)))
-                gvSpozaListy.Rows.Add(numer, "", element.Substring(47, 19), element.Substring(69));
+                gvSpozaListy.Rows.Add(numer, OdczytRamki(element), element.Substring(47, 19), element.Substring(69));
+        }
+
+        /// <summary>The reading of a buffer line as the grid shows it (m3 column), decoded into a row of a copy of odczytyTab as in bufor2csv.</summary>
+        private string OdczytRamki(string element)
+        {
+            DataTable tabela = odczytyTab;
+            odczytyTab = tabela.Clone();
+            try
+            {
+                odczytyTab.Rows.Add();
+                odczytyTab.Rows[0][colOdczytyRadioNR] = element.Substring(0, 8);
+                przypiszPojedynczyOdczytDoListy(element, 0);
+                return odczytyTab.Rows[0][colOdczytyM3].ToString();
+            }
+            finally
+            {
+                odczytyTab = tabela;
+            }
         }
 
         /// <summary>
@@ -195,23 +213,34 @@ namespace PCComm
             SetAlarmsCount(wiersz);
         }
 
-        // Rows read while "ukrywaj odczytane" is on (colUkryty) leave the grid.
+        // Rows read while "ukrywaj odczytane" is on (colUkryty) leave the grid: the view's RowFilter (PokazWiersze) takes them out.
         internal void Ukryj(int wiersz)
         {
-            if (ukrywanie && (bool)odczytyTab.Rows[wiersz][colUkryty]) UkryjWiersz(wiersz);
+            if (ukrywanie && (bool)odczytyTab.Rows[wiersz][colUkryty]) PokazWiersze();
         }
 
         // With the street filter on, only the rows of the street chosen in cbSpisUlic stay in the grid.
         internal void FiltrujWgUlicy(int wiersz)
         {
-            if (chFiltrujUlice.Checked && odczytyTab.Rows[wiersz][colOdczytyUlica].ToString() != cbSpisUlic.Text) UkryjWiersz(wiersz);
+            if (chFiltrujUlice.Checked && odczytyTab.Rows[wiersz][colOdczytyUlica].ToString() != cbSpisUlic.Text) PokazWiersze();
         }
 
-        private void UkryjWiersz(int wiersz)
+        // The parts of the RowFilter of PokazWiersze: read rows hidden, the chosen street, "Pokaż tylko alarmy".
+        internal string WarunekUkrycia()
         {
-            if (gvOdczyty.DataSource != odczytyTab) return; // bufor2csv decodes into a table of its own
-            if (gvOdczyty.CurrentRow != null && gvOdczyty.CurrentRow.Index == wiersz) gvOdczyty.CurrentCell = null;
-            gvOdczyty.Rows[wiersz].Visible = false;
+            return ukrywanie ? "ISNULL([" + odczytyTab.Columns[colUkryty].ColumnName + "], false) = false" : "";
+        }
+
+        internal string WarunekUlicy()
+        {
+            return chFiltrujUlice.Checked ? "ISNULL([" + odczytyTab.Columns[colOdczytyUlica].ColumnName + "], '') = '" + cbSpisUlic.Text.Replace("'", "''") + "'" : "";
+        }
+
+        // Only the rows with an alarm (count in Alarmy, or other alarms) stay in the grid.
+        internal string WarunekAlarmow()
+        {
+            return pokazujTylkoAlarmy ? "ISNULL([" + odczytyTab.Columns[colOdczytyAlarmy].ColumnName + "], '') NOT IN ('', '0') OR ISNULL(["
+                + odczytyTab.Columns[colOdczytyInneAlarmy].ColumnName + "], '') <> ''" : "";
         }
 
         /// <summary>

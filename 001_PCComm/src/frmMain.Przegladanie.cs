@@ -10,15 +10,15 @@ namespace PCComm
     // and the search for a meter in the readings and list grids (J10).
     public partial class frmMain
     {
-        /// <summary>Shows every row again, then hides those Ukryj and FiltrujWgUlicy leave out.</summary>
+        /// <summary>
+        /// The grid shows the rows of odczytyTab's view that pass WarunekUkrycia, WarunekUlicy and WarunekAlarmow: the view's
+        /// RowFilter reads each row's own data, in any sort order, and follows the rows as they change. It is set only when it changes
+        /// (setting it rebuilds the grid rows).
+        /// </summary>
         private void PokazWiersze()
         {
-            for (int i = 0; i < odczytyTab.Rows.Count; i++)
-            {
-                gvOdczyty.Rows[i].Visible = true;
-                Ukryj(i);
-                FiltrujWgUlicy(i);
-            }
+            string filtr = string.Join(" AND ", new[] { WarunekUkrycia(), WarunekUlicy(), WarunekAlarmow() }.Where(w => w.Length > 0).Select(w => "(" + w + ")"));
+            if (odczytyTab.DefaultView.RowFilter != filtr) odczytyTab.DefaultView.RowFilter = filtr;
         }
 
         /// <summary>Rebinds the grid to a copy of odczytyTab in the given row order (as sortujOdczytyPoNrDomu does with ToTable).</summary>
@@ -122,6 +122,22 @@ namespace PCComm
         {
         }
 
+        /// <summary>Grid rows highlighted for a fresh reading, until timerWylaczPodswietlenie ticks.</summary>
+        private readonly List<DataGridViewRow> podswietloneWiersze = new List<DataGridViewRow>();
+
+        /// <summary>The grid row of a row that got a new reading is highlighted; timerWylaczPodswietlenie takes the highlight off.</summary>
+        internal void OznaczNowyOdczyt(int wiersz)
+        {
+            if (gvOdczyty.DataSource != odczytyTab) return; // bufor2csv decodes into a table of its own
+            DataGridViewRow r = gvOdczyty.Rows.Cast<DataGridViewRow>().FirstOrDefault(g => (g.DataBoundItem as DataRowView)?.Row == odczytyTab.Rows[wiersz]);
+            if (r != null)
+            {
+                r.DefaultCellStyle.BackColor = System.Drawing.Color.Yellow;
+                podswietloneWiersze.Add(r);
+            }
+            timerWylaczPodswietlenie.Start();
+        }
+
         // timerFiltered hides the number of a blocked module (timerPrzetworzProgramowanie_Tick) again.
         private void timerFiltered_Tick(object sender, EventArgs e)
         {
@@ -129,10 +145,11 @@ namespace PCComm
             labZablokowanoModul.Visible = false;
         }
 
-        // No code starts this timer; a tick only stops it (as timerACK).
         private void timerWylaczPodswietlenie_Tick(object sender, EventArgs e)
         {
             timerWylaczPodswietlenie.Stop();
+            foreach (DataGridViewRow r in podswietloneWiersze) r.DefaultCellStyle.BackColor = System.Drawing.Color.Empty;
+            podswietloneWiersze.Clear();
         }
 
         private void bt_Click(object sender, EventArgs e)
@@ -147,8 +164,8 @@ namespace PCComm
 
         private void Szukaj(DataGridView siatka, int kolumnaWodomierza, int kolumnaRadia)
         {
-            string numer = PCComm.Commons.Prompt.ShowDialog("Numer wodomierza lub radia:", "Szukaj");
-            if (numer.Length > 0 && !SzukajWodomierza(siatka, numer, kolumnaWodomierza, kolumnaRadia)) MessageBox.Show("Nie znaleziono: " + numer);
+            string numer = PCComm.Commons.Prompt.ShowDialog(ed("langSzukajNumeru"), ed("langSzukajTytul"));
+            if (numer.Length > 0 && !SzukajWodomierza(siatka, numer, kolumnaWodomierza, kolumnaRadia)) MessageBox.Show(ed("langNieZnalezionoNumeru") + numer);
         }
 
         /// <summary>
