@@ -514,6 +514,7 @@ namespace PCComm
             { "langSzukajNumeru", "Numer wodomierza lub radia:" },
             { "langSzukajTytul", "Szukaj" },
             { "langNieZnalezionoNumeru", "Nie znaleziono: " },
+            { "langFiltrWlaczony", "Filtr włączony" },
         };
 
         private static readonly Dictionary<string, string> jezykEN = new Dictionary<string, string>
@@ -988,6 +989,7 @@ namespace PCComm
             { "langSzukajNumeru", "Meter or radio number:" },
             { "langSzukajTytul", "Search" },
             { "langNieZnalezionoNumeru", "Not found: " },
+            { "langFiltrWlaczony", "Filter on" },
         };
     }
 }

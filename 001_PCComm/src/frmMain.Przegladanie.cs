@@ -94,7 +94,7 @@ namespace PCComm
         /// <summary>The state of the configuration-mode frame filter (comm.ConfigurationModeFiltering).</summary>
         internal void RefreshFIlteringState()
         {
-            labStanFiltra.Text = comm.ConfigurationModeFiltering ? "Filtr włączony" : "Filtr wyłączony";
+            labStanFiltra.Text = ed(comm.ConfigurationModeFiltering ? "langFiltrWlaczony" : "langlabStanFiltra");
         }
 
         // The number of the current row shows at the top right while the readings panel has the focus.
