@@ -509,6 +509,7 @@ namespace PCComm
             { "langchAes", "Hasło AES" },
             { "langchKasujAlarmy", "Kasuj alarmy" },
             { "langchIgnoruj5l", "Ignoruj przepływ 5 l" },
+            { "langlabHydrodigitNiedostepny", "Konfigurator Hydrodigit WMbus niedostępny w tej wersji programu." },
 
             // frmMain: search for a meter (J10)
             { "langSzukajNumeru", "Numer wodomierza lub radia:" },
@@ -984,6 +985,7 @@ namespace PCComm
             { "langchAes", "AES password" },
             { "langchKasujAlarmy", "Erase alarms" },
             { "langchIgnoruj5l", "Ignore 5 l flow" },
+            { "langlabHydrodigitNiedostepny", "The Hydrodigit WMbus configurator is not available in this version of the program." },
 
             // frmMain: search for a meter (J10)
             { "langSzukajNumeru", "Meter or radio number:" },

@@ -21,6 +21,7 @@ namespace Hydrodigit
         public HydrodigitControl()
         {
             var label = new Label();
+            label.Name = "labHydrodigitNiedostepny";
             label.AutoSize = true;
             label.Location = new Point(8, 8);
             label.Text = "Konfigurator Hydrodigit WMbus niedostępny w tej wersji programu.";
