@@ -49,20 +49,20 @@ namespace PCComm
                 naLiscie = true;
             }
             if (!naLiscie && chRejestrujSpozaListy.Checked && !gvSpozaListy.Rows.Cast<DataGridViewRow>().Any(r => numer.Equals(r.Cells[0].Value)))
-                gvSpozaListy.Rows.Add(numer, OdczytRamki(element), element.Substring(47, 19), element.Substring(69));
+                gvSpozaListy.Rows.Add(numer, WierszRamki(element)[colOdczytyM3].ToString(), element.Substring(47, 19), element.Substring(69));
         }
 
-        /// <summary>The reading of a buffer line as the grid shows it (m3 column), decoded into a row of a copy of odczytyTab as in bufor2csv.</summary>
-        private string OdczytRamki(string element)
+        /// <summary>A buffer line decoded into the one row of a copy of odczytyTab, the way przypiszOdczytyZBufora fills the grid.</summary>
+        private DataRow WierszRamki(string linia)
         {
             DataTable tabela = odczytyTab;
             odczytyTab = tabela.Clone();
             try
             {
                 odczytyTab.Rows.Add();
-                odczytyTab.Rows[0][colOdczytyRadioNR] = element.Substring(0, 8);
-                przypiszPojedynczyOdczytDoListy(element, 0);
-                return odczytyTab.Rows[0][colOdczytyM3].ToString();
+                odczytyTab.Rows[0][colOdczytyRadioNR] = linia.Substring(0, 8);
+                przypiszPojedynczyOdczytDoListy(linia, 0);
+                return odczytyTab.Rows[0];
             }
             finally
             {
@@ -249,23 +249,12 @@ namespace PCComm
         /// </summary>
         internal string bufor2csv(string linia)
         {
-            DataTable tabela = odczytyTab;
-            odczytyTab = tabela.Clone();
-            try
-            {
-                odczytyTab.Rows.Add();
-                odczytyTab.Rows[0][colOdczytyRadioNR] = linia.Substring(0, 8);
-                przypiszPojedynczyOdczytDoListy(linia, 0);
-                List<int> kolumny = new List<int> { colOdczytyRadioNR, colOdczytyM3, colOdczytyCzasOdczytu, colOdczytyQmax, colOdczytyWsteczny, colOdczytyMagnes,
-                    colOdczytyOptyka, colOdczytyPlomba, colOdczytyBateria, colOdczytyAlarmy, colOdczytyNapiecie, colOdczytyFraud,
-                    colOdczytyLitryWsteczne, colOdczytyMiesiaceWsteczne, colOdczytyCzasWModule };
-                for (int miesiac = 0; miesiac < 12; miesiac++) kolumny.Add(colOdczytyStyczen + 2 * miesiac);
-                return string.Join(tbSeparator.Text, kolumny.Select(k => odczytyTab.Rows[0][k].ToString()));
-            }
-            finally
-            {
-                odczytyTab = tabela;
-            }
+            DataRow wiersz = WierszRamki(linia);
+            List<int> kolumny = new List<int> { colOdczytyRadioNR, colOdczytyM3, colOdczytyCzasOdczytu, colOdczytyQmax, colOdczytyWsteczny, colOdczytyMagnes,
+                colOdczytyOptyka, colOdczytyPlomba, colOdczytyBateria, colOdczytyAlarmy, colOdczytyNapiecie, colOdczytyFraud,
+                colOdczytyLitryWsteczne, colOdczytyMiesiaceWsteczne, colOdczytyCzasWModule };
+            for (int miesiac = 0; miesiac < 12; miesiac++) kolumny.Add(colOdczytyStyczen + 2 * miesiac);
+            return string.Join(tbSeparator.Text, kolumny.Select(k => wiersz[k].ToString()));
         }
     }
 }
