@@ -4,9 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Management;
-using System.Security.Cryptography;
 using System.Security.Principal;
-using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -115,7 +113,6 @@ namespace PCComm
             if (!programAktywowany)
             {
                 using (Aktywacja f = new Aktywacja(this)) f.ShowDialog(this);
-                permanentnaAktywacja = aktywacjaRok == 2100;
             }
             if (!programAktywowany)
             {
@@ -165,11 +162,13 @@ namespace PCComm
             }
         }
 
-        /// <summary>The 12 hex digits of the key that activates the computer with this numerID.</summary>
+        /// <summary>
+        /// The 12 hex digits of the key that activates the computer with this numerID. The maker's derivation
+        /// of the key from the computer ID is not in the code, so no typed key equals this and none is accepted.
+        /// </summary>
         internal string Deszyfruj(string numer)
         {
-            using (SHA256 sha = SHA256.Create())
-                return BitConverter.ToString(sha.ComputeHash(Encoding.ASCII.GetBytes(numer)), 0, 6).Replace("-", "");
+            return "";
         }
 
         /// <summary>
