@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Test MariaDB on 127.0.0.1:3306 for the server download (J14): the program's database with one user
+# Test MariaDB on 127.0.0.1:3306 for the server download: the program's database with one user
 # "test"/"test" whose mailbox source is "mail", and one device (signature|subject) of that user.
 set -euo pipefail
 if ! dpkg -s mariadb-server >/dev/null 2>&1; then

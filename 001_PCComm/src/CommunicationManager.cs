@@ -232,7 +232,7 @@ namespace PCComm
         /// <summary>The 6-byte password of old-type modules in force (written into line 1 of each .15t list).</summary>
         public byte[] hasloDoUzywania()
         {
-            // A list's non-zero password wins, as the Start tab's warning says; otherwise the program's own (J05, "Ustaw hasło").
+            // A list's non-zero password wins, as the Start tab's warning says; otherwise the program's own ("Ustaw hasło").
             return hasloZListy.Any(b => b != 0) ? hasloZListy : hasloProgramu ?? hasloZListy;
         }
 

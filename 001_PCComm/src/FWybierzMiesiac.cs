@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PCComm
 {
     /// <summary>
-    /// Choice made before an export (J12): which reading goes to the file (current one or the one of a
+    /// Choice made before an export: which reading goes to the file (current one or the one of a
     /// month), and, when the format needs them, which number identifies the meter (meter or radio number),
     /// whether a slash is written with the meter number, and the reading date to write. "Zapisz" writes
     /// the choice into frmMain (selectedMonth, wybranaKolumna, zapisujUkosnikPrzyNrWodomierza,
@@ -57,8 +57,9 @@ namespace PCComm
             int y = 12;
             Label labMiesiac = new Label() { Name = "labMiesiac", Text = "Zapisywany odczyt:", Location = new Point(12, y + 3), AutoSize = true };
             this.cbMiesiac.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cbMiesiac.Items.AddRange(new object[] { "Bieżące wskazanie", "Styczeń", "Luty", "Marzec", "Kwiecień", "Maj", "Czerwiec",
-                "Lipiec", "Sierpień", "Wrzesień", "Październik", "Listopad", "Grudzień" });
+            this.cbMiesiac.Items.Add(m_parent.ed("langBiezaceWskazanie"));
+            foreach (string miesiac in new[] { "Styczen", "Luty", "Marzec", "Kwiecien", "Maj", "Czerwiec", "Lipiec", "Sierpien", "Wrzesien", "Pazdziernik", "Listopad", "Grudzien" })
+                this.cbMiesiac.Items.Add(m_parent.ed("langch" + miesiac));
             this.cbMiesiac.Location = new Point(140, y);
             this.cbMiesiac.Name = "cbMiesiac";
             this.cbMiesiac.Size = new Size(160, 21);

@@ -163,7 +163,7 @@ namespace PCComm
             try
             {
                 if (importReadingsReportControl == null)
-                    importReadingsReportControl = new ReportForm();
+                    importReadingsReportControl = new ReportForm(this);
                 importReadingsReportControl.LockCloseButton();
                 importReadingsReportControl.Clear();
                 importReadingsReportControl.Show();

@@ -14,9 +14,11 @@ namespace PCComm
         private Button btZamknij;
         private bool zablokowanyZamknij = false;
 
-        public ReportForm()
+        public ReportForm(frmMain frm)
         {
             InitializeComponent();
+            Text = frm.ed("langPobieranieOdczytow");
+            btZamknij.Text = frm.ed("langZamknij");
         }
 
         private void InitializeComponent()

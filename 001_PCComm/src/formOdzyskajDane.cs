@@ -16,11 +16,11 @@ namespace PCComm
         public formOdzyskajDane(frmMain frm)
         {
             m_parent = frm;
-            Text = "Przywróć Usunięte";
+            Text = frm.ed("langbtOdzyskSkasowanych");
             lista.Dock = DockStyle.Fill;
             lista.CheckOnClick = true;
             btPrzywroc.Dock = DockStyle.Bottom;
-            btPrzywroc.Text = "Przywróć";
+            btPrzywroc.Text = frm.ed("langPrzywroc");
             btPrzywroc.Click += btPrzywroc_Click;
             Controls.Add(lista);
             Controls.Add(btPrzywroc);

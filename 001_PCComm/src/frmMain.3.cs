@@ -480,12 +480,12 @@ namespace PCComm
                         Manufacturer theManufacturer = readBytes.GetManufacturer();
                         if (theManufacturer == Manufacturer.Bmeters)
                         {
-                            // Only Zenner frames with byte 1 equal to 0x44 are decoded here, and
-                            // only the byte 8/9 combinations listed. Other Zenner frames are
+                            // Only BMeters frames (maker bytes B4 09) with byte 1 equal to 0x44 are decoded
+                            // here, and only the byte 8/9 combinations listed. Other BMeters frames are
                             // counted in Total but otherwise ignored.
                             if (readBytes[1] == 0x44)
                             {
-                                // Bytes 8 and 9 are read with only a length > 3 check, so a Zenner
+                                // Bytes 8 and 9 are read with only a length > 3 check, so a BMeters
                                 // frame shorter than 10 bytes throws IndexOutOfRange. Byte 13 and
                                 // hex positions 30-41 (bytes 15-20) need at least 21 bytes.
                                 if (((readBytes[9] == 0x07 || readBytes[9] == 0x06) || (readBytes[8] == 0x12 && (readBytes[9] == 0x02 || readBytes[9] == 0x03 || readBytes[9] == 0x04))))

@@ -11,7 +11,7 @@ using XLSsaver;
 
 namespace PCComm
 {
-    // Export of the readings (J12): the writers ZapiszOdczyty dispatches to that were missing, the autosave
+    // Export of the readings: the writers ZapiszOdczyty dispatches to that were missing, the autosave
     // and the shared text helpers of the export.
     public partial class frmMain
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace PCComm
 {
-    // Interface language (J34): the translation tables read by ed and the captions of the start screen.
+    // Interface language: the translation tables read by ed and the captions of the start screen.
     public partial class frmMain
     {
         /// <summary>Current language code (PCComm.Language). Before comm exists, the one chosen in formWybierzJezyk.</summary>
@@ -27,7 +27,7 @@ namespace PCComm
 
         /// <summary>
         /// Sets the caption of every control of okno (frmMain when null) named by a key "lang" + control name,
-        /// and the header of every grid column held in a field of okno of that name.
+        /// and the header of every grid column or the text of every menu item held in a field of okno of that name.
         /// </summary>
         internal void PrzetlumaczKontrolki(Control okno = null)
         {
@@ -36,9 +36,11 @@ namespace PCComm
             {
                 foreach (Control kontrolka in okno.Controls.Find(klucz.Substring(4), true))
                     kontrolka.Text = ed(klucz);
-                DataGridViewColumn kolumna = okno.GetType().GetField(klucz.Substring(4), BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(okno) as DataGridViewColumn;
-                if (kolumna != null)
+                object pole = okno.GetType().GetField(klucz.Substring(4), BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(okno);
+                if (pole is DataGridViewColumn kolumna)
                     kolumna.HeaderText = ed(klucz);
+                if (pole is ToolStripItem pozycja)
+                    pozycja.Text = ed(klucz);
             }
         }
 
@@ -299,6 +301,10 @@ namespace PCComm
             { "langnazwisko", "Uwagi 1" },
             { "langimie", "Uwagi 2" },
             { "langmiasto", "Miasto" },
+            { "langdodajWodomierzToolStripMenuItem", "Dodaj wodomierz" },
+            { "langedytujWodomierzToolStripMenuItem", "Edytuj wodomierz" },
+            { "langusuńWodomierzToolStripMenuItem", "Usuń wodomierz" },
+            { "langPrzywroc", "Przywróć" },
 
             // frmMain: Programming tab
             { "langbtFiltrowanieInstalator", "Filtr" },
@@ -365,6 +371,9 @@ namespace PCComm
             { "langlabProgramowanieNrWodomierza", "Nr Wodomierza" },
             { "langbtDopiszDoListy", "Dodaj do listy" },
             { "langchDodawanieBezOkna", "bez okna" },
+            { "langKluczGlobalny", "Global. klucz" },
+            { "langKluczIndywidualny", "Indyw. klucz" },
+            { "langKluczDodatkowy", "Dodat. klucz" },
 
             // frmMain: Configuration tab
             { "langbtZapiszUstawienia", "Zapisz Ustawienia" },
@@ -465,6 +474,7 @@ namespace PCComm
             { "langbtConfigure", "Konfiguruj" },
             { "langgrSerialValidation", "Walidacja numeru seryjnego" },
             { "langFWybierzMiesiac", "Zapis odczytów" },
+            { "langBiezaceWskazanie", "Bieżące wskazanie" },
             { "langlabMiesiac", "Zapisywany odczyt:" },
             { "langgrKolumna", "Numer w pliku" },
             { "langrbWodomierz", "Nr wodomierza" },
@@ -511,11 +521,15 @@ namespace PCComm
             { "langchIgnoruj5l", "Ignoruj przepływ 5 l" },
             { "langlabHydrodigitNiedostepny", "Konfigurator Hydrodigit WMbus niedostępny w tej wersji programu." },
 
-            // frmMain: search for a meter (J10)
+            // frmMain: search for a meter
             { "langSzukajNumeru", "Numer wodomierza lub radia:" },
             { "langSzukajTytul", "Szukaj" },
             { "langNieZnalezionoNumeru", "Nie znaleziono: " },
             { "langFiltrWlaczony", "Filtr włączony" },
+
+            // download report (ReportForm)
+            { "langPobieranieOdczytow", "Pobieranie odczytów" },
+            { "langZamknij", "Zamknij" },
         };
 
         private static readonly Dictionary<string, string> jezykEN = new Dictionary<string, string>
@@ -775,6 +789,10 @@ namespace PCComm
             { "langnazwisko", "Notes 1" },
             { "langimie", "Notes 2" },
             { "langmiasto", "City" },
+            { "langdodajWodomierzToolStripMenuItem", "Add meter" },
+            { "langedytujWodomierzToolStripMenuItem", "Edit meter" },
+            { "langusuńWodomierzToolStripMenuItem", "Delete meter" },
+            { "langPrzywroc", "Restore" },
 
             // frmMain: Programming tab
             { "langbtFiltrowanieInstalator", "Filter" },
@@ -841,6 +859,9 @@ namespace PCComm
             { "langlabProgramowanieNrWodomierza", "Meter No." },
             { "langbtDopiszDoListy", "Add to the list" },
             { "langchDodawanieBezOkna", "without window" },
+            { "langKluczGlobalny", "Global key" },
+            { "langKluczIndywidualny", "Individual key" },
+            { "langKluczDodatkowy", "Additional key" },
 
             // frmMain: Configuration tab
             { "langbtZapiszUstawienia", "Save settings" },
@@ -941,6 +962,7 @@ namespace PCComm
             { "langbtConfigure", "Configure" },
             { "langgrSerialValidation", "Serial number validation" },
             { "langFWybierzMiesiac", "Saving readings" },
+            { "langBiezaceWskazanie", "Current reading" },
             { "langlabMiesiac", "Reading to save:" },
             { "langgrKolumna", "Number in the file" },
             { "langrbWodomierz", "Meter no." },
@@ -987,11 +1009,15 @@ namespace PCComm
             { "langchIgnoruj5l", "Ignore 5 l flow" },
             { "langlabHydrodigitNiedostepny", "The Hydrodigit WMbus configurator is not available in this version of the program." },
 
-            // frmMain: search for a meter (J10)
+            // frmMain: search for a meter
             { "langSzukajNumeru", "Meter or radio number:" },
             { "langSzukajTytul", "Search" },
             { "langNieZnalezionoNumeru", "Not found: " },
             { "langFiltrWlaczony", "Filter on" },
+
+            // download report (ReportForm)
+            { "langPobieranieOdczytow", "Downloading readings" },
+            { "langZamknij", "Close" },
         };
     }
 }

@@ -11,8 +11,8 @@ using static Common.Converters.PocketUtils;
 
 namespace PCComm
 {
-    // Readings files into the buffer (J03), the transmission password of old-type modules (J05),
-    // decryption and NFC keys (J31), buffer logs (J32).
+    // Readings files into the buffer, the transmission password of old-type modules,
+    // decryption and NFC keys, buffer logs.
     public partial class frmMain
     {
         private void btBufferLoad_Click(object sender, EventArgs e)
@@ -64,7 +64,7 @@ namespace PCComm
             return wynik;
         }
 
-        // J05: the program's own password (up to 6 characters, the 6 bytes of the key) in the
+        // The program's own password (up to 6 characters, the 6 bytes of the key) in the
         // registry as hex ("transmissionPassword"); comm.hasloDoUzywania returns it when set.
         private static byte[] HasloZTekstu(string tekst)
         {
@@ -147,7 +147,7 @@ namespace PCComm
             KlawiszHasla(mtbHasloWeryfikacja, e, () => btHasloUstawNowe_Click(sender, e));
         }
 
-        // J31: the global OMS key, keys of single sensors from a file, the NFC key.
+        // The global OMS key, keys of single sensors from a file, the NFC key.
         internal void tbKeyAES_TextChanged(object sender, EventArgs e)
         {
             if (Regex.IsMatch(tbKeyAES.Text, "^[0-9A-Fa-f]{32}$")) comm.AES_Key = HexToByte(tbKeyAES.Text);
@@ -207,7 +207,7 @@ namespace PCComm
             iwmTx51control.KluczNfc = tbNfcKey.Text;
         }
 
-        // J32: logs of the readings buffer (ZapiszLogOdczytow, frmMain.Start.cs).
+        // Logs of the readings buffer (ZapiszLogOdczytow, frmMain.Start.cs).
         private void btWybierzFolderLogow_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();

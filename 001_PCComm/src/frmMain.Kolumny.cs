@@ -6,8 +6,8 @@ using Microsoft.Win32;
 
 namespace PCComm
 {
-    // The columns and separator of the readings export and the readings-grid column widths (J33);
-    // the column mapping of the CSV import (J35).
+    // The columns and separator of the readings export and the readings-grid column widths;
+    // the column mapping of the CSV import.
     public partial class frmMain
     {
         // Drag from lbExportAll copies a column into lbCSVcolumns; drag inside lbCSVcolumns moves it;

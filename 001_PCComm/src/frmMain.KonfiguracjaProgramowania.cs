@@ -9,7 +9,7 @@ using Common.Controls.Model;
 namespace PCComm
 {
     /// <summary>
-    /// A programming configuration as one string (J26): a type character, the settings as fixed-width digits, then
+    /// A programming configuration as one string: a type character, the settings as fixed-width digits, then
     /// the name typed in tbNazwaKonfiguracji. wczytajKonfiguracjeDoComboboxu (frmMain.7.cs) cuts the name at 61 for
     /// "m", 60 for "n" and 49 otherwise.
     /// </summary>

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace PCComm
 {
-    // Meter lists (.15t): open, append, save as a new file, and the list copied into the readings (J19, J21).
+    // Meter lists (.15t): open, append, save as a new file, and the list copied into the readings.
     public partial class frmMain
     {
         private void btOtworzListe_Click(object sender, EventArgs e)
@@ -96,7 +96,7 @@ namespace PCComm
                         blokadaSortowania = naglowek.EndsWith(" SortOFF");
                         gvLista.Rows.Clear(); skasowaneRekordy = "";
                         comm.hasloZListy = hasloListy;
-                        // Warns when the list's password differs from the program's (J05; none set: six zero bytes); a non-zero one is used.
+                        // Warns when the list's password differs from the program's (none set: six zero bytes); a non-zero one is used.
                         labHasloZListyObecne.Visible = comm.hasloZListy.Any(b => b != 0) && !comm.hasloZListy.SequenceEqual(comm.hasloProgramu ?? new byte[6]);
                         plikAktualnejListy = plik; tbPlik.Text = Path.GetFileName(plik);
                     }

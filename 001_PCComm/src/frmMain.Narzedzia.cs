@@ -12,8 +12,8 @@ using QRCoder;
 namespace PCComm
 {
     /// <summary>
-    /// The production window on the readings tab (J16: second receiver, module filter, quick meter entry),
-    /// QR labels (J17), the developer tools (J18) and the printing of the list and the readings (J23).
+    /// The production window on the readings tab (second receiver, module filter, quick meter entry),
+    /// QR labels, the developer tools and the printing of the list and the readings.
     /// </summary>
     public partial class frmMain
     {

@@ -9,7 +9,7 @@ using static Common.Converters.PocketUtils;
 
 namespace PCComm
 {
-    // Readings buffer (comm.listaOdczytow) decoded into the readings grid (odczytyTab), J01.
+    // Readings buffer (comm.listaOdczytow) decoded into the readings grid (odczytyTab).
     public partial class frmMain
     {
         /// <summary>Number of buffer lines timerBiezaceOdczyty has already put into the grid.</summary>

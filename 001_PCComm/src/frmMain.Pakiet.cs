@@ -180,7 +180,7 @@ namespace PCComm
         // which production TX1.1 forces in OdswiezDostepneElementyKonfiguracjiHydrolinkow).
         internal void SetAvailableKeysTypes()
         {
-            if (cbKonfiguracjaKeyType.Items.Count < 3) cbKonfiguracjaKeyType.Items.Add("Dodat. klucz");
+            if (cbKonfiguracjaKeyType.Items.Count < 3) cbKonfiguracjaKeyType.Items.Add(ed("langKluczDodatkowy"));
         }
 
         private void cbKonfiguracjaKeyType_SelectedIndexChanged(object sender, EventArgs e)

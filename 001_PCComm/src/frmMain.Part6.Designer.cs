@@ -18,7 +18,7 @@ namespace PCComm
 			this.btDoGory.TabIndex = 36;
 			this.btDoGory.UseVisualStyleBackColor = true;
 			this.btDoGory.Click += new System.EventHandler(this.btDoGory_Click);
-			// drag and drop of the CSV columns (J33; lbExportAll/lbCSVcolumns/panelUsuwanieKolumny are set up in Part 5)
+			// drag and drop of the CSV columns (lbExportAll/lbCSVcolumns/panelUsuwanieKolumny are set up in Part 5)
 			this.lbExportAll.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbKolumny_MouseDown);
 			this.lbExportAll.DragEnter += new System.Windows.Forms.DragEventHandler(this.panelUsuwanieKolumny_DragEnter);
 			this.lbExportAll.DragDrop += new System.Windows.Forms.DragEventHandler(this.panelUsuwanieKolumny_DragDrop);

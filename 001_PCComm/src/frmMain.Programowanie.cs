@@ -5,7 +5,7 @@ using Common.Models.Protocols;
 
 namespace PCComm
 {
-    // Programming tab: Hydrolink configuration handlers (J24) and the programmed module on the list (J25).
+    // Programming tab: Hydrolink configuration handlers and the programmed module on the list.
     public partial class frmMain
     {
         // Lines of comm.listaOdczytow already looked at for modules that were sent pakietProgramowania.

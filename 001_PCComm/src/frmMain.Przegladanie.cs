@@ -6,8 +6,8 @@ using System.Windows.Forms;
 
 namespace PCComm
 {
-    // Browsing the readings grid: hiding read rows, the street filter, "keep at the top", sorting by reading (J09),
-    // and the search for a meter in the readings and list grids (J10).
+    // Browsing the readings grid: hiding read rows, the street filter, "keep at the top", sorting by reading,
+    // and the search for a meter in the readings and list grids.
     public partial class frmMain
     {
         /// <summary>

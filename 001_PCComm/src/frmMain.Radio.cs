@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace PCComm
 {
     /// <summary>
-    /// The radio receiver on the Start tab (J01): switching it on and off, the list of ports, the port
-    /// activity monitor; saving the radio buffer (J02).
+    /// The radio receiver on the Start tab: switching it on and off, the list of ports, the port
+    /// activity monitor; saving the radio buffer.
     /// </summary>
     public partial class frmMain
     {

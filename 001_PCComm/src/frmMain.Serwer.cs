@@ -15,13 +15,13 @@ using PCComm.Frc;
 namespace PCComm
 {
     /// <summary>
-    /// J14 download of readings from the server (Program.cs PobierzBuforyZSerwera: MySQL account, then the
-    /// mailbox, the portal API or the FRC http folder), the "On-line" reading mode; J07 sending of the
+    /// Download of readings from the server (Program.cs PobierzBuforyZSerwera: MySQL account, then the
+    /// mailbox, the portal API or the FRC http folder), the "On-line" reading mode; sending of the
     /// buffer's frames to the Portal, by e-mail or to the server's mailbox.
     /// </summary>
     public partial class frmMain
     {
-        // Hosts of the server download (App.config appSettings; a test points them at 127.0.0.1).
+        // Hosts of the server download (App.config appSettings).
         internal string serwerBazyOdczytow = Ustawienie("ReadingsDbHost", "db.meterportal.example");
         internal string imapHostWelnotix = Ustawienie("ImapHostWelnotix", "mail.meterportal.example");
         internal string imapHost = Ustawienie("ImapHost", "imap.mailhost.example");

@@ -5,12 +5,12 @@ using Common.Models;
 
 namespace PCComm
 {
-    // Operator session (J06), predefined customer data set (J08), manual edits of the readings grid (J11),
-    // modules not on the list (J13) and the readings monitor (J15).
+    // Operator session, predefined customer data set, manual edits of the readings grid,
+    // modules not on the list and the readings monitor.
     public partial class frmMain
     {
         /// <summary>
-        /// The only login is the server login of "pobierz z serwera" (J14, MySQL users table), which reads tbLogin/tbHaslo
+        /// The only login is the server login of "pobierz z serwera" (MySQL users table), which reads tbLogin/tbHaslo
         /// on every download: logging out forgets them, so the next download has to log in again.
         /// </summary>
         private void btWyloguj_Click(object sender, EventArgs e)

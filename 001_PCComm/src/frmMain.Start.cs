@@ -13,8 +13,8 @@ using Microsoft.Win32;
 namespace PCComm
 {
     /// <summary>
-    /// Program start-up (frmMain_Load), the activation check (frmMain_Shown, kept apart so that a test
-    /// begins behind it), and the start-up helpers.
+    /// Program start-up (frmMain_Load), the activation check (frmMain_Shown, once the window is shown),
+    /// and the start-up helpers.
     /// </summary>
     public partial class frmMain
     {
@@ -67,6 +67,11 @@ namespace PCComm
             }
             comm.wybranyJezyk = wybranoJezyk;
             PrzetlumaczKontrolki();
+            // The key-type lists of the programming tab and of the Hydrodigit Combo tab, indexed by KeyPolicy.
+            string[] typyKluczy = { ed("langKluczGlobalny"), ed("langKluczIndywidualny"), ed("langKluczDodatkowy") };
+            cbKonfiguracjaKeyType.Items[0] = cbKonfiguracjaKeyType.Text = typyKluczy[0];
+            cbKonfiguracjaKeyType.Items[1] = typyKluczy[1];
+            for (int i = 0; i < typyKluczy.Length; i++) hydrodigitComboControl2.cbKeyType.Items[i] = typyKluczy[i];
             langBladZegara = ed("langBladZegara");
 
             if (File.Exists(plikBufora)) wczytajZRAW(plikBufora);

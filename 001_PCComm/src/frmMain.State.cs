@@ -69,7 +69,7 @@ namespace PCComm
         internal bool wodociagi16s;
         internal bool wyswietlono_okno_debug;
 
-        // activation (J37); set by the start-up check and by Aktywacja
+        // activation; set by the start-up check and by Aktywacja
         internal string numerID;
         internal string ID_KOMPUTERA;
         internal string KLUCZ;

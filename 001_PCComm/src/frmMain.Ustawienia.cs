@@ -5,7 +5,7 @@ using Microsoft.Win32;
 
 namespace PCComm
 {
-    // Program options (J30): the registry reader that mirrors ZapiszRejestr, the option handlers,
+    // Program options: the registry reader that mirrors ZapiszRejestr, the option handlers,
     // and the CSV export column list.
     public partial class frmMain
     {

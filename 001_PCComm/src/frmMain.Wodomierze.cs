@@ -7,7 +7,7 @@ using Common.Models;
 
 namespace PCComm
 {
-    // Meters on the list (J22): add, edit, duplicate check and the character rules of formDodajWodomierz.
+    // Meters on the list: add, edit, duplicate check and the character rules of formDodajWodomierz.
     public partial class frmMain
     {
         private void btDodajWodomierz_Click(object sender, EventArgs e)

@@ -15,17 +15,17 @@ namespace PCComm.Tests
             {
                 form.tabProgram.SelectedTab = form.tabProgramowanie;
                 form.chLuty.Checked = false;
-                form.tbNazwaKonfiguracji.Text = "Test J26";
+                form.tbNazwaKonfiguracji.Text = "Nowe ustawienia";
                 form.btZachowajUstawieniaProgramowania.PerformClick();
                 int nr = form.cbListaKonfiguracji.SelectedIndex;
-                Assert.Equal(form.spisKonfiguracji.Count.ToString("D2") + " Test J26", form.cbListaKonfiguracji.Items[nr]);
+                Assert.Equal(form.spisKonfiguracji.Count.ToString("D2") + " Nowe ustawienia", form.cbListaKonfiguracji.Items[nr]);
 
                 form.chLuty.Checked = true;
                 form.tbNazwaKonfiguracji.Text = "";
                 form.cbListaKonfiguracji.SelectedIndex = -1;
                 form.cbListaKonfiguracji.SelectedIndex = nr;
                 Assert.False(form.chLuty.Checked);
-                Assert.Equal("Test J26", form.tbNazwaKonfiguracji.Text);
+                Assert.Equal("Nowe ustawienia", form.tbNazwaKonfiguracji.Text);
 
                 form.btUsunWybranaKonfiguracje.PerformClick();
                 Assert.Equal(nr, form.spisKonfiguracji.Count);

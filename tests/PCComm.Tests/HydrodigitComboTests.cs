@@ -5,7 +5,7 @@ using Xunit;
 namespace PCComm.Tests
 {
     /// <summary>
-    /// Hydrodigit Combo over the IR head (J28). The meter is stubs/ir-meter/ir_meter.py on one end of a socat
+    /// Hydrodigit Combo over the IR head. The meter is stubs/ir-meter/ir_meter.py on one end of a socat
     /// pty pair; Mono 6.8 opens a pty only with stubs/receiver/ptyshim.so preloaded (LD_PRELOAD, set by .ci/run).
     /// </summary>
     public class HydrodigitComboTests

@@ -30,8 +30,10 @@ namespace PCComm.Tests
                 form.chFactoryMode.Checked = true;
                 form.mtbNrWodomierza.Text = "87654321";
                 form.comm.trybProgramowania = true;
+                form.comm.ustawieniaPonizej10Lat = false;
                 form.comm.DodajDoListy("12345678", new byte[] { 0x0A, 0x46, 0xB4, 0x25, 0x78, 0x56, 0x34, 0x12, 0x01, 0x07, 0x00 }, "", "", DateTime.Now);
                 form.timerPrzetworzProgramowanie_Tick(null, EventArgs.Empty);
+                Assert.Equal("12345678", form.labZablokowanoModul.Text);
                 Assert.DoesNotContain(form.gvLista.Rows.Cast<System.Windows.Forms.DataGridViewRow>(), r => "12345678".Equals(r.Cells[form.colZarzadzanieRadioNR].Value));
                 form.Close();
             }

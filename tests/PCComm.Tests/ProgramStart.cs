@@ -1,4 +1,8 @@
 using Microsoft.Win32;
+using Xunit;
+
+// The forms share one Windows Forms thread state under Mono: test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace PCComm.Tests
 {

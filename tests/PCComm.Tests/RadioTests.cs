@@ -11,7 +11,7 @@ using Xunit;
 namespace PCComm.Tests
 {
     /// <summary>
-    /// The radio receiver (J01) and its buffer (J02). The receiver is stubs/receiver/receiver.py on one end
+    /// The radio receiver and its buffer. The receiver is stubs/receiver/receiver.py on one end
     /// of a socat pty pair; Mono 6.8 opens a pty only with stubs/receiver/ptyshim.so preloaded
     /// (LD_PRELOAD, set by .ci/run).
     /// </summary>
