@@ -11,8 +11,8 @@ namespace IwmTx5
 {
     /// <summary>
     /// Kontrolka programowania modułu IWM-TX5 przez NFC (czytnik CR95HF, NFC/MyNFCCommand): "Odczytaj" reads the
-    /// serial, FW, battery level, counter and working parameters, "Zapisz" writes the parameters, date and time and
-    /// counter and, where their fields are shown and filled, the password, the AES key and the NFC lock.
+    /// serial, FW, battery level, counter and working parameters, "Zapisz" writes the parameters, date and time, the
+    /// counter when it was changed and, where their fields are shown and filled, the password, the AES key and the NFC lock.
     /// </summary>
     public class IwmTx5 : UserControl
     {
@@ -50,6 +50,12 @@ namespace IwmTx5
 
         // NFC memory block SetMem writes (with its default value) behind the NFC key for the lock: the block is not in the code.
         private const string BlokBlokadyNfc = "00";
+
+        // What the last read gave: the parameter bytes, the fields as shown after it and the counter shown. Zapisz
+        // keeps each byte whose field was not changed and writes the counter only when it was changed.
+        private byte[] odczytaneParametry = new byte[0];
+        private string[] odczytanePola = new string[0];
+        private decimal odczytanyLicznik;
 
         public IwmTx5()
         {
@@ -133,7 +139,8 @@ namespace IwmTx5
         }
 
         // The layout of the working parameters in the GetData/SetData payload is not in the code: one byte per field, in
-        // the order of the TXParameters fields, cut or filled with 00 to the length SetData expects for the device type.
+        // the order of the TXParameters fields, cut to the length SetData expects for the device type; the bytes past the
+        // fields are written back as read (00 when nothing was read).
         private static int DlugoscParametrow(string typ)
         {
             return typ == "01" ? 12 : typ == "02" ? 11 : 71;
@@ -206,6 +213,10 @@ namespace IwmTx5
 
         private void btOdczytaj_Click(object sender, EventArgs e)
         {
+            tbNumerSeryjny.Text = tbWersjaFW.Text = tbBateria.Text = "";
+            nudLicznik.Value = odczytanyLicznik = 0;
+            odczytaneParametry = new byte[0];
+            odczytanePola = new string[0];
             if (!Polacz()) return;
             string typ = cbTypUrzadzenia.Text;
             int n = DlugoscParametrow(typ);
@@ -217,13 +228,15 @@ namespace IwmTx5
             if (serial != null) tbNumerSeryjny.Text = PocketUtils.ByteToHexWithoutSpace(serial);
             if (fw != null) tbWersjaFW.Text = fw[0] + "." + fw[1];
             if (bateria != null) tbBateria.Text = bateria[0] + " %";
-            if (licznik != null) nudLicznik.Value = Math.Min(licznik.Aggregate(0L, (s, b) => s * 256 + b), (long)nudLicznik.Maximum);
+            if (licznik != null) nudLicznik.Value = odczytanyLicznik = Math.Min(licznik.Aggregate(0L, (s, b) => s * 256 + b), (long)nudLicznik.Maximum);
             if (parametry != null)
             {
                 for (int i = 0; i < Math.Min(n, pola.Length); i++)
                 {
                     UstawParametr(pola[i], parametry[i].ToString("X2"));
                 }
+                odczytaneParametry = parametry;
+                odczytanePola = pola.Take(n).Select(Parametr).ToArray();
             }
             if (serial != null && fw != null && bateria != null && licznik != null && parametry != null)
                 Log(Messages.AllDataWasRead, LogLevel.Success);
@@ -233,18 +246,22 @@ namespace IwmTx5
         {
             if (!Polacz()) return;
             string typ = cbTypUrzadzenia.Text;
-            int n = DlugoscParametrow(typ) * 2;
-            string payload = string.Concat(pola.Select(Parametr));
-            payload = payload.Length > n ? payload.Substring(0, n) : payload.PadRight(n, '0');
+            string payload = string.Concat(Enumerable.Range(0, DlugoscParametrow(typ)).Select(i => i < pola.Length && (i >= odczytanePola.Length || Parametr(pola[i]) != odczytanePola[i])
+                ? Parametr(pola[i]) : i < odczytaneParametry.Length ? odczytaneParametry[i].ToString("X2") : "00"));
             Wynik(MyNFCCommand.SetData(CR95HF, payload, typ, 11), Messages.ParametersConfigurationOk);
             // Date and time: year (2 bytes), month, day, hour, minute, second; not in the code either.
             DateTime teraz = DateTime.Now;
             Wynik(MyNFCCommand.SetDateAndTime(CR95HF, typ, teraz.Year.ToString("X4") + string.Concat(new[] { teraz.Month, teraz.Day, teraz.Hour, teraz.Minute, teraz.Second }.Select(x => x.ToString("X2")))), Messages.DateAndTimeUpdated);
-            Wynik(MyNFCCommand.SetRevolutionCounter(CR95HF, typ, ((long)nudLicznik.Value).ToString("X10")), Messages.WriteOk);
+            if (nudLicznik.Value != odczytanyLicznik)
+                Wynik(MyNFCCommand.SetRevolutionCounter(CR95HF, typ, ((long)nudLicznik.Value).ToString("X10")), Messages.WriteOk);
             if (tbNoweHaslo.Visible && tbNoweHaslo.Text.Length == 8)
                 Wynik(MyNFCCommand.SetPwd(CR95HF, tbNoweHaslo.Text), Messages.WriteOk);
+            else if (tbNoweHaslo.Visible && tbNoweHaslo.Text.Length > 0)
+                Log(Messages.PwdError + ": " + labNoweHaslo.Text, LogLevel.Error);
             if (tbKluczAES.Visible && tbKluczAES.Text.Length == 32)
                 Wynik(MyNFCCommand.SetAESKey(CR95HF, typ + tbKluczAES.Text), Messages.WriteOk);
+            else if (tbKluczAES.Visible && tbKluczAES.Text.Length > 0)
+                Log(Messages.WriteFail + ": " + labKluczAES.Text, LogLevel.Error);
             if (chBlokadaNfc.Visible && chBlokadaNfc.Checked)
             {
                 if (MyNFCCommand.PresentNFCPwd(CR95HF, KluczNfc) == 0 && MyNFCCommand.SetMem(CR95HF, BlokBlokadyNfc) == 0)

@@ -2,7 +2,7 @@
 // answers like a CR95HF reader with an IWM-TX5 module on it, written from what IwmTx5.NFC.MyNFCCommand sends and parses.
 // The module's state is kept in the file named by the App.config setting "NfcModuleFile" (lines key=value, hex values:
 // typ, serial, fw, bateria, licznik, haslo, aes, data, parametry, nfc, blokXX); when that file does not exist, no reader
-// is connected: every call returns ReaderNotConnected.
+// is connected: every call returns ReaderNotConnected. A command that is not hex is answered with MalformedCommand.
 // Commands are ISO 15693 frames (flags 02): AD/AE read/write the mailbox control register 0D, AA writes a message to
 // the mailbox, AC reads the module's answer, B3 presents the NFC password, 24 writes an NFC memory block. Each answer
 // is 80, its length, the ISO flags (00, or 01 and error code 0F), the data, two CRC bytes and 00. A module answer is
@@ -19,6 +19,8 @@ namespace IwmTx5.Utils
     {
         /// <summary>Status returned by every call when no reader is connected.</summary>
         public const int ReaderNotConnected = 1;
+        /// <summary>Status returned for a command with a character that is not a hex digit.</summary>
+        public const int MalformedCommand = 2;
 
         public static string PlikModulu = ConfigurationManager.AppSettings["NfcModuleFile"] ?? "/tmp/iwmtx5-module.txt";
 
@@ -52,6 +54,10 @@ namespace IwmTx5.Utils
                 return ReaderNotConnected;
             }
             string k = command.ToString();
+            if (!k.All(System.Uri.IsHexDigit))
+            {
+                return MalformedCommand;
+            }
             byte[] dane = Odpowiedz(Bajty(k));
             ushort crc = 0xFFFF;
             foreach (byte b in dane)

@@ -29,6 +29,7 @@ namespace PCComm.Tests
                 c.pola[6].Text = "3A";
                 c.btZapisz.PerformClick();
                 Assert.Contains("parametry=0101010102013A7F0F0F0100", File.ReadAllLines(plik));
+                Assert.Equal(new[] { "licznik=00000004D2", "parametry=0101010102013A7F0F0F0100" }, File.ReadAllLines(plik).Where(l => l.StartsWith("licznik=") || l.StartsWith("parametry=")));
 
                 c.tbHaslo.Text = "22222222";
                 c.btOdczytaj.PerformClick();
