@@ -12,7 +12,7 @@ namespace PCComm.Tests
         public void ModuleIsReadWrittenAndAWrongPasswordRefusedOverNfc()
         {
             string plik = Path.GetTempFileName();
-            File.WriteAllLines(plik, new[] { "typ=01", "serial=4D2A", "fw=0107", "bateria=5A", "licznik=00000004D2", "haslo=11111111", "parametry=0101010102010C7F0F0F0100" });
+            File.WriteAllLines(plik, new[] { "typ=01", "serial=4D2A", "fw=0107", "bateria=5A", "licznik=00000004D2", "haslo=11111111", "parametry=0108010102010C7F0F0F0100" });
             CR95HFClass.PlikModulu = plik;
             using (var form = ProgramStart.Uruchom("pl"))
             {
@@ -28,8 +28,7 @@ namespace PCComm.Tests
 
                 c.pola[6].Text = "3A";
                 c.btZapisz.PerformClick();
-                Assert.Contains("parametry=0101010102013A7F0F0F0100", File.ReadAllLines(plik));
-                Assert.Equal(new[] { "licznik=00000004D2", "parametry=0101010102013A7F0F0F0100" }, File.ReadAllLines(plik).Where(l => l.StartsWith("licznik=") || l.StartsWith("parametry=")));
+                Assert.Equal(new[] { "licznik=00000004D2", "parametry=0108010102013A7F0F0F0100" }, File.ReadAllLines(plik).Where(l => l.StartsWith("licznik=") || l.StartsWith("parametry=")));
 
                 c.tbHaslo.Text = "22222222";
                 c.btOdczytaj.PerformClick();
