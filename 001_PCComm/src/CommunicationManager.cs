@@ -165,7 +165,7 @@ namespace PCComm
             while (bufor.OdczytZapisBufora || bufor.blokadaStosu) Thread.Sleep(10);
             // A second receiver sends no packet: its module in programming mode is not a programmed one.
             if (glowny != null && glowny.trybProgramowania && ramka[1] == 0x46) return;
-            bufor.PrzetworzObcyOdczyt(ramka, ramka.GetManufacturer(), new List<string>());
+            bufor.PrzetworzObcyOdczyt(ramka, ramka.GetManufacturer(), new List<string>(), DateTime.Now, new List<string>());
         }
 
         public void ClosePort()
@@ -216,7 +216,9 @@ namespace PCComm
         }
 
         /// <summary>Adds a frame of another maker to the buffer; returns the observed numbers found in it.</summary>
-        public List<string> PrzetworzObcyOdczyt(byte[] pakiet, Manufacturer producent, List<string> obserwowane)
+        /// <remarks>dodane holds the number + type byte keys already taken (a file is read newest frame first):
+        /// a frame of such a key is skipped, and the key of a frame taken is added.</remarks>
+        public List<string> PrzetworzObcyOdczyt(byte[] pakiet, Manufacturer producent, List<string> obserwowane, DateTime czasOdczytu, List<string> dodane)
         {
             // The frame goes to the buffer raw; frmMain.8.cs decodes it by maker. The number is the ID,
             // bytes 4..7 read backwards: 78 56 34 12 gives "12345678". odszyfrowane takes bytes 15..20
@@ -225,7 +227,8 @@ namespace PCComm
             string hex = PocketUtils.ByteToHexWithoutSpace(pakiet);
             string numer = hex.Substring(14, 2) + hex.Substring(12, 2) + hex.Substring(10, 2) + hex.Substring(8, 2);
             if (obserwowane.Contains(numer)) znalezione.Add(numer);
-            DodajDoListy(numer, pakiet, hex.Length >= 42 ? hex.Substring(30, 12) : "", "", DateTime.Now);
+            if (!dodane.Contains(numer + pakiet[9].ToString()) && DodajDoListy(numer, pakiet, hex.Length >= 42 ? hex.Substring(30, 12) : "", "", czasOdczytu))
+                dodane.Add(numer + pakiet[9].ToString());
             return znalezione;
         }
 

@@ -545,7 +545,7 @@ namespace PCComm
                         {
                             // Frames from other makers go to PrzetworzObcyOdczyt, which handles
                             // them and reports which observed numbers it found.
-                            var catchedObservable = comm.PrzetworzObcyOdczyt(readBytes, theManufacturer, observables);
+                            var catchedObservable = comm.PrzetworzObcyOdczyt(readBytes, theManufacturer, observables, czasOdczytu, tempListNrInOnThatDate);
                             if (catchedObservable.Any()) result.CatchedObservables.AddRange(catchedObservable);
                         }
                     }
@@ -745,7 +745,7 @@ namespace PCComm
                         }
                         else
                         {
-                            var catchedObservable = comm.PrzetworzObcyOdczyt(readBytes, theManufacturer, observables);
+                            var catchedObservable = comm.PrzetworzObcyOdczyt(readBytes, theManufacturer, observables, czas, tempListNrInOnThatDate);
                             if (catchedObservable.Any()) result.CatchedObservables.AddRange(catchedObservable);
                         }
                     }

@@ -109,6 +109,7 @@ namespace PCComm {
                     // selection as cell values.
                     if (chZaznaczone.Checked)
                     {
+                        foreach (DataRow dr in odczytyTab.Rows) dr[colZaznaczony] = false;
                         for (int i = 0; i < gvOdczyty.RowCount; i++)
                         {
                             // colZaznaczony is only in odczytyTab: mark the table row behind the grid row
@@ -214,7 +215,7 @@ namespace PCComm {
         {
             // Saving is allowed when there are readings, or when the unlock field holds exactly
             // "7788". That second case allows an empty save.
-            if (tbOdblokowanieDev.Text.CompareTo("7788") == 0 || gvOdczyty.Rows.Count>0)
+            if (tbOdblokowanieDev.Text.CompareTo("7788") == 0 || odczytyTab.Rows.Count>0)
             {
                 ZapiszOdczyty();
                 

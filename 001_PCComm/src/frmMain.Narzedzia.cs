@@ -214,7 +214,7 @@ namespace PCComm
         {
             // The frame goes into the buffer as if the receiver had passed it on, and then into the grid.
             byte[] ramka = PocketUtils.HexToByte(tbReadingToInject.Text.Trim());
-            comm.PrzetworzObcyOdczyt(ramka, ramka.GetManufacturer(), new List<string>());
+            comm.PrzetworzObcyOdczyt(ramka, ramka.GetManufacturer(), new List<string>(), DateTime.Now, new List<string>());
             przypiszOdczytyZBufora();
         }
 

@@ -150,6 +150,7 @@ namespace PCComm
             timerWylaczPodswietlenie.Stop();
             foreach (DataGridViewRow r in podswietloneWiersze) r.DefaultCellStyle.BackColor = System.Drawing.Color.Empty;
             podswietloneWiersze.Clear();
+            gvOdczyty.Invalidate();
         }
 
         private void bt_Click(object sender, EventArgs e)

@@ -90,8 +90,8 @@ namespace PCComm
 
         private void chNadpisujPo2Godzinach_CheckedChanged(object sender, EventArgs e)
         {
-            // "ProtectReadings4Hours": a stored reading is protected for 4 hours before a newer one overwrites it.
-            comm.nieUzywajMechanizmuZabezpieczeniaPrzedStarymiOdczytami = !chNadpisujPo4Godzinach.Checked;
+            // "ProtectReadings4Hours", saved by ZapiszRejestr. The old-frame guard is switched by the codes
+            // "stare" and of the production modes (frmMain.4.cs), not by this box.
         }
 
         private void rbDlugoscNrWodom8_CheckedChanged(object sender, EventArgs e)

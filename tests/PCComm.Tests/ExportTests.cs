@@ -51,6 +51,10 @@ namespace PCComm.Tests
                 // "Tylko zaznaczone": the button's save dialog (Hydrolink csv) gets only the selected grid row
                 form.tabProgram.SelectedTab = form.tabOdczyt;
                 form.odczytyTab.Rows.Add("2", "WM-0002", "22222222");
+                // and not a row the street filter hides that keeps a mark of an earlier export
+                var ukryty = form.odczytyTab.Rows.Add("3", "WM-0003", "33333333");
+                ukryty[frmMain.colOdczytyUlica] = "Akacjowa"; ukryty["colZaznaczony"] = true;
+                form.chFiltrujUlice.Checked = true;
                 form.gvOdczyty.ClearSelection();
                 form.gvOdczyty.Rows[1].Selected = true;
                 ((CheckBox)form.Controls.Find("chZaznaczone", true)[0]).Checked = true;

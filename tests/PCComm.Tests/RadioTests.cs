@@ -108,7 +108,7 @@ namespace PCComm.Tests
             string raw = Path.GetTempFileName();
             using (var form = Uruchom())
             {
-                foreach (string r in Ramki) form.comm.PrzetworzObcyOdczyt(PocketUtils.HexToByte(r), Manufacturer.Bmeters, new System.Collections.Generic.List<string>());
+                foreach (string r in Ramki) form.comm.PrzetworzObcyOdczyt(PocketUtils.HexToByte(r), Manufacturer.Bmeters, new System.Collections.Generic.List<string>(), DateTime.Now, new System.Collections.Generic.List<string>());
                 var linie = form.comm.listaOdczytow.ToList();
 
                 form.ZapiszBuforRAW(raw);
@@ -121,6 +121,9 @@ namespace PCComm.Tests
                 form.czyscBufor();
                 form.wczytajZbytearray(new[] { Ramki[0], Ramki[2] }.Select(PocketUtils.HexToByte).ToList(), new DateTime(2024, 3, 15, 10, 20, 0), new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string>());
                 Assert.Equal(new[] { "12345678 | 0013 00654322 | 07 | 001322436500 | 2024.03.15 10:20:00 | " + Ramki[2] }, form.comm.listaOdczytow);
+                // The same for two frames of another maker (FlowDisplay 44440002, 100.000 then 123.456 m3).
+                form.wczytajZbytearray(new[] { "1E44791A0200444401077A000000002F2F0413A08601000000000000000000", "1E44791A0200444401077A000000002F2F041340E201000000000000000000" }.Select(PocketUtils.HexToByte).ToList(), new DateTime(2024, 3, 15, 10, 20, 0), new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string>());
+                Assert.Equal("44440002 |               | 07 | 2F2F041340E2 | 2024.03.15 10:20:00 | 1E44791A0200444401077A000000002F2F041340E201000000000000000000", form.comm.listaOdczytow.Single(l => l.StartsWith("44440002")));
                 form.Close();
             }
             File.Delete(raw);
