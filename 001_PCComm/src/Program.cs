@@ -125,6 +125,7 @@ namespace PCComm
                 if (!is_login_success)
                 {
                     MessageBox.Show("Nieudane logowanie, sprawdź poprawność hasła");
+                    przerwijPobieranieMaili = true; // the other selected days are not tried
                     return;
                 }
                 labZalogowanyUzytkownik.Text = login;

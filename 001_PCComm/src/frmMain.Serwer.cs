@@ -139,6 +139,9 @@ namespace PCComm
         /// <summary>The range of readings is how many days the calendar lets select at once.</summary>
         private void nudZasiegOdczytowOnline_ValueChanged(object sender, EventArgs e)
         {
+            // A selection longer than the new range is shortened first: the limit cannot go below it.
+            DateTime koniec = monthCalendar1.SelectionStart.AddDays((int)nudZasiegOdczytowOnline.Value - 1);
+            if (monthCalendar1.SelectionEnd > koniec) monthCalendar1.SelectionEnd = koniec;
             monthCalendar1.MaxSelectionCount = (int)nudZasiegOdczytowOnline.Value;
         }
 
