@@ -489,7 +489,8 @@ namespace PCComm
                         {
                             string moduleID = mtbNrRadia.Text;
                             string meterNumber = nrWodomierza;
-                            string info = mtbInfo.Text;
+                            // The CW/ZW buttons write their caption (English: HW/CW); the database keeps ZW or CW.
+                            string info = mtbInfo.Text == m_parent.ed("langbtZW") ? "ZW" : mtbInfo.Text == m_parent.ed("langbtCW") ? "CW" : mtbInfo.Text;
 
                             m_parent.ProtocolsControl.UpdateModuleInfo(moduleID, meterNumber, info);
                         }

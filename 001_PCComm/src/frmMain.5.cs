@@ -748,7 +748,7 @@ namespace PCComm
                     // in either column throws here.
                     bool institutNrJestJuzNaLiscie = false;
                     for (int i = 0; i < gvLista.Rows.Count; i++)
-                        if (gvLista[colZarzadzanieRadioNR, i].Value.ToString().CompareTo(mtbNumerSeryjny.Text) == 0)
+                        if (gvLista[kolumnaRadia, i].Value.ToString().CompareTo(mtbNumerSeryjny.Text) == 0)
                         { institutNrJestJuzNaLiscie = true; break; }
 
                     bool wodomiarNrJestJuzNaLiscie = false;
@@ -761,7 +761,7 @@ namespace PCComm
                     if (wodomiarNrTemp.Length > 0)
                     {
                         for (int i = 0; i < gvLista.Rows.Count; i++)
-                            if (gvLista[colZarzadzanieNrWodomierza, i].Value.ToString().CompareTo(wodomiarNrTemp) == 0)
+                            if (gvLista[kolumnaWodomierza, i].Value.ToString().CompareTo(wodomiarNrTemp) == 0)
                             { wodomiarNrJestJuzNaLiscie = true; break; }
                     }
 

@@ -307,6 +307,7 @@ namespace PCComm
                 if (!IsFileLocked(new FileInfo(loadFile.FileName)))
                 {
                     tbPlikDoImportu.Text = loadFile.FileName;
+                    importDoOdczytow = sender == btImportujListeDoOdczytow;
                     try
                     {
                         byte[] bytes = File.ReadAllBytes(loadFile.FileName);

@@ -99,12 +99,11 @@ namespace PCComm
                 gvOdczyty.Columns[i].Width = Convert.ToInt32(szerokosci[i]);
         }
 
-        // Set by "Importuj listę do odczytów": "Przenieś do listy" then puts the list into the readings table too.
+        // Set when a file is opened for import, true from "Importuj listę do odczytów": "Przenieś do listy" then puts the list into the readings table too.
         private bool importDoOdczytow;
 
         private void btImportujListeDoOdczytow_Click(object sender, EventArgs e)
         {
-            importDoOdczytow = true;
             tabProgram.SelectedTab = tabImport;
             btOtworzPlikDoImportu_Click(sender, e);
         }

@@ -89,10 +89,10 @@ namespace PCComm
                 {
                     string haslo = sr.ReadLine();
                     string naglowek = sr.ReadLine();
+                    // A file that is not a list fails here, before the list in force is cleared or added to.
+                    byte[] hasloListy = Common.Converters.PocketUtils.HexToByte(haslo.Substring(1));
                     if (!dopisz)
                     {
-                        // A file that is not a list fails here, before the list in force is cleared.
-                        byte[] hasloListy = Common.Converters.PocketUtils.HexToByte(haslo.Substring(1));
                         blokadaSortowania = naglowek.EndsWith(" SortOFF");
                         gvLista.Rows.Clear(); skasowaneRekordy = "";
                         comm.hasloZListy = hasloListy;

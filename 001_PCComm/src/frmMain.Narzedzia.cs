@@ -140,7 +140,9 @@ namespace PCComm
         {
             int kolumny = typQR == QrType.Pairs40 ? 2 : 1;
             float h = e.MarginBounds.Height / 21f, w = e.MarginBounds.Width / (float)kolumny;
+            SkalaTekstuWydruku(sender, e);
             e.Graphics.DrawString(nazwaEtykietyQR, Font, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Top);
+            e.Graphics.ResetTransform();
             for (int i = 0; i < 20 * kolumny && drukowanyWiersz < gvLista.Rows.Count; i++, drukowanyWiersz++)
             {
                 float x = e.MarginBounds.Left + i / 20 * w, y = e.MarginBounds.Top + (i % 20 + 1) * h;
@@ -150,7 +152,9 @@ namespace PCComm
                     // An empty number gets no code.
                     if (numery[n].Trim().Length == 0) continue;
                     using (Bitmap kod = KodQR(numery[n])) e.Graphics.DrawImage(kod, x, y, h - 2, h - 2);
+                    SkalaTekstuWydruku(sender, e);
                     e.Graphics.DrawString(numery[n], Font, Brushes.Black, x + h, y + h / 3);
+                    e.Graphics.ResetTransform();
                 }
             }
             e.HasMorePages = drukowanyWiersz < gvLista.Rows.Count;
@@ -186,9 +190,21 @@ namespace PCComm
             if (okno.ShowDialog() == DialogResult.OK) okno.Document.Print();
         }
 
+        /// <summary>
+        /// Under Mono a printer's page draws text in points while the margins are in hundredths of an inch (images and the
+        /// print preview are in hundredths): there the text that follows is scaled by 72/100.
+        /// </summary>
+        private static void SkalaTekstuWydruku(object sender, PrintPageEventArgs e)
+        {
+            e.Graphics.ResetTransform();
+            if (Type.GetType("Mono.Runtime") != null && sender is PrintDocument druk && !druk.PrintController.IsPreview)
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+        }
+
         /// <summary>The visible rows and columns of drukowanaTabela, the headers atop each page, widths scaled to the page.</summary>
         internal void DrukujStrone(object sender, PrintPageEventArgs e)
         {
+            SkalaTekstuWydruku(sender, e);
             // NoClip: libgdiplus prints nothing into a layout rectangle one line high when it clips.
             StringFormat bezPrzyciecia = new StringFormat(StringFormatFlags.NoClip | StringFormatFlags.NoWrap);
             List<DataGridViewColumn> kolumny = drukowanaTabela.Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).OrderBy(k => k.DisplayIndex).ToList();

@@ -58,6 +58,10 @@ namespace PCComm
             return char.IsDigit(znak) || char.IsControl(znak) || "aAsS".IndexOf(znak) >= 0 ? znak : (char)0;
         }
 
+        /// <summary>Columns of gvLista holding the radio and the meter number in the data set in force (ABB-D-001: route; place; meter; radio; ...).</summary>
+        internal int kolumnaRadia { get { return kodPredefiniowany == "ABB-D-001" ? 3 : colZarzadzanieRadioNR; } }
+        internal int kolumnaWodomierza { get { return kodPredefiniowany == "ABB-D-001" ? 2 : colZarzadzanieNrWodomierza; } }
+
         /// <summary>
         /// Rebuilds slownik (radio numbers) and slownikWodomierzy (meter numbers), each number with the
         /// gvLista rows holding it, and marks red the rows whose number is on the list more than once.
@@ -69,8 +73,8 @@ namespace PCComm
             foreach (DataGridViewRow r in gvLista.Rows)
             {
                 r.DefaultCellStyle.BackColor = Color.Empty;
-                dopiszDoSlownika(slownik, r.Cells[colZarzadzanieRadioNR].Value, r.Index);
-                dopiszDoSlownika(slownikWodomierzy, r.Cells[colZarzadzanieNrWodomierza].Value, r.Index);
+                dopiszDoSlownika(slownik, r.Cells[kolumnaRadia].Value, r.Index);
+                dopiszDoSlownika(slownikWodomierzy, r.Cells[kolumnaWodomierza].Value, r.Index);
             }
             bool powtorzenia = false;
             foreach (NrWodomierzaZIndeksami n in slownik.Concat(slownikWodomierzy).Where(x => x.indeksy.Count > 1))
