@@ -21,6 +21,7 @@ namespace PCComm.Tests
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             using (var form = ProgramStart.Uruchom())
             {
+                form.comm.listaOdczytow.Clear();
                 form.odczytyTab.Rows.Clear();
                 var r = form.odczytyTab.Rows.Add("1", "WM-0001", "11111111");
                 r[11] = "12.35"; r[12] = "12.3456"; r[27] = "3.5"; r[28] = "3.46"; // m3 and January, shown and full
