@@ -136,7 +136,7 @@ namespace PCComm
                 aktywacjaRok = 2100;
                 aktywacjaMiesiac = 12;
             }
-            else if (k.Length == 18)
+            else if (k.Length == 18 && k.All(Uri.IsHexDigit))
             {
                 byte[] b = Enumerable.Range(0, 9).Select(i => Convert.ToByte(k.Substring(2 * i, 2), 16)).ToArray();
                 for (int i = 7; i >= 0; i--) b[i] = (byte)(b[i] ^ b[i + 1]);

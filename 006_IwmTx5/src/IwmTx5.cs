@@ -203,12 +203,15 @@ namespace IwmTx5
             return null;
         }
 
-        private void Wynik(byte[] res, string udany)
+        private bool Wynik(byte[] res, string udany)
         {
             if (res != null && res[MyNFCCommand.ERROR_INDEX] == MyNFCCommand.CMD_OK)
+            {
                 Log(udany, LogLevel.Success);
-            else
-                Log(Messages.WriteFail + ": " + MyNFCCommand.ErrorGetData(res), LogLevel.Error);
+                return true;
+            }
+            Log(Messages.WriteFail + ": " + MyNFCCommand.ErrorGetData(res), LogLevel.Error);
+            return false;
         }
 
         private void btOdczytaj_Click(object sender, EventArgs e)
@@ -252,8 +255,8 @@ namespace IwmTx5
             // Date and time: year (2 bytes), month, day, hour, minute, second; not in the code either.
             DateTime teraz = DateTime.Now;
             Wynik(MyNFCCommand.SetDateAndTime(CR95HF, typ, teraz.Year.ToString("X4") + string.Concat(new[] { teraz.Month, teraz.Day, teraz.Hour, teraz.Minute, teraz.Second }.Select(x => x.ToString("X2")))), Messages.DateAndTimeUpdated);
-            if (nudLicznik.Value != odczytanyLicznik)
-                Wynik(MyNFCCommand.SetRevolutionCounter(CR95HF, typ, ((long)nudLicznik.Value).ToString("X10")), Messages.WriteOk);
+            if (nudLicznik.Value != odczytanyLicznik && Wynik(MyNFCCommand.SetRevolutionCounter(CR95HF, typ, ((long)nudLicznik.Value).ToString("X10")), Messages.WriteOk))
+                odczytanyLicznik = nudLicznik.Value;
             if (tbNoweHaslo.Visible && tbNoweHaslo.Text.Length == 8)
                 Wynik(MyNFCCommand.SetPwd(CR95HF, tbNoweHaslo.Text), Messages.WriteOk);
             else if (tbNoweHaslo.Visible && tbNoweHaslo.Text.Length > 0)

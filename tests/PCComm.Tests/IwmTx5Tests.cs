@@ -30,6 +30,13 @@ namespace PCComm.Tests
                 c.btZapisz.PerformClick();
                 Assert.Equal(new[] { "licznik=00000004D2", "parametry=0108010102013A7F0F0F0100" }, File.ReadAllLines(plik).Where(l => l.StartsWith("licznik=") || l.StartsWith("parametry=")));
 
+                c.nudLicznik.Value = 500;
+                c.btZapisz.PerformClick();
+                File.WriteAllLines(plik, File.ReadAllLines(plik).Select(l => l.StartsWith("licznik=") ? "licznik=0000000200" : l));
+                c.pola[6].Text = "3B";
+                c.btZapisz.PerformClick();
+                Assert.Contains("licznik=0000000200", File.ReadAllLines(plik));
+
                 c.tbHaslo.Text = "22222222";
                 c.btOdczytaj.PerformClick();
                 Assert.EndsWith(Messages.WrongPassword, c.rtbLog.Lines.Last(l => l.Length > 0));

@@ -28,6 +28,7 @@ namespace PCComm.Tests
                 form.numerID = "ABCD1234567890";
                 Assert.False(form.SprawdzKluczAktywacji("0123456789AB"));
                 Assert.False(form.SprawdzKluczAktywacji("0123456789ABCDEF01"));
+                Assert.False(form.SprawdzKluczAktywacji("ZZZZZZZZZZZZZZZZZZ"));
 
                 form.aktywacjaRok = 2020;
                 form.aktywacjaMiesiac = 1;
