@@ -22,9 +22,9 @@ namespace PCComm.Common
 
             // DateTime z RAW |strzał|data|czas|timestamp|dane|
             DateTime dtTimestamp = DateTime.Now;
-            // If parsing fails, TryParse leaves the minimum DateTime, not Now, which gives a large
-            // negative timestamp.
-            DateTime.TryParse(rawParts[4].Trim(), out dtTimestamp);
+            // If parsing fails, the current time is used.
+            if (!DateTime.TryParse(rawParts[4].Trim(), out dtTimestamp))
+                dtTimestamp = DateTime.Now;
 
             // Seconds since 1970-01-01 as an int; a local time is subtracted as-is, without
             // converting to UTC.

@@ -19,7 +19,8 @@ namespace PCComm.Commons
 
             // ^SCDATA: "WMBUS", epoch, no, rssi
             DateTime transmissionTime = DateTime.Now;
-            DateTime.TryParse(lines[4].Trim(), out transmissionTime);
+            if (!DateTime.TryParse(lines[4].Trim(), out transmissionTime))
+                transmissionTime = DateTime.Now;
             int transmissionTimeEpoch = (int)transmissionTime.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
 
             sb.Append("^SCDATA: \"WMBUS\",");
