@@ -14,6 +14,7 @@ namespace PCComm.Commons
         // SMTP server of the readings mail (App.config appSettings).
         internal static string smtpHost = frmMain.Ustawienie("ReadingsSmtpHost", "smtp.eu.mailgun.org");
         internal static int smtpPort = int.Parse(frmMain.Ustawienie("ReadingsSmtpPort", "587"));
+        internal static bool smtpSsl = bool.Parse(frmMain.Ustawienie("ReadingsSmtpSsl", "true"));
 
 
         public static string SendEmailWithReadings(String adresat, List<byte[]> readings, String temat, string tresc)
@@ -37,7 +38,7 @@ namespace PCComm.Commons
             string wynik = "OK";
             SmtpClient client = new SmtpClient();
             client.Port = smtpPort;
-            client.EnableSsl = false;
+            client.EnableSsl = smtpSsl;
             client.Host = smtpHost;
             client.Timeout = 10000;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
