@@ -120,11 +120,12 @@ namespace PCComm
                 string aktualnaData = wybranaDataOdczytuDoZapisuPliku.ToString("yyyy-MM-dd");
                 if (wybranaDataOdczytuDoZapisuPliku.Year == 2000)
                 {
-                    // Now is only the starting value. TryParse always overwrites its out argument
-                    // and sets it to DateTime.MinValue on failure, so an unparsable reading time
-                    // is written as "0001-01-01", not as today.
+                    // TryParse always overwrites its out argument and sets it to DateTime.MinValue
+                    // on failure, so today's date is assigned afterwards when the reading time
+                    // is missing or unparsable.
                     DateTime dodatkowaDeklaracja = DateTime.Now;
-                    DateTime.TryParse(row[colOdczytyCzasOdczytu].ToString().Trim(), out dodatkowaDeklaracja);
+                    if (!DateTime.TryParse(row[colOdczytyCzasOdczytu].ToString().Trim(), out dodatkowaDeklaracja))
+                        dodatkowaDeklaracja = DateTime.Now;
                     aktualnaData = dodatkowaDeklaracja.ToString("yyyy-MM-dd");
                 }
 
