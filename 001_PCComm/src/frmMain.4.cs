@@ -303,6 +303,7 @@ namespace PCComm {
             {
                 try
                 {
+                    build.Length = 0;
                     build.Append("RAW " + Environment.NewLine.ToString());
                     for (int i = 0; i < comm.listaOdczytow.Count; i++)
                     {
@@ -337,6 +338,7 @@ namespace PCComm {
             {
                 try
                 {
+                    build.Length = 0;
                     for (int k = 0; k < naglowki.Length; k++)
                     {
                         build.Append(ed(naglowki[k]));
