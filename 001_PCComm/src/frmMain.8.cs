@@ -1470,10 +1470,10 @@ namespace PCComm
                                     string data = "20" + dodajZero(Convert.ToString(bajt31[0], 16)) + "." + dodajZero(Convert.ToString(bajt31[1], 10)) + "." + dodajZero(Convert.ToString(bajt31[2], 16)) + " ";
                                     byte bajt7bit7 = (byte)((0x80 & bajt7) / 0x80);
                                     // alarms is built but not used. A back-flow entry is added
-                                    // whether or not bit 7 is set.
+                                    // only when bit 7 is set.
                                     string alarms = "";
                                     if (bajt7bit7 == 1) alarms += ed("langgvListaMagnes");
-                                    fraudInformation.Add(new FraudInformation(FraudType.Backflow, data));
+                                    if (bajt7bit7 == 1) fraudInformation.Add(new FraudInformation(FraudType.Backflow, data));
                                 }
                                 else typ_styczen_offset -= 3;
                                 if (PF_INFO_bit4)
@@ -1881,20 +1881,20 @@ namespace PCComm
                                     {
                                         var val = tmp / 1000.0;
                                         // For back-flow, these branches compare magic_number with
-                                        // 0x03..0x06, not with the 0x13..0x16 unit codes used for
-                                        // the main reading.
-                                        if (magic_number == 0x03)
+                                        // the same 0x13..0x16 unit codes used for the main
+                                        // reading.
+                                        if (magic_number == 0x13)
                                         {
                                         }
-                                        else if (magic_number == 0x04)
+                                        else if (magic_number == 0x14)
                                         {
                                             val *= 10;
                                         }
-                                        else if (magic_number == 0x05)
+                                        else if (magic_number == 0x15)
                                         {
                                             val *= 100;
                                         }
-                                        else if (magic_number == 0x06)
+                                        else if (magic_number == 0x16)
                                         {
                                             val *= 1000;
                                         }
@@ -2062,8 +2062,8 @@ namespace PCComm
                                     byte bajt7bit6 = (byte)((0x40 & tmp_bajt7_1) / 0x40);
                                     byte bajt7bit5 = (byte)((0x20 & tmp_bajt7_1) / 0x20);
                                     if (bajt7bit7 == 1) fraudInformation.Add(new FraudInformation(FraudType.Backflow, data));
-                                    if (bajt7bit6 == 1) fraudInformation.Add(new FraudInformation(FraudType.Backflow, data));
-                                    if (bajt7bit5 == 1) fraudInformation.Add(new FraudInformation(FraudType.Backflow, data));
+                                    if (bajt7bit6 == 1) fraudInformation.Add(new FraudInformation(FraudType.Magneto, data));
+                                    if (bajt7bit5 == 1) fraudInformation.Add(new FraudInformation(FraudType.Optic, data));
                                 }
                                 bool option = false;
                                 // The back-flow block is decoded only when it is flagged and a
@@ -2079,18 +2079,18 @@ namespace PCComm
                                     if (!chIgnorujWsteczny.Checked)
                                     {
                                         var val = tmp / 1000.0;
-                                        if (magic_number == 0x03)
+                                        if (magic_number == 0x13)
                                         {
                                         }
-                                        else if (magic_number == 0x04)
+                                        else if (magic_number == 0x14)
                                         {
                                             val *= 10;
                                         }
-                                        else if (magic_number == 0x05)
+                                        else if (magic_number == 0x15)
                                         {
                                             val *= 100;
                                         }
-                                        else if (magic_number == 0x06)
+                                        else if (magic_number == 0x16)
                                         {
                                             val *= 1000;
                                         }

@@ -9,7 +9,7 @@ namespace PCComm.Tests
     public class ReadingsDecodeTests
     {
         // odczytyTab columns (frmMain.11.cs colOdczyty*)
-        const int NrWodomierza = 1, Uwagi = 10, M3 = 11, Litry = 12, CzasOdczytu = 13, Alarmy = 14, Magnes = 17, CzasWModule = 26;
+        const int NrWodomierza = 1, Uwagi = 10, M3 = 11, Litry = 12, CzasOdczytu = 13, Alarmy = 14, Magnes = 17, LitryWsteczne = 24, CzasWModule = 26;
 
         // A buffer line: sensor number at 0..7, reception time at 47..65, the hex frame from 69.
         static string Linia(string numer, byte[] ramka)
@@ -86,6 +86,17 @@ namespace PCComm.Tests
                 // the same line as a row of the buffer's CSV file: radio no., reading, time, ...
                 form.tbSeparator.Text = ";";
                 Assert.StartsWith("12345678;" + 654.32.ToString("F2") + ";2024.03.15 10:31:00;", form.bufor2csv(form.comm.listaOdczytow[0]));
+
+                // unit 0x14 (x10) and the flag byte 22 announcing the back-flow block, 1000 little-endian: the back-flow is scaled as the reading
+                form.odczytyTab.Rows.Add("2", "WM-0002", "87654321");
+                byte[] wsteczny = new byte[27];
+                ramka.CopyTo(wsteczny, 0);
+                PocketUtils.HexToByte(form.comm.Deszyfruj("5A" + "001421436500")).CopyTo(wsteczny, 15);
+                wsteczny[22] = 0x04; wsteczny[23] = 0xE8; wsteczny[24] = 0x03;
+                form.comm.listaOdczytow.Add(Linia("87654321", wsteczny));
+                form.przypiszOdczytyZBufora();
+                Assert.Equal(6543.21.ToString(), form.odczytyTab.Rows[1][Litry]);
+                Assert.Equal("10", form.odczytyTab.Rows[1][LitryWsteczne]);
                 form.Close();
             }
         }
