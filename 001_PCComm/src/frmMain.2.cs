@@ -258,13 +258,12 @@ namespace PCComm
                 // wybranaKolumna is 0, and the meter number otherwise.
                 if (wybranaKolumna == 0)
                 {
-                    // Values are put into the XML unescaped, so a number containing markup
-                    // characters would end up in the output as they stand.
-                    sb.Append("    <NrNadajnik>" + dr[colOdczytyRadioNR].ToString() + "</NrNadajnik>\r\n");
+                    // Values are escaped before they are put into the XML.
+                    sb.Append("    <NrNadajnik>" + System.Security.SecurityElement.Escape(dr[colOdczytyRadioNR].ToString()) + "</NrNadajnik>\r\n");
                 }
                 else
                 {
-                    sb.Append("    <NrWodomierz>" + dr[colOdczytyNrWodomierza].ToString() + "</NrWodomierz>\r\n");
+                    sb.Append("    <NrWodomierz>" + System.Security.SecurityElement.Escape(dr[colOdczytyNrWodomierza].ToString()) + "</NrWodomierz>\r\n");
                 }
                 sb.Append("    <Sygnatura>OdczytRadiowy</Sygnatura>\r\n");
                 sb.Append("    <Data>" + dataStr + "</Data>\r\n");

@@ -81,12 +81,11 @@ namespace PCComm
             csvString.Append("            <ss:Row ss:StyleID=\"1\">\n");
             for (int j = 0; j < lbCSVcolumns.Items.Count; j++)
             {
-                // Header text is taken straight from the grid column and placed inside XML
-                // unescaped, so a header containing "<" or "&" produces a sheet that Excel will
-                // not open.
+                // Header text is taken from the grid column and escaped before it is placed
+                // inside XML.
                 short colNumber = Convert.ToInt16(lbCSVcolumns.Items[j].ToString().Substring(0, 2));
                 csvString.Append("               <ss:Cell>\n");
-                csvString.Append(String.Format("                   <ss:Data ss:Type=\"String\">{0}</ss:Data>", gvOdczyty.Columns[Convert.ToByte(lbCSVcolumns.Items[j].ToString().Substring(0, 2))].HeaderText) + "\n");
+                csvString.Append(String.Format("                   <ss:Data ss:Type=\"String\">{0}</ss:Data>", System.Security.SecurityElement.Escape(gvOdczyty.Columns[Convert.ToByte(lbCSVcolumns.Items[j].ToString().Substring(0, 2))].HeaderText)) + "\n");
                 csvString.Append("              </ss:Cell>\n");
             }
             csvString.Append("            </ss:Row>\n");
@@ -128,7 +127,7 @@ namespace PCComm
                                 sformatowanyTekst = "{0:n}";
                             }
                             csvString.Append("                <ss:Cell>\n");
-                            csvString.Append(String.Format("                   <ss:Data ss:Type=\"" + typKomorkiZData + "\">" + sformatowanyTekst + "</ss:Data>", wartoscDoZapisu) + "\n");
+                            csvString.Append(String.Format("                   <ss:Data ss:Type=\"" + typKomorkiZData + "\">" + sformatowanyTekst + "</ss:Data>", System.Security.SecurityElement.Escape(wartoscDoZapisu)) + "\n");
                             csvString.Append("                </ss:Cell>\n");
                         }
                         else
@@ -467,13 +466,12 @@ namespace PCComm
                                 {
                                     // Meter numbers longer than 4 characters get "/" inserted
                                     // before the last two characters and are quoted, e.g. "123456"
-                                    // becomes "1234/56". Shorter ones are added unquoted and
-                                    // unescaped, so a non-numeric short value ends up in the SQL
-                                    // as bare text.
+                                    // becomes "1234/56". Shorter ones are quoted and escaped
+                                    // without the "/".
                                     if (dr[colNumber].ToString().Length > 4)
                                         tmpWartosci.Add("\"" + dr[colNumber].ToString().Insert(dr[colNumber].ToString().Length - 2, "/").Replace("\"", "\"\"") + "\"");
                                     else
-                                        tmpWartosci.Add(dr[colNumber].ToString());
+                                        tmpWartosci.Add("\"" + dr[colNumber].ToString().Replace("\"", "\"\"") + "\"");
                                 }
                                 else if (colNumber == colOdczytyM3)
                                 {
@@ -544,11 +542,12 @@ namespace PCComm
             foreach (DataRow dr in odczytyTab.Rows)
             {
                 // Rows whose read time is missing, shorter than 10 characters or unparsable are
-                // dated now. A failed TryParse sets czas to DateTime.MinValue, not now.
+                // dated now.
                 DateTime czas = DateTime.Now;
                 if (dr[colOdczytyCzasOdczytu].ToString().Trim().Length >= 10)
                 {
-                    DateTime.TryParse(dr[colOdczytyCzasOdczytu].ToString().Trim(), out czas);
+                    if (!DateTime.TryParse(dr[colOdczytyCzasOdczytu].ToString().Trim(), out czas))
+                        czas = DateTime.Now;
                 }
                 if (selectedMonth != 0)
                 {
@@ -629,7 +628,8 @@ namespace PCComm
                 DateTime czas = DateTime.Now;
                 if (dr[colOdczytyCzasOdczytu].ToString().Trim().Length >= 10)
                 {
-                    DateTime.TryParse(dr[colOdczytyCzasOdczytu].ToString().Trim(), out czas);
+                    if (!DateTime.TryParse(dr[colOdczytyCzasOdczytu].ToString().Trim(), out czas))
+                        czas = DateTime.Now;
                 }
                 if (selectedMonth != 0)
                 {

@@ -62,6 +62,7 @@ namespace PCComm.Tests
                 using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("defaultReadingsFormat2", "1");
                 string zaznaczone = Path.Combine(Path.GetTempPath(), "zaznaczone_test.csv");
                 File.Delete(zaznaczone);
+                string cel = zaznaczone;
                 Func<Control, IEnumerable<Control>> kontrolki = null;
                 kontrolki = c => c.Controls.Cast<Control>().SelectMany(d => new[] { d }.Concat(kontrolki(d)));
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -72,13 +73,22 @@ namespace PCComm.Tests
                         var nazwa = kontrolki(okno).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                         if (nazwa == null) continue;
                         timer.Stop();
-                        nazwa.Text = zaznaczone;
+                        nazwa.Text = cel;
                         kontrolki(okno).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
                     }
                 };
                 timer.Start();
                 form.btZapiszWlasnyFormatOdczytow.PerformClick();
                 Assert.Equal(new[] { linie[0], "2;WM-0002;;" }, File.ReadAllLines(zaznaczone, Encoding.GetEncoding(1250)));
+
+                // the Excel (xml) format: a meter number with "&" and "<" still gives a sheet that reads back
+                form.odczytyTab.Rows[1][1] = "WM-0002 <A&B>";
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(form.kluczRejestru)) k.SetValue("defaultReadingsFormat2", "3");
+                cel = Path.Combine(Path.GetTempPath(), "excel_test.xml");
+                File.Delete(cel);
+                timer.Start();
+                form.btZapiszWlasnyFormatOdczytow.PerformClick();
+                Assert.Contains("WM-0002 <A&B>", System.Xml.Linq.XDocument.Load(cel).Root.Value);
                 form.Close();
             }
             Thread.CurrentThread.CurrentCulture = kultura;
