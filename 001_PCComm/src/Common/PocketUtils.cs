@@ -102,6 +102,7 @@ namespace PCComm.Common
             byte godzina = (byte)(b3 & 0b00011111); 
             byte dzien = (byte)(b4 & 0b00001111);
             ushort rok = (ushort)(((b3 & 0b11100000) >> 5) + ((b4 & 0b11110000) >> 1) + 1900 + ((b2 & 0b01100000) >>5) * 100);
+            if ((b2 & 0b01100000) == 0) rok += 100;
           
             if (sekunda > 59) sekunda = 0;
             if (minuta > 23) minuta = 0;

@@ -166,6 +166,8 @@ namespace Common.Converters
             // add centuries. Example: day 0x8F, month 0x36 and hour 0x20 give 1900 + 100 + 24 + 4
             // = 2028.
             ushort y = (ushort)(((dzienyTygodnia & 0xe0) >> 5) + ((miesiac & 0xf0) >> 1) + 1900 + ((godziny & 0x60) >> 5) * 100);
+            // Meters that leave the century bits zero are read as the 2000s.
+            if ((godziny & 0x60) == 0) y += 100;
 
             if (m > 59) m = 0;
             if (g > 23) g = 0;
