@@ -512,9 +512,9 @@ namespace ProtocolsDatabase
                     MessageBox.Show(stringBuilder.ToString());
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Aktualizacja danych protokołu nie powiodła się: " + ex.Message);
             }
             finally
             {
