@@ -493,13 +493,13 @@ namespace IwmTx5.NFC
         }
 
         /// <summary>
-        /// This goes through SetCommand, so only an 11-byte reply is returned. Both get_len and any
-        /// longer data reply are discarded as null.
+        /// This goes through GetCommand, so either a get_len data reply or an 11-byte status reply
+        /// is returned.
         /// </summary>
         public static byte[] GetSerial(CR95HFClass CR95HF, string device_type, int get_len)
         {
             StringBuilder str = new StringBuilder("02AA02051900000001" + device_type);
-            return SetCommand(CR95HF, str);
+            return GetCommand(CR95HF, get_len, str);
         }
 
         public static byte[] SetRevolutionCounter(CR95HFClass CR95HF, string device_type, string payload)
@@ -664,7 +664,7 @@ namespace IwmTx5.NFC
         /// </summary>
         public static byte[] SendCMDTX1(CR95HFClass CR95HF, string cmd, string payload,bool isDef,string pass )
         {
-            StringBuilder str = new StringBuilder(cmd+pass+payload );
+            StringBuilder str = new StringBuilder(cmd+(pass ?? DEFAULT_PWD)+payload );
             StringBuilder sb = new StringBuilder(" ", 360);
      
 
