@@ -17,7 +17,7 @@ namespace PCComm
     /// </summary>
     public class CommunicationManager
     {
-        /// <summary>Hydrolink module type being programmed (frmMain.7.cs, SelectedDevice_Changed).</summary>
+        /// <summary>Hydrolink module type being programmed (frmMain.KonfiguracjeIImport.cs, SelectedDevice_Changed).</summary>
         public enum TypUrzadzenia
         {
             TX1,
@@ -57,7 +57,7 @@ namespace PCComm
         public byte[] hasloZListy = new byte[] { 0, 0, 0, 0, 0, 0 };
         public byte[] hasloProgramu;    // null: no password set in the program (registry "transmissionPassword")
 
-        // Programming of Hydrolink modules (frmMain.5.cs aktualizujPakietProgramowania fills at most
+        // Programming of Hydrolink modules (frmMain.ListaIProgramowanie.cs aktualizujPakietProgramowania fills at most
         // 30 bytes: 0x78, 7 date/time, 4 or 5 reading, 15 configuration, TXE1.1 OMS medium and unit).
         public byte[] pakietProgramowania = new byte[30];
         /// <summary>Bytes of pakietProgramowania built for the chosen type (28; 29 with the 5-byte reading of TX3/TX4; 30 for TXE1.1 OMS).</summary>
@@ -151,7 +151,7 @@ namespace PCComm
             // The number (ID) and the type byte are needed for the buffer line.
             if (ramka.Length < 10) return;
             // C-field 0x46 (SND_IR): the button of a module was pressed and it listens for its
-            // programming packet (frmMain.5.cs aktualizujPakietProgramowania). The battery-life lock
+            // programming packet (frmMain.ListaIProgramowanie.cs aktualizujPakietProgramowania). The battery-life lock
             // (ustawieniaPonizej10Lat) blocks programming.
             if (trybProgramowania && !ustawieniaPonizej10Lat && ramka[1] == 0x46
                 && !ModulZablokowany(PocketUtils.ByteToHexWithoutSpace(new[] { ramka[7], ramka[6], ramka[5], ramka[4] })))
@@ -193,7 +193,7 @@ namespace PCComm
 
         /// <summary>Adds a frame to the buffer; false when it is not taken (e.g. older than the one held).</summary>
         /// <remarks>
-        /// The line (its readers: frmMain.8.cs przypiszPojedynczyOdczytDoListy, wczytajZRAW, zrzutBufora,
+        /// The line (its readers: frmMain.DekodowanieRamek.cs przypiszPojedynczyOdczytDoListy, wczytajZRAW, zrzutBufora,
         /// BufferConverters.RAW_to_C2, which splits it on '|'):
         /// <code>
         /// 0-7 number | 11-23 odczytHex (13) | 27-28 type byte b[9] | 32-43 odszyfrowane (12) | 47-65 time yyyy.MM.dd HH:mm:ss | 69- frame hex
@@ -220,7 +220,7 @@ namespace PCComm
         /// a frame of such a key is skipped, and the key of a frame taken is added.</remarks>
         public List<string> PrzetworzObcyOdczyt(byte[] pakiet, Manufacturer producent, List<string> obserwowane, DateTime czasOdczytu, List<string> dodane)
         {
-            // The frame goes to the buffer raw; frmMain.8.cs decodes it by maker. The number is the ID,
+            // The frame goes to the buffer raw; frmMain.DekodowanieRamek.cs decodes it by maker. The number is the ID,
             // bytes 4..7 read backwards: 78 56 34 12 gives "12345678". odszyfrowane takes bytes 15..20
             // as the old-type modules carry their reading there.
             List<string> znalezione = new List<string>();

@@ -10,7 +10,7 @@ namespace PCComm
 {
     /// <summary>
     /// A programming configuration as one string: a type character, the settings as fixed-width digits, then
-    /// the name typed in tbNazwaKonfiguracji. wczytajKonfiguracjeDoComboboxu (frmMain.7.cs) cuts the name at 61 for
+    /// the name typed in tbNazwaKonfiguracji. wczytajKonfiguracjeDoComboboxu (frmMain.KonfiguracjeIImport.cs) cuts the name at 61 for
     /// "m", 60 for "n" and 49 otherwise.
     /// </summary>
     public partial class frmMain

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PCComm
 {
     /// <summary>
-    /// Configuration bytes of the programming packet (aktualizujPakietProgramowania, frmMain.5.cs).
+    /// Configuration bytes of the programming packet (aktualizujPakietProgramowania, frmMain.ListaIProgramowanie.cs).
     /// </summary>
     public partial class frmMain
     {
@@ -23,7 +23,7 @@ namespace PCComm
             return 0;
         }
 
-        // Extra data bits as in the info byte of old-module frames (frmMain.8.cs: bit0 battery, bit2 back-flow
+        // Extra data bits as in the info byte of old-module frames (frmMain.DekodowanieRamek.cs: bit0 battery, bit2 back-flow
         // value, bit3 internal date, bit4 history); the clearing bits 5-7 follow the order of grKasowanieDanych.
         internal byte conf0_parametry_i_kasowanie()
         {
@@ -31,7 +31,7 @@ namespace PCComm
                 | bit(chKasujHistorie.Checked, 5) | bit(chKasujAlarmWsteczny.Checked, 6) | bit(chKasujAlarmOptMagPlomb.Checked, 7));
         }
 
-        // Bits 0, 1 and 7 as in the info byte of Gen5 frames (frmMain.8.cs: battery, back-flow counter, history);
+        // Bits 0, 1 and 7 as in the info byte of Gen5 frames (frmMain.DekodowanieRamek.cs: battery, back-flow counter, history);
         // bits 2-5 (internal date, then grKasowanieDanych) are taken from the control order.
         internal byte conf0_Gen5_parametry_i_kasowanie()
         {
@@ -53,7 +53,7 @@ namespace PCComm
                 | bit(chAktualizacjaDataCzas.Checked, 3) | bit(chAktualizacjaWskazania.Checked, 4) | bit(chAktualizacjaInterwalu.Checked, 5) | indeksJednostki() << 6);
         }
 
-        // 12-bit month mask, bit 0 = January (as the back-flow month mask decoded in frmMain.8.cs); all months
+        // 12-bit month mask, bit 0 = January (as the back-flow month mask decoded in frmMain.DekodowanieRamek.cs); all months
         // when no months are chosen (MESI_DI_TRASMISSIONE 0x0FFF in TXParameters). [0] low byte, [1] high byte.
         private int maskaMiesiecy()
         {
@@ -122,7 +122,7 @@ namespace PCComm
             return (byte)cbQmaxFw2.Items.IndexOf(cbQmaxFw2.Text);
         }
 
-        // TXE1.1 OMS units with the unit byte the TXE OMS frame decoder reads (frmMain.8.cs, akronim 0x12); it has no
+        // TXE1.1 OMS units with the unit byte the TXE OMS frame decoder reads (frmMain.DekodowanieRamek.cs, akronim 0x12); it has no
         // code for m3 (no unit text there): 0x13, volume in litres (EN 13757-3 VIF), is taken for it.
         private static readonly Dictionary<string, byte> kodyJednostekOMS = new Dictionary<string, byte>
         {
@@ -164,7 +164,7 @@ namespace PCComm
             if (!rb10litrow.Checked && !rb100litrow.Checked && !rb1000litrow.Checked) rb1litr.Checked = true;
         }
 
-        // The unit chosen is kept with the next module programmed (zaprogramowaneLitry, frmMain.5.cs).
+        // The unit chosen is kept with the next module programmed (zaprogramowaneLitry, frmMain.ListaIProgramowanie.cs).
         internal void aktualizujJednostki()
         {
             zaprogramowaneLitry = new[] { rb1litr, rb10litrow, rb100litrow, rb1000litrow }[indeksJednostki()].Text + " ";

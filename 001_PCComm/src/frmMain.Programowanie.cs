@@ -104,7 +104,7 @@ namespace PCComm
             RefreshFIlteringState();
         }
 
-        // Clearing the history is offered only in the modes that set chKasujHistorie_Visible (frmMain.4.cs).
+        // Clearing the history is offered only in the modes that set chKasujHistorie_Visible (frmMain.ZapisOdczytowIBufora.cs).
         private void chKasujHistorie_VisibleChanged(object sender, EventArgs e)
         {
             if (!chKasujHistorie_Visible) chKasujHistorie.Visible = false;

@@ -42,7 +42,7 @@ namespace PCComm
             comm = new CommunicationManager();
             btPortRefresh_Click(null, EventArgs.Empty);
 
-            // The 52 columns of gvOdczyty (frmMain.11.cs colOdczyty*), then colUkryty, colZaznaczony
+            // The 52 columns of gvOdczyty (frmMain.KolumnyIWalidacja.cs colOdczyty*), then colUkryty, colZaznaczony
             // and colOdczytyHiddenRev, which the grid does not show.
             odczytyTab = new DataTable("odczyty");
             foreach (DataGridViewColumn kolumna in gvOdczyty.Columns)

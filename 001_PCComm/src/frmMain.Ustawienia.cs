@@ -91,7 +91,7 @@ namespace PCComm
         private void chNadpisujPo2Godzinach_CheckedChanged(object sender, EventArgs e)
         {
             // "ProtectReadings4Hours", saved by ZapiszRejestr. The old-frame guard is switched by the codes
-            // "stare" and of the production modes (frmMain.4.cs), not by this box.
+            // "stare" and of the production modes (frmMain.ZapisOdczytowIBufora.cs), not by this box.
         }
 
         private void rbDlugoscNrWodom8_CheckedChanged(object sender, EventArgs e)

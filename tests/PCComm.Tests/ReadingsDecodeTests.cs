@@ -8,7 +8,7 @@ namespace PCComm.Tests
 {
     public class ReadingsDecodeTests
     {
-        // odczytyTab columns (frmMain.11.cs colOdczyty*)
+        // odczytyTab columns (frmMain.KolumnyIWalidacja.cs colOdczyty*)
         const int NrWodomierza = 1, Uwagi = 10, M3 = 11, Litry = 12, CzasOdczytu = 13, Alarmy = 14, Magnes = 17, LitryWsteczne = 24, CzasWModule = 26;
 
         // A buffer line: sensor number at 0..7, reception time at 47..65, the hex frame from 69.
