@@ -70,19 +70,18 @@ namespace PCComm
                     SetOpenAlarm(x, false, false);
                     odczytyTab.Rows[x][colOdczytyBateria] = "0";
 
-                    // The variable names say bit 7 and bit 6, but the masks test bits 3 and 2
-                    // (0x08 and 0x04) of b[20]. The alarm count is the number of these four low
-                    // bits that are set.
-                    byte bajt18 = b[20];
-                    byte bajt18bit7 = (byte)((0x08 & bajt18) / 0x08);
-                    byte bajt18bit6 = (byte)((0x04 & bajt18) / 0x04);
-                    byte bajt18bit2 = (byte)((0x02 & bajt18) / 0x02);
-                    byte bajt18bit1 = (byte)((0x01 & bajt18) / 0x01);
-                    if (bajt18bit1 != 0 || bajt18bit2 != 0 || bajt18bit6 != 0 || bajt18bit7 != 0)
+                    // The alarm count is the number of the four low bits of b[20] (0x08, 0x04, 0x02
+                    // and 0x01) that are set.
+                    byte bajt20 = b[20];
+                    byte bajt20bit3 = (byte)((0x08 & bajt20) / 0x08);
+                    byte bajt20bit2 = (byte)((0x04 & bajt20) / 0x04);
+                    byte bajt20bit1 = (byte)((0x02 & bajt20) / 0x02);
+                    byte bajt20bit0 = (byte)((0x01 & bajt20) / 0x01);
+                    if (bajt20bit0 != 0 || bajt20bit1 != 0 || bajt20bit2 != 0 || bajt20bit3 != 0)
                     {
                         // Any of the four bits is reported as a magnet alarm. The raw byte is kept
                         // in the remarks so the exact bit can be read later.
-                        odczytyTab.Rows[x][colOdczytyAlarmy] = (bajt18bit1 + bajt18bit2 + bajt18bit6 + bajt18bit7);
+                        odczytyTab.Rows[x][colOdczytyAlarmy] = (bajt20bit0 + bajt20bit1 + bajt20bit2 + bajt20bit3);
                         odczytyTab.Rows[x][colOdczytyMagnes] = "1";
                         odczytyTab.Rows[x][colOdczytyUwagi] = "ERR:" + PocketUtils.ByteToHexWithoutSpace(new byte[] { b[20] });
                     }
@@ -175,7 +174,7 @@ namespace PCComm
                     bool is_oms = false;
                     // Index of the alarm/status byte in b. Some layouts move it to 15 further
                     // down.
-                    int bajt_czas = 12;
+                    int indeksBajtuAlarmow = 12;
                     // nowe
                     bool is_hydrodigit_combo = false;
                     bool is_hydrosonic_combo = false;
@@ -189,10 +188,10 @@ namespace PCComm
                     {
                         is_oms = true;
                         //nowe
-                        var defaultStart = 15;
-                        // defaultStart and defaultEnd are passed to EncodingRoutines.Decode. The
+                        var poczatekSzyfrowanych = 15;
+                        // Both indexes are passed to EncodingRoutines.Decode. The
                         // two combo layouts raise both of them by 3.
-                        var defaultEnd = 11;
+                        var indeksAcc = 11;
                         var checkSensorKey = true;
 
                         // The 0x19 frame is fully handled in ProcessHydrosonicM1, and this method
@@ -206,8 +205,8 @@ namespace PCComm
                         else if (b[8] == 0x18) // TX3 OMS HYDROSONIC COMBO
                         {
                             is_hydrosonic_combo = true;
-                            defaultStart = 18;
-                            defaultEnd = 14;
+                            poczatekSzyfrowanych = 18;
+                            indeksAcc = 14;
                         }
 
                         // 0x8C in b[10] marks the combo variant. The low nibble of b[17] tells
@@ -217,15 +216,15 @@ namespace PCComm
                         {
                             is_hydrodigit_combo = true;
                             typ_styczen_offset = 3;
-                            defaultStart = 18;
-                            defaultEnd = 14;
+                            poczatekSzyfrowanych = 18;
+                            indeksAcc = 14;
                             checkSensorKey = (b[17] & 0x0F) != 0;
 
                             if (!checkSensorKey)
                             {
                                 deszyfrowane = PocketUtils.ByteToHexWithoutSpace(PocketUtils.subArray(b, 18, 6));
                                 typ_styczen_offset -= 2;
-                                bajt_czas = 15;
+                                indeksBajtuAlarmow = 15;
                             }
                         }
                         else if ((b[8] != 0x18 && (b[14] & 0x0F) == 0) || (b[8] == 0x18 && (b[17] == 0x00 || b[17] == 0x20)))
@@ -252,7 +251,7 @@ namespace PCComm
                             // Decode returns an empty array when no key works. That leaves
                             // odczytano false, and the row is then marked as encrypted instead of
                             // decoded.
-                            b = EncodingRoutines.Decode(b, defaultStart, defaultEnd, sensorKeys, comm.BmetersCryptoHansaB);
+                            b = EncodingRoutines.Decode(b, poczatekSzyfrowanych, indeksAcc, sensorKeys, comm.BmetersCryptoHansaB);
                             odczytano = b.Any();
                             if (odczytano)
                             {
@@ -365,7 +364,7 @@ namespace PCComm
                             if (b[typ_styczen_offset] == 0x06)
                             {
                                 typ_styczen_offset += 8;
-                                bajt_czas = 15;
+                                indeksBajtuAlarmow = 15;
                             }
 
                             var bT277Zegar = new byte[0x06];
@@ -404,7 +403,7 @@ namespace PCComm
                             // block that is present advances it by its own size, so the blocks
                             // must be read in this exact order.
                             typ_styczen_offset += 6; // pomijam wskazania zegara
-                            byte alarm_bajt = b[bajt_czas];
+                            byte alarm_bajt = b[indeksBajtuAlarmow];
                             byte bajt0bit7 = (byte)((0x80 & alarm_bajt) / 0x80);
                             byte bajt0bit6 = (byte)((0x40 & alarm_bajt) / 0x40);
                             byte bajt0bit5 = (byte)((0x20 & alarm_bajt) / 0x20);
@@ -564,7 +563,7 @@ namespace PCComm
                             if (b[typ_styczen_offset] == 0x06)
                             {
                                 typ_styczen_offset += 8;
-                                bajt_czas = 15;
+                                indeksBajtuAlarmow = 15;
                             }
 
                             var bT277Zegar = new byte[0x06];
@@ -602,7 +601,7 @@ namespace PCComm
                             typ_styczen_offset += 6; // pomijam wskazania zegara
 
                             // Temp alarms info bytes
-                            byte alarm_bajt = b[bajt_czas];
+                            byte alarm_bajt = b[indeksBajtuAlarmow];
                             // The combo variant uses its own bit map, which differs from the
                             // non-combo branch: bit 2 is Q, bit 0 is L, bit 3 is B, bit 4 is
                             // back-flow, bit 1 is wrong installation and bit 5 is battery.
@@ -802,20 +801,19 @@ namespace PCComm
                             {
                                 // Small info bytes
                                 byte PF_INFO = b[35 + typ_styczen_offset];
-                                // The bit names do not match the masks: the name only labels the
-                                // field, and the mask is what the code tests. The order in which
-                                // fields are read below (bit5, bit2, bit4, bit0, bit1, bit3) sets
-                                // the layout, and changing it shifts every later field.
-                                bool PF_INFO_bit0 = (byte)(0x20 & PF_INFO) == 0x20;
-                                bool PF_INFO_bit1 = (byte)(0x10 & PF_INFO) == 0x10;//Check if there is "MONTHS BACKFLOW" part
-                                bool PF_INFO_bit2 = (byte)(0x08 & PF_INFO) == 0x08;
-                                bool PF_INFO_bit3 = (byte)(0x04 & PF_INFO) == 0x04;//Check if there is "MONTHS" part
-                                bool PF_INFO_bit4 = (byte)(0x02 & PF_INFO) == 0x02;
-                                bool PF_INFO_bit5 = (byte)(0x01 & PF_INFO) == 0x01;
+                                // Each flag says whether its field is in the frame. The order in which
+                                // the fields are read below sets the layout, and changing it shifts
+                                // every later field.
+                                bool jestDataResetu = (byte)(0x20 & PF_INFO) == 0x20;
+                                bool jestMiesiaceWsteczne = (byte)(0x10 & PF_INFO) == 0x10;//Check if there is "MONTHS BACKFLOW" part
+                                bool jestDataOptyki = (byte)(0x08 & PF_INFO) == 0x08;
+                                bool jestHistoria12Miesiecy = (byte)(0x04 & PF_INFO) == 0x04;//Check if there is "MONTHS" part
+                                bool jestDataWstecznego = (byte)(0x02 & PF_INFO) == 0x02;
+                                bool jestLicznikWsteczny = (byte)(0x01 & PF_INFO) == 0x01;
                                 // start is a byte. An offset past 255 wraps around and reads the
                                 // wrong bytes without raising an error.
                                 byte start = (byte)(36 + typ_styczen_offset);
-                                if (PF_INFO_bit5)
+                                if (jestLicznikWsteczny)
                                 {
                                     //ten kawałek kurwa czyta wskazania po kolei pewnie z danych wyżej?
                                     string reading_back_flow = PocketUtils.ByteToHexWithoutSpace(new byte[] { b[start + 3], b[start + 2], b[start + 1], b[start] });
@@ -823,7 +821,7 @@ namespace PCComm
                                     odczytyTab.Rows[x][colOdczytyLitryWsteczne] = d_back.ToString();
                                     start += 4;
                                 }
-                                if (PF_INFO_bit2)
+                                if (jestDataOptyki)
                                 {
                                     // TX5 dates are printed in decimal from the raw bytes, not in
                                     // hex as in the OMS branches, and the order is the bytes in
@@ -831,23 +829,23 @@ namespace PCComm
                                     fraudInformation.Add(new FraudInformation(FraudType.Optic, "20" + dodajZero(b[start].ToString()) + "." + dodajZero(b[start + 1].ToString()) + "." + dodajZero(b[start + 2].ToString())));
                                     start += 3;
                                 }
-                                if (PF_INFO_bit4)
+                                if (jestDataWstecznego)
                                 {
                                     fraudInformation.Add(new FraudInformation(FraudType.Backflow, "20" + dodajZero(b[start].ToString()) + "." + dodajZero(b[start + 1].ToString()) + "." + dodajZero(b[start + 2].ToString())));
                                     start += 3;
                                 }
-                                if (PF_INFO_bit0)
+                                if (jestDataResetu)
                                 {
                                     fraudInformation.Add(new FraudInformation(FraudType.Reset, "20" + dodajZero(b[start].ToString()) + "." + dodajZero(b[start + 1].ToString()) + "." + dodajZero(b[start + 2].ToString())));
                                     start += 3;
                                 }
-                                if (PF_INFO_bit1)
+                                if (jestMiesiaceWsteczne)
                                 {
                                     fraudInformation.Add(new FraudInformation(FraudType.MonthsBackFlow, "20" + dodajZero(b[start].ToString()) + "." + dodajZero(b[start + 1].ToString()) + "." + dodajZero(b[start + 2].ToString()) + (iwm_tx5_tx5 ? "" : "s")));
                                     start += 3;
                                 }
                                 //Last 12 months
-                                if (PF_INFO_bit3)
+                                if (jestHistoria12Miesiecy)
                                 {
                                     odczytyTab.Rows[x][colOdczytyStyczen_fullValue] = historiaNaString(subArray(b, start, 3), magic_number);
                                     odczytyTab.Rows[x][colOdczytyStyczen] = ZaokraglWskazanie(Convert.ToDouble(historiaNaString(subArray(b, start, 3), magic_number)), 2, 1);
