@@ -123,10 +123,10 @@ namespace PCComm
                     // TryParse always overwrites its out argument and sets it to DateTime.MinValue
                     // on failure, so today's date is assigned afterwards when the reading time
                     // is missing or unparsable.
-                    DateTime dodatkowaDeklaracja = DateTime.Now;
-                    if (!DateTime.TryParse(row[colOdczytyCzasOdczytu].ToString().Trim(), out dodatkowaDeklaracja))
-                        dodatkowaDeklaracja = DateTime.Now;
-                    aktualnaData = dodatkowaDeklaracja.ToString("yyyy-MM-dd");
+                    DateTime czasOdczytu;
+                    if (!DateTime.TryParse(row[colOdczytyCzasOdczytu].ToString().Trim(), out czasOdczytu))
+                        czasOdczytu = DateTime.Now;
+                    aktualnaData = czasOdczytu.ToString("yyyy-MM-dd");
                 }
 
                 // Unlike the Papirus export, the meter number is not zero-padded here.
@@ -649,28 +649,28 @@ namespace PCComm
             {
                 using (var sr = new StreamReader(sciezkaPliku))
                 {
-                    string szept;
+                    string linia;
 
-                    while ((szept = sr.ReadLine()) != null)
+                    while ((linia = sr.ReadLine()) != null)
                     {
-                        if (szept == null)
+                        if (linia == null)
                             break;
                         // Lines shorter than 60 characters are skipped. A longer line with fewer
                         // than six fields, or an empty or one-character sixth field, throws and
                         // stops the read with one message box; lines read before it are kept.
-                        if (szept == "" || szept.Length < 60)
+                        if (linia == "" || linia.Length < 60)
                             continue;
 
-                        string[] podzielLinie = szept.Split(',');
+                        string[] podzielLinie = linia.Split(',');
                         // Removes the first and last character, taken to be the quotes:
                         // "\"1E44…\"" becomes "1E44…".
-                        szept = podzielLinie[5].Substring(1, podzielLinie[5].Length - 2);
+                        linia = podzielLinie[5].Substring(1, podzielLinie[5].Length - 2);
 
                         // A length byte (characters / 2) is put in front, so after HexToByte the
                         // frame starts with its length like the other sources. A 30-byte frame
                         // gets prefix "1E". The cast to byte wraps for frames over 255 bytes.
-                        byte ile = (byte)(szept.Length / 2);
-                        odczytTxt.Add(PocketUtils.ByteToHexWithoutSpace(new byte[] { ile }) + szept);   //tworzenie tablicy string ze wszystkimi odczytami w postaci string = bajty, czyli 2 znaki w stringu
+                        byte ile = (byte)(linia.Length / 2);
+                        odczytTxt.Add(PocketUtils.ByteToHexWithoutSpace(new byte[] { ile }) + linia);   //tworzenie tablicy string ze wszystkimi odczytami w postaci string = bajty, czyli 2 znaki w stringu
                         // The second field is stored alongside each frame but never read
                         // afterwards; every reading gets the czas passed in.
                         datyOdczytuUlamkowe.Add(podzielLinie[1]);

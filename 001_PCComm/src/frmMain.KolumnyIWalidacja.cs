@@ -144,7 +144,7 @@ namespace PCComm
             anomalies.alarmy = !AlarmyOK();
             anomalies.napiecie_ponizej_2_5V = !NapiecieOK();
             anomalies.nie_wyzerowane = !WyzerowanieOK();
-            anomalies.brak_typu_wodomierza = !BrakTypuWodomierza(type);
+            anomalies.brak_typu_wodomierza = !TypyWodomierzaOK(type);
             anomalies.data_erorr = ObecnyDataError();
             return anomalies;
         }
@@ -157,8 +157,8 @@ namespace PCComm
             {
                 // The match is case-sensitive, so only the exact lower-case "data error" in the
                 // notes column is detected.
-                string czas = odczytyTab.Rows[i][colOdczytyUwagi].ToString();
-                if ((czas != null) && czas.Contains("data error"))
+                string uwagi = odczytyTab.Rows[i][colOdczytyUwagi].ToString();
+                if ((uwagi != null) && uwagi.Contains("data error"))
                 {
                     return true;
                 }
@@ -174,16 +174,16 @@ namespace PCComm
         /// looking at any rows. For a listed type, it returns false as soon as any row has an empty
         /// type column. ValidateReadings negates the result.
         /// </summary>
-        private bool BrakTypuWodomierza(string type)
+        private bool TypyWodomierzaOK(string type)
         {
             System.Collections.Generic.List<string> PositiveResult = new System.Collections.Generic.List<string>() { "tx1.1", "iwm-tx5", "hydrodigit" };
             if (!PositiveResult.Contains(type.ToLower())) return true;
 
             for (int i = 0; i < odczytyTab.Rows.Count; i++)
             {
-                 string ruchomosc_wsteczny = odczytyTab.Rows[i][colOdczytyTyp].ToString();
+                 string typ = odczytyTab.Rows[i][colOdczytyTyp].ToString();
 
-                 if (  ruchomosc_wsteczny == null || ruchomosc_wsteczny.Length == 0) return false;
+                 if (  typ == null || typ.Length == 0) return false;
             }
             return true;
         }
@@ -295,7 +295,7 @@ namespace PCComm
         /// </summary>
         private bool DubleObecne()
         {
-            ArrayList alList = new ArrayList(); //Lista numer-alarm 
+            ArrayList radioList = new ArrayList(); //Lista numer-radio 
             ArrayList wodoList = new ArrayList(); //Lista numer-wodomierz
             bool doubleFound = false; //flaga czy znaleziono duble
 
@@ -303,28 +303,28 @@ namespace PCComm
 
             for (int i = 0; i < gvLista.RowCount; i++)
             {
-                // An alarm value counts only when it is exactly 8 characters long. Shorter or
+                // A radio number counts only when it is exactly 8 characters long. Shorter or
                 // longer values become "" and are skipped.
-                string alarm = gvLista[2, i].Value != null && gvLista[2,i].Value.ToString().Length == 8 ? gvLista[2,i].Value.ToString() : "";
+                string nrRadia = gvLista[2, i].Value != null && gvLista[2,i].Value.ToString().Length == 8 ? gvLista[2,i].Value.ToString() : "";
 
                 string wodomierz = gvLista[1,i].Value != null && gvLista[1,i].Value.ToString().Length >= 8 ? gvLista[1,i].Value.ToString() : "";
 
-                if (alarm.Length == 8)
+                if (nrRadia.Length == 8)
                 {
-                    bool zduplikowanyAlarm = false;
-                    // alList entries start with the 8-character alarm, followed by "row;" pairs.
+                    bool zduplikowaneRadio = false;
+                    // radioList entries start with the 8-character radio number, followed by "row;" pairs.
                     // The first 8 characters are therefore the lookup key.
-                    for (int zz = 0; zz < alList.Count; zz++)
+                    for (int zz = 0; zz < radioList.Count; zz++)
                     {
-                        if (alList[zz].ToString().Substring(0, 8) == alarm)
+                        if (radioList[zz].ToString().Substring(0, 8) == nrRadia)
                         {
-                            alList[zz] = alList[zz].ToString() + i.ToString() + ";";
-                            zduplikowanyAlarm = true;
+                            radioList[zz] = radioList[zz].ToString() + i.ToString() + ";";
+                            zduplikowaneRadio = true;
                             break;
                         }
                     }
 
-                    if (!zduplikowanyAlarm) alList.Add(alarm + i.ToString() + ";");
+                    if (!zduplikowaneRadio) radioList.Add(nrRadia + i.ToString() + ";");
                 }
 
                 if (wodomierz.Length >= 8)

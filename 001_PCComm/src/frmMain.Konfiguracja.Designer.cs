@@ -1013,7 +1013,7 @@ namespace PCComm
 			this.chNadpisujPo4Godzinach.TabIndex = 10;
 			this.chNadpisujPo4Godzinach.Text = "Nadpisuj po 4 godzinach";
 			this.chNadpisujPo4Godzinach.UseVisualStyleBackColor = true;
-			this.chNadpisujPo4Godzinach.CheckedChanged += new System.EventHandler(this.chNadpisujPo2Godzinach_CheckedChanged);
+			this.chNadpisujPo4Godzinach.CheckedChanged += new System.EventHandler(this.chNadpisujPo4Godzinach_CheckedChanged);
 			// 
 			// nudWielkoscBufora
 			// 

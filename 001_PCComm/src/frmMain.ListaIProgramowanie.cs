@@ -746,10 +746,10 @@ namespace PCComm
                     // The duplicate checks compare exact strings and are case-sensitive. The radio
                     // number is checked untrimmed and the meter number trimmed. A null cell value
                     // in either column throws here.
-                    bool institutNrJestJuzNaLiscie = false;
+                    bool nrRadiaJestJuzNaLiscie = false;
                     for (int i = 0; i < gvLista.Rows.Count; i++)
                         if (gvLista[kolumnaRadia, i].Value.ToString().CompareTo(mtbNumerSeryjny.Text) == 0)
-                        { institutNrJestJuzNaLiscie = true; break; }
+                        { nrRadiaJestJuzNaLiscie = true; break; }
 
                     bool wodomiarNrJestJuzNaLiscie = false;
                     string wodomiarNrTemp = mtbNrWodomierza.Text.Trim();
@@ -765,7 +765,7 @@ namespace PCComm
                             { wodomiarNrJestJuzNaLiscie = true; break; }
                     }
 
-                    if (!wodomiarNrJestJuzNaLiscie && !institutNrJestJuzNaLiscie)
+                    if (!wodomiarNrJestJuzNaLiscie && !nrRadiaJestJuzNaLiscie)
                     {
                         string programowanieDlaPliku = "";
                         // If both buttons are white, ZW takes precedence because it is assigned
@@ -818,7 +818,7 @@ namespace PCComm
                         rtbStatusProgramowania.SelectionAlignment = HorizontalAlignment.Center;
 
                         Logger.LogWarning("Record already on the list, radioNo:{0}", mtbNumerSeryjny.Text);
-                        if (institutNrJestJuzNaLiscie) rtbStatusProgramowania.AppendText(ed("langProgramowanieNieMoznaDodac") + "\n");
+                        if (nrRadiaJestJuzNaLiscie) rtbStatusProgramowania.AppendText(ed("langProgramowanieNieMoznaDodac") + "\n");
                         if (wodomiarNrJestJuzNaLiscie) rtbStatusProgramowania.AppendText(ed("langProgramowanieNieMoznaDodacWodom") + "\n");
                     }
                 }

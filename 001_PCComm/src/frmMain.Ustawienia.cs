@@ -88,7 +88,7 @@ namespace PCComm
             // Saved by ZapiszRejestr and applied after the restart; no code shows a direct effect.
         }
 
-        private void chNadpisujPo2Godzinach_CheckedChanged(object sender, EventArgs e)
+        private void chNadpisujPo4Godzinach_CheckedChanged(object sender, EventArgs e)
         {
             // "ProtectReadings4Hours", saved by ZapiszRejestr. The old-frame guard is switched by the codes
             // "stare" and of the production modes (frmMain.ZapisOdczytowIBufora.cs), not by this box.
