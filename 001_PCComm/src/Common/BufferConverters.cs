@@ -21,7 +21,7 @@ namespace PCComm.Common
             rawData = rawData.Remove(0, 2);
 
             // DateTime z RAW |strzał|data|czas|timestamp|dane|
-            DateTime dtTimestamp = DateTime.Now;
+            DateTime dtTimestamp;
             // If parsing fails, the current time is used.
             if (!DateTime.TryParse(rawParts[4].Trim(), out dtTimestamp))
                 dtTimestamp = DateTime.Now;

@@ -18,7 +18,7 @@ namespace PCComm.Commons
             frame = frame.Remove(0, 2); //usun pierwsze dwa bajty 555D
 
             // ^SCDATA: "WMBUS", epoch, no, rssi
-            DateTime transmissionTime = DateTime.Now;
+            DateTime transmissionTime;
             if (!DateTime.TryParse(lines[4].Trim(), out transmissionTime))
                 transmissionTime = DateTime.Now;
             int transmissionTimeEpoch = (int)transmissionTime.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
