@@ -525,7 +525,7 @@ namespace PCComm
 
             licznik = readings.Count;
             importReadingsReportControl.AddMessage(
-                $"\nPobrano {((IEnumerable<byte[]>)readings).Count()} odczytów\n");
+                $"\nPobrano {readings.Count} odczytów\n");
 
             trwaPobieranieBuforowZSerwera = true;
             var importResult = wczytajZbytearray(readings, dzienOdczytow, numery, NumberListForSearch);
@@ -621,7 +621,7 @@ namespace PCComm
                 importReadingsReportControl.AddColorMessage($"Brak odczytów z HUBów: {string.Join(", ", hubsWithoutReadings)}\n", Color.Red);
             }
             importReadingsReportControl.AddMessage(
-                $"\nPobrano {((IEnumerable<byte[]>)readings).Count()} odczytów\n");
+                $"\nPobrano {readings.Count} odczytów\n");
 
             trwaPobieranieBuforowZSerwera = true;
             var importResult = wczytajZbytearray(readings, dzienOdczytow, numery, NumberListForSearch);

@@ -12,15 +12,13 @@ namespace PCComm
     {
         public static string Crypt(string tekst)
         {
-            byte[] dane = ProtectedData.Protect(Encoding.UTF8.GetBytes(tekst), null, DataProtectionScope.CurrentUser);
-            return Convert.ToBase64String(dane);
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(tekst), null, DataProtectionScope.CurrentUser));
         }
 
         /// <summary>The reverse of Crypt.</summary>
         public static string Decrypt(string zaszyfrowany)
         {
-            byte[] dane = ProtectedData.Unprotect(Convert.FromBase64String(zaszyfrowany), null, DataProtectionScope.CurrentUser);
-            return Encoding.UTF8.GetString(dane);
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(zaszyfrowany), null, DataProtectionScope.CurrentUser));
         }
     }
 }

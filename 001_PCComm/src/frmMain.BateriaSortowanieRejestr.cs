@@ -96,7 +96,7 @@ namespace PCComm
             // add no charge. With 50400 readings and 26 bytes: 50 * 26 = 1300.
             long iloscOdWS = ld / 1000 * dlDanychWS;
 
-            ladunekAh = (double)iloscOdWS * ladunekAhTeoretyczny;
+            ladunekAh = iloscOdWS * ladunekAhTeoretyczny;
             ladunekAh *= 1000.0;
 
             int lata = 0;

@@ -280,9 +280,7 @@ namespace PCComm
 
             // The allowed drift is 240 s, which is 4 minutes, in either direction. For example, a
             // reading at 12:00:00 against a module time of 11:55:30 is 270 s apart and fails.
-            bool ok = Math.Abs(diff.TotalSeconds) <= 240;
-
-            return ok;
+            return Math.Abs(diff.TotalSeconds) <= 240;
         }
         #endregion
 
@@ -305,9 +303,9 @@ namespace PCComm
             {
                 // A radio number counts only when it is exactly 8 characters long. Shorter or
                 // longer values become "" and are skipped.
-                string nrRadia = gvLista[2, i].Value != null && gvLista[2,i].Value.ToString().Length == 8 ? gvLista[2,i].Value.ToString() : "";
+                string nrRadia = gvLista[colZarzadzanieRadioNR, i].Value != null && gvLista[colZarzadzanieRadioNR,i].Value.ToString().Length == 8 ? gvLista[colZarzadzanieRadioNR,i].Value.ToString() : "";
 
-                string wodomierz = gvLista[1,i].Value != null && gvLista[1,i].Value.ToString().Length >= 8 ? gvLista[1,i].Value.ToString() : "";
+                string wodomierz = gvLista[colZarzadzanieNrWodomierza,i].Value != null && gvLista[colZarzadzanieNrWodomierza,i].Value.ToString().Length >= 8 ? gvLista[colZarzadzanieNrWodomierza,i].Value.ToString() : "";
 
                 if (nrRadia.Length == 8)
                 {

@@ -445,8 +445,9 @@ namespace PCComm {
                 oznaczOMS = true;
                 oznaczOdstepCzasu = true;
                 MessageBox.Show("OMS highlight in manual reading cell enabled");
-                // Column 8 of the readings table is renamed when OMS marking is turned on.
-                odczytyTab.Columns[8].ColumnName = "interval";
+                // The column that takes the interval (colOdczytyMiasto) is renamed when OMS
+                // marking is turned on.
+                odczytyTab.Columns[colOdczytyMiasto].ColumnName = "interval";
             }
             if (tbOdblokowanieDev.Text.IndexOf("stare") > -1)
             {

@@ -52,7 +52,7 @@ namespace Common.Converters
             for (int i = 0; i < msg.Length; i += 2)
                 //convert each set of 2 characters to a byte
                 //and add to the array
-                comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, 2), 16);
+                comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, 2), 16);
 
             //return the array
             return comBuffer;
@@ -128,11 +128,11 @@ namespace Common.Converters
         /// </summary>
         public static DateTime DataCzas_13757(byte sekundy, byte minuty, byte godziny, byte dzienyTygodnia, byte miesiac, byte rok)
         {
-            byte s = (byte)(sekundy & ~(byte)0xc0);
-            byte m = (byte)(minuty & ~(byte)0xc0);
-            byte g = (byte)(godziny & ~(byte)0xe0);
-            byte d = (byte)(dzienyTygodnia & ~(byte)0xe0);
-            byte msc = (byte)(miesiac & ~(byte)0xF0);
+            byte s = (byte)(sekundy & ~0xc0);
+            byte m = (byte)(minuty & ~0xc0);
+            byte g = (byte)(godziny & ~0xe0);
+            byte d = (byte)(dzienyTygodnia & ~0xe0);
+            byte msc = (byte)(miesiac & ~0xF0);
             ushort y = (ushort)((((dzienyTygodnia & 0xe0) >> 5) + (((miesiac & 0xf0) >> 4) * 8)) + 2000);
 
             // Out-of-range fields are replaced rather than rejected. A day from 1 to 31 that the
@@ -151,17 +151,15 @@ namespace Common.Converters
             if (y < 2000) y = 2000;
             if (y > 2099) y = 2000;
 
-            var dataCzas = new DateTime(y, msc, d, g, m, s);
-
-            return dataCzas;
+            return new DateTime(y, msc, d, g, m, s);
         }
 
         public static DateTime DataCzas_13757_TypeF(byte minuty, byte godziny, byte dzienyTygodnia, byte miesiac)
         {
-            byte m = (byte)(minuty & ~(byte)0xc0);
-            byte g = (byte)(godziny & ~(byte)0xe0);
-            byte d = (byte)(dzienyTygodnia & ~(byte)0xe0);
-            byte msc = (byte)(miesiac & ~(byte)0xF0);
+            byte m = (byte)(minuty & ~0xc0);
+            byte g = (byte)(godziny & ~0xe0);
+            byte d = (byte)(dzienyTygodnia & ~0xe0);
+            byte msc = (byte)(miesiac & ~0xF0);
             // Here the month nibble is shifted by 1, which equals nibble * 8, and hour bits 5–6
             // add centuries. Example: day 0x8F, month 0x36 and hour 0x20 give 1900 + 100 + 24 + 4
             // = 2028.
@@ -183,9 +181,7 @@ namespace Common.Converters
             if (y < 2000) y = 2000;
             if (y > 2200) y = 2200;
 
-            var dataCzas = new DateTime(y, msc, d, g, m, 0);
-
-            return dataCzas;
+            return new DateTime(y, msc, d, g, m, 0);
         }
 
         /// <summary>
