@@ -105,14 +105,15 @@ namespace PCComm
 
             // Each pass takes one full year of consumption (transmission + sleep +
             // self-discharge). gromadzenie keeps the capacity left before the pass that took it to
-            // zero or below, and lata counts that final partial year too.
+            // zero or below, and lata counts only the years that leave capacity over: that final
+            // partial year is counted in months below.
             while (rozmiarBaterii > 0.0)
             {
                 gromadzenie = rozmiarBaterii;
 
                 rozmiarBaterii = rozmiarBaterii - ladunekAh - spiZimaZywotnosc - ubytekBateria;
 
-                lata++;
+                if (rozmiarBaterii > 0.0) lata++;
             }
 
             // Spends the last remaining capacity in twelfths of the yearly consumption, counting
@@ -236,11 +237,11 @@ namespace PCComm
                         // Environment.NewLine ("\r\n" on Windows).
                         odczyty.Append(comm.listaOdczytow[i].ToString() + "\n");
                     }
-                    zapisano = true;
 
                     TextWriter tw = new StreamWriter(plikBufora);
                     tw.Write(odczyty);
                     tw.Close();
+                    zapisano = true;
 
                     FileHelper.GrantAccess(plikBufora);
                 }
@@ -569,20 +570,21 @@ namespace PCComm
                 OdlaczDane();
                 DataView dv = odczytyTab.DefaultView;
                 
-                // A sort from any other column keys on that column, then on the number.
+                // A sort from any other column keys on that column, then on the number; the number
+                // column itself sorts by street, then by number descending.
                 if (KolumnaZrodlowa != colOdczytyNr)
                     dv.Sort = odczytyTab.Columns[KolumnaZrodlowa].ColumnName + ", " + odczytyTab.Columns[colOdczytyNr].ColumnName + " ASC";
                 else
                 {
                     dv.Sort = odczytyTab.Columns[colOdczytyNr].ColumnName + " DESC";
-                    dv.Sort = odczytyTab.Columns[colOdczytyUlica].ColumnName + " ASC";
+                    dv.Sort = odczytyTab.Columns[colOdczytyUlica].ColumnName + " ASC, " + dv.Sort;
                 }
                 dv.RowFilter = ""; // the copy holds every row; PodlaczDane filters the new one
                 odczytyTab = dv.ToTable();
 
                 PodlaczDane();
-                gvOdczyty.Visible = true;
             }
+            gvOdczyty.Visible = true;
             chUkrywajOdczytane.Checked = oldCheckState;
         }
 

@@ -27,7 +27,15 @@ namespace PCComm.Tests
                 // The counter follows the buffer with the radio off.
                 for (int i = 0; i < 15; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(100); }
                 Assert.Equal("Odczytów w buforze: " + form.comm.listaOdczytow.Count, form.labLicznikOdczytow.Text);
+                // The dump at closing waits while another holder keeps the buffer file, instead of dropping it.
+                File.WriteAllText(form.plikBufora, "");
+                var blokada = new FileStream(form.plikBufora, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+                var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                timer.Tick += (s, e) => { timer.Stop(); blokada.Dispose(); };
+                timer.Start();
                 form.Close();
+                blokada.Dispose();
+                Assert.Contains("22222222 | ", File.ReadAllText(form.plikBufora));
             }
         }
 

@@ -12,6 +12,8 @@ namespace PCComm.Tests
             {
                 form.comm = new CommunicationManager();
                 form.nudInterwal.Value = 300;
+                // battery forecast: 2.6 Ah at about 0.21 Ah a year lasts 12 full years and 3 started months
+                Assert.Equal(form.ed("langLata") + "12\n" + form.ed("langMiesiace") + "3", form.labPrognoza.Text);
                 form.aktualizujPakietProgramowania();
                 // TX1 (designer default): 0x78, 7 date, 4 reading, conf0, conf1, 2 months, hours, interval
                 byte[] p = form.comm.pakietProgramowania;

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +60,18 @@ namespace PCComm.Tests
                 form.gvOdczyty.EndEdit();
                 form.btWczytaj.PerformClick();
                 Assert.Equal("klucz u sąsiada", form.odczytyTab.Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == "2")[10]);
+
+                // A click on the "Nr" header sorts by street, then by number (descending); with no rows the grid stays shown.
+                void KliknijNr() => typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form.gvOdczyty, new object[] { new DataGridViewCellMouseEventArgs(5, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                form.odczytyTab.Rows.Clear();
+                foreach (var wiersz in new[] { new object[] { "1", "WM-0001", "11111111", "ZW", "Lipowa", "1" }, new object[] { "2", "WM-0002", "22222222", "ZW", "Akacjowa", "2" }, new object[] { "3", "WM-0003", "33333333", "ZW", "Lipowa", "3" } })
+                    form.odczytyTab.Rows.Add(wiersz);
+                KliknijNr();
+                Assert.Equal("2,3,1", Widoczne());
+                form.odczytyTab.Rows.Clear();
+                KliknijNr();
+                Assert.True(form.gvOdczyty.Visible);
                 form.bylaZmiana = false; // the rows added to gvLista are unsaved: closing would ask
                 form.Close();
             }
