@@ -294,8 +294,8 @@ namespace PCComm
 
         /// <summary>
         /// Keeps only digits and the letters a, A, s and S. For example, "12-345 a" becomes
-        /// "12345a". The field is set only when the input is longer than 2 characters, so a
-        /// two-character value leaves the field unchanged.
+        /// "12345a". The field is set only when the input has at least 2 characters, as its caller
+        /// passes it.
         /// </summary>
         private void ustawNrWodomierzaWgCiagu(string numer)
         {
@@ -347,7 +347,7 @@ namespace PCComm
 
 	        try
 	        {
-	            if(numer.Length>2)
+	            if(numer.Length>=2)
                 {
                     mtbNrWodomierza.Text = cleanString;
                 }

@@ -54,6 +54,18 @@ namespace PCComm.Tests
                     dodaj.Close();
                 }
 
+                // editing: "next" onto a row whose meter number has two characters shows that number, not the previous row's
+                form.gvLista.Rows.Add("3", "42", "01000003", "ZW", "Polna", "3", "", "", "Łódź");
+                form.gvLista.CurrentCell = form.gvLista[0, 1];
+                form.daneDoPrzekazania.Add("3");
+                using (var edytuj = new formDodajWodomierz(form))
+                {
+                    edytuj.Show();
+                    ((Button)edytuj.Controls.Find("btNastepny", true)[0]).PerformClick();
+                    Assert.Equal("42", edytuj.Controls.Find("mtbNrWodomierza", true)[0].Text);
+                    edytuj.Close();
+                }
+
                 form.rbDlugoscNrWodom9.Checked = true;
                 Assert.False(form.prawidlowyNRWodomierza(new MaskedTextBox { Text = "12345678" }));
                 Assert.True(form.prawidlowyNRWodomierza(new MaskedTextBox { Text = "123456789" }));
