@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using Common.Models.Protocols;
 using ProtocolsDatabase.DBconnection;
+using ProtocolsDatabase.Mailer;
+using ProtocolsDatabase.Mailer.Models;
 using Xunit;
 
 namespace PCComm.Tests
@@ -64,6 +68,15 @@ namespace PCComm.Tests
             Assert.Equal(new[] { "2,5", "70000001", "ZW" }, new[] { konfiguracja.Q3, konfiguracja.WatermeterNo, konfiguracja.CwZw });
             Assert.Equal(OperationResultCode.DataUpdated, Database.UpdateInfoAboutProtocol(id, 1, "lista.15t", "odczyty.csv", DateTime.Now, DateTime.Now));
             Assert.Equal("lista.15t", Database.GetProtocol(id).NazwaListy15t);
+
+            // The protocol mail (no SMTP server here, so it fails) lets go of its attachments, also when a later one is missing.
+            string lista = Path.GetTempFileName(), odczyty = Path.GetTempFileName();
+            var odbiorca = new Recipient { Email = "odbiorca@example.test", SendDevices = true };
+            Assert.Equal(Result.Error, SendMail.SendMailWithFiles(odbiorca, new List<string> { lista, odczyty }, "Odbiór", "treść", "", "").result);
+            Assert.Throws<FileNotFoundException>(() => SendMail.SendMailWithFiles(odbiorca, new List<string> { lista, lista + ".brak" }, "Odbiór", "treść", "", ""));
+            File.WriteAllText(lista, "lista zapisana ponownie");
+            File.WriteAllText(odczyty, "odczyty zapisane ponownie");
+
             ConfigurationsQueueService.SendItemFromQueue(new ProtocolsConfigQueueItem
                 { protocolId = id, Type = QueueItemTypeEnum.RemoveConfiguredModule, radioNo = "51234567" });
             Assert.Empty(Database.GetHydrolinkConfigurations(id));
